@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal
+{
+	public abstract partial class identifier76
+	{
+		/// <summary>
+		/// Wraps the call that sends the request type and parses the reply into T through Convert.
+		/// Each public field maps onto one request field.
+		/// </summary>
+		public abstract class identifier639<T>
+		{
+			public identifier76 Channel;
+			private bool inUse;
+			private Callback<T> onSuccess;
+			public abstract T Convert(identifier621 output);
+			public string ClusterAccessKey;
+			public bool IsDevelopmentServer;
+			public List<int> Ports;
+			public string MachineName;
+			public string Version;
+			public string MachineId;
+			public string os;
+			public string cpu;
+			public uint cpuCores;
+			public uint cpuLogicalCores;
+			public uint cpuAddressWidth;
+			public uint cpuMaxClockSpeed;
+			public uint ramMegabytes;
+			public uint ramSpeed;
+			public T Call()
+			{
+				// Blocks until the reply arrives, then converts it. The Ports list is handed over
+				// as the same reference, not copied here.
+				return Convert(Channel.Call<identifier606, identifier621, PlayerIOError>(504, new identifier606(){
+					identifier607 = ClusterAccessKey,
+					identifier608 = IsDevelopmentServer,
+					identifier609 = Ports,
+					identifier610 = MachineName,
+					identifier611 = Version,
+					identifier612 = MachineId,
+					identifier613 = os,
+					identifier614 = cpu,
+					identifier615 = cpuCores,
+					identifier616 = cpuLogicalCores,
+					identifier617 = cpuAddressWidth,
+					identifier618 = cpuMaxClockSpeed,
+					identifier619 = ramMegabytes,
+					identifier620 = ramSpeed
+				}));
+			}
+			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
+			{
+				// The first CallAsync sets inUse, and this method never resets it. Any later
+				// CallAsync on the same instance throws.
+				if (!inUse)
+				{
+					inUse = true;
+					this.onSuccess = onSuccess;
+					Channel.Call<identifier606, identifier621, PlayerIOError>(504, new identifier606(){
+						identifier607 = ClusterAccessKey,
+						identifier608 = IsDevelopmentServer,
+						identifier609 = Ports,
+						identifier610 = MachineName,
+						identifier611 = Version,
+						identifier612 = MachineId,
+						identifier613 = os,
+						identifier614 = cpu,
+						identifier615 = cpuCores,
+						identifier616 = cpuLogicalCores,
+						identifier617 = cpuAddressWidth,
+						identifier618 = cpuMaxClockSpeed,
+						identifier619 = ramMegabytes,
+						identifier620 = ramSpeed
+					}, success, onError);
+					return;
+				}
+				throw new System.Exception("Caller already in use");
+			}
+			/// <summary>
+			/// Convert runs even when no success callback was given. Its result is passed on only
+			/// when a callback exists.
+			/// </summary>
+			private void success(identifier621 output)
+			{
+				T r = Convert(output);
+				if (this.onSuccess != null) 
+					this.onSuccess(r);
+			}
+		}
+	}
+}
