@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 namespace PlayerIOClient.Internal {
-  public abstract partial class AbstractServiceProxy {
+  public abstract partial class identifier76 {
     /// <summary>
     /// Synchronous transport. The first type argument is the request message, the second is the
     /// reply message returned, and the third is the error type the transport raises. Each wrapper's

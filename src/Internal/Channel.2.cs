@@ -4,7 +4,7 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class Channel
+    public abstract partial class identifier76
     {
         /// <summary>
         /// Members carry fixed numbers; give new members new numbers instead of renumbering

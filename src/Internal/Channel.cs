@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class Channel
+	public abstract partial class identifier76
 	{
 		public partial class Achievement : IMessage
 		{
@@ -17,7 +17,7 @@ namespace PlayerIOClient.Internal
 	        public void Deserialize(Deserializer reader)
 	        {
 	            int __tag;
-	            FieldType __type;
+	            WireFormat __type;
 	            // A known tag with an unexpected wire type throws a protocol exception naming the
 	            // field. The loop does not skip past it, so the whole message fails to decode.
 	            while (reader.ReadHeader(out __tag, out __type))
@@ -25,67 +25,67 @@ namespace PlayerIOClient.Internal
 	                switch(__tag)
 	                {
 	                    case 1:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            Identifier = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(1, "Identifier");
+	                            throw new ProtocolBufferException.InvalidArgument(1, "Identifier");
 	                        }
 	                    case 2:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            Title = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(2, "Title");
+	                            throw new ProtocolBufferException.InvalidArgument(2, "Title");
 	                        }
 	                    case 3:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            Description = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(3, "Description");
+	                            throw new ProtocolBufferException.InvalidArgument(3, "Description");
 	                        }
 	                    case 4:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            ImageUrl = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(4, "ImageUrl");
+	                            throw new ProtocolBufferException.InvalidArgument(4, "ImageUrl");
 	                        }
 	                    case 5:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            ProgressGoal = reader.ReadUInt32();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(5, "ProgressGoal");
+	                            throw new ProtocolBufferException.InvalidArgument(5, "ProgressGoal");
 	                        }
 	                    case 6:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            Progress = reader.ReadUInt32();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(6, "Progress");
+	                            throw new ProtocolBufferException.InvalidArgument(6, "Progress");
 	                        }
 	                    case 7:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            // LastUpdated is read as a signed 64-bit varint, unlike the
 	                            // unsigned 32-bit goal and progress fields.
@@ -94,7 +94,7 @@ namespace PlayerIOClient.Internal
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(7, "LastUpdated");
+	                            throw new ProtocolBufferException.InvalidArgument(7, "LastUpdated");
 	                        }
 				        // Unknown tags are skipped, not rejected. Messages that carry extra fields
 				        // still decode into the fields known here.
@@ -253,7 +253,7 @@ namespace PlayerIOClient.Internal
             }
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // A null or empty list writes nothing. Null entries are dropped here and in
                 // CalculateSize alike, so both agree on the byte count.
@@ -263,7 +263,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(1, FieldType.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
@@ -274,13 +274,13 @@ namespace PlayerIOClient.Internal
             public void Deserialize(Deserializer reader)
             {
                 int __tag;
-                FieldType __type;
+                WireFormat __type;
                 while (reader.ReadHeader(out __tag, out __type))
                 {
                     switch (__tag)
                     {
                         case 1:
-                            if (__type == FieldType.LengthDelimited)
+                            if (__type == WireFormat.LengthDelimited)
                             {
                                 // The list is created only when the first id arrives. A message
                                 // with no ids therefore decodes to a null list, not an empty one.
@@ -292,7 +292,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new Mo.IO.PBufferProtocolException(1, "UserIds");
+                                throw new ProtocolBufferException.InvalidArgument(1, "UserIds");
                             }
                         default:
                             reader.Skip(__tag, __type);
@@ -341,7 +341,7 @@ namespace PlayerIOClient.Internal
             }
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 if (UserAchievements != null && UserAchievements.Count > 0)
                 {
@@ -349,7 +349,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(1, FieldType.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             // The same token is handed down so nested sizes computed during sizing
                             // are reused while writing.
                             writer.WriteMessage(element, sizeCacheId);
@@ -362,13 +362,13 @@ namespace PlayerIOClient.Internal
             public void Deserialize(Deserializer reader)
             {
                 int __tag;
-                FieldType __type;
+                WireFormat __type;
                 while (reader.ReadHeader(out __tag, out __type))
                 {
                     switch (__tag)
                     {
                         case 1:
-                            if (__type == FieldType.LengthDelimited)
+                            if (__type == WireFormat.LengthDelimited)
                             {
                                 // As with ids, the list exists only once an entry is read. An
                                 // empty reply leaves it null.
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new Mo.IO.PBufferProtocolException(1, "UserAchievements");
+                                throw new ProtocolBufferException.InvalidArgument(1, "UserAchievements");
                             }
                         default:
                             reader.Skip(__tag, __type);
@@ -438,11 +438,11 @@ namespace PlayerIOClient.Internal
             }
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 if (UserId != null)
                 {
-                    writer.WriteTag(1, FieldType.LengthDelimited);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 // Null achievements are skipped here and in CalculateSize, keeping the two in
@@ -453,7 +453,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(2, FieldType.LengthDelimited);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -464,23 +464,23 @@ namespace PlayerIOClient.Internal
             public void Deserialize(Deserializer reader)
             {
                 int __tag;
-                FieldType __type;
+                WireFormat __type;
                 while (reader.ReadHeader(out __tag, out __type))
                 {
                     switch (__tag)
                     {
                         case 1:
-                            if (__type == FieldType.LengthDelimited)
+                            if (__type == WireFormat.LengthDelimited)
                             {
                                 UserId = reader.ReadString();
                                 break;
                             }
                             else
                             {
-                                throw new Mo.IO.PBufferProtocolException(1, "UserId");
+                                throw new ProtocolBufferException.InvalidArgument(1, "UserId");
                             }
                         case 2:
-                            if (__type == FieldType.LengthDelimited)
+                            if (__type == WireFormat.LengthDelimited)
                             {
                                 // Achievements stays null until the first field 2 entry is read.
                                 if (Achievements == null) Achievements = new List<Achievement>();
@@ -489,7 +489,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new Mo.IO.PBufferProtocolException(2, "Achievements");
+                                throw new ProtocolBufferException.InvalidArgument(2, "Achievements");
                             }
                         default:
                             reader.Skip(__tag, __type);
@@ -545,18 +545,18 @@ namespace PlayerIOClient.Internal
 			}
 
 	  		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	        public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+	        public void Serialize(CodedOutputStream writer, object sizeCacheId)
 	        {
 				if(AchievementId != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteString(AchievementId);
 				}
 				// Progress of 0 is not written. On the receiving side a missing field reads back
 				// as 0, so setting to zero still carries the value 0.
 				if(Progress != 0)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					// Progress is a signed 32-bit value written as a varint, and CalculateSize
 					// uses the matching signed size.
 					writer.WriteInt32(Progress);
@@ -567,30 +567,30 @@ namespace PlayerIOClient.Internal
 	        public void Deserialize(Deserializer reader)
 	        {
 	            int __tag;
-	            FieldType __type;
+	            WireFormat __type;
 	            while (reader.ReadHeader(out __tag, out __type))
 	            {
 	                switch(__tag)
 	                {
 	                    case 1:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            AchievementId = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(1, "AchievementId");
+	                            throw new ProtocolBufferException.InvalidArgument(1, "AchievementId");
 	                        }
 	                    case 2:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            Progress = reader.ReadInt32();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(2, "Progress");
+	                            throw new ProtocolBufferException.InvalidArgument(2, "Progress");
 	                        }
 				        default:
 				            reader.Skip(__tag, __type);
@@ -681,18 +681,18 @@ namespace PlayerIOClient.Internal
 			}
 
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				if(Achievement != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteMessage(Achievement, sizeCacheId);
 				}
 				// Only true is sent. Both Serialize and CalculateSize rely on this rule and must
 				// change together.
 				if(CompletedNow != false)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					writer.WriteBool(CompletedNow);
 				}
 			}
@@ -701,13 +701,13 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(Deserializer reader)
 			{
 				int __tag;
-				FieldType __type;
+				WireFormat __type;
 				while (reader.ReadHeader(out __tag, out __type))
 				{
 					switch(__tag)
 					{
 						case 1:
-							if (__type == FieldType.LengthDelimited)
+							if (__type == WireFormat.LengthDelimited)
 							{
 								// A repeated field 1 replaces the earlier achievement rather than
 								// merging into it.
@@ -716,17 +716,17 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(1, "Achievement");
+								throw new ProtocolBufferException.InvalidArgument(1, "Achievement");
 							}
 						case 2:
-							if (__type == FieldType.Varint)
+							if (__type == WireFormat.Varint)
 							{
 								CompletedNow = reader.ReadBool();
 								break;
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(2, "CompletedNow");
+								throw new ProtocolBufferException.InvalidArgument(2, "CompletedNow");
 							}
 						default:
 							reader.Skip(__tag, __type);
@@ -777,17 +777,17 @@ namespace PlayerIOClient.Internal
 			}
 
 	  		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	        public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+	        public void Serialize(CodedOutputStream writer, object sizeCacheId)
 	        {
 				if(AchievementId != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteString(AchievementId);
 				}
 				// A delta of 0 is omitted, which the receiver reads the same as a delta of 0.
 				if(ProgressDelta != 0)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					writer.WriteInt32(ProgressDelta);
 				}
 			}
@@ -796,30 +796,30 @@ namespace PlayerIOClient.Internal
 	        public void Deserialize(Deserializer reader)
 	        {
 	            int __tag;
-	            FieldType __type;
+	            WireFormat __type;
 	            while (reader.ReadHeader(out __tag, out __type))
 	            {
 	                switch(__tag)
 	                {
 	                    case 1:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            AchievementId = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(1, "AchievementId");
+	                            throw new ProtocolBufferException.InvalidArgument(1, "AchievementId");
 	                        }
 	                    case 2:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            ProgressDelta = reader.ReadInt32();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(2, "ProgressDelta");
+	                            throw new ProtocolBufferException.InvalidArgument(2, "ProgressDelta");
 	                        }
 				        default:
 				            reader.Skip(__tag, __type);
@@ -910,16 +910,16 @@ namespace PlayerIOClient.Internal
 			}
 
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				if(Achievement != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteMessage(Achievement, sizeCacheId);
 				}
 				if(CompletedNow != false)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					writer.WriteBool(CompletedNow);
 				}
 			}
@@ -928,30 +928,30 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(Deserializer reader)
 			{
 				int __tag;
-				FieldType __type;
+				WireFormat __type;
 				while (reader.ReadHeader(out __tag, out __type))
 				{
 					switch(__tag)
 					{
 						case 1:
-							if (__type == FieldType.LengthDelimited)
+							if (__type == WireFormat.LengthDelimited)
 							{
 								Achievement = reader.ReadMessage<Achievement>(new Achievement());
 								break;
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(1, "Achievement");
+								throw new ProtocolBufferException.InvalidArgument(1, "Achievement");
 							}
 						case 2:
-							if (__type == FieldType.Varint)
+							if (__type == WireFormat.Varint)
 							{
 								CompletedNow = reader.ReadBool();
 								break;
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(2, "CompletedNow");
+								throw new ProtocolBufferException.InvalidArgument(2, "CompletedNow");
 							}
 						default:
 							reader.Skip(__tag, __type);
@@ -1002,16 +1002,16 @@ namespace PlayerIOClient.Internal
 			}
 
 	  		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	        public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+	        public void Serialize(CodedOutputStream writer, object sizeCacheId)
 	        {
 				if(AchievementId != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteString(AchievementId);
 				}
 				if(Progress != 0)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					writer.WriteInt32(Progress);
 				}
 			}
@@ -1020,30 +1020,30 @@ namespace PlayerIOClient.Internal
 	        public void Deserialize(Deserializer reader)
 	        {
 	            int __tag;
-	            FieldType __type;
+	            WireFormat __type;
 	            while (reader.ReadHeader(out __tag, out __type))
 	            {
 	                switch(__tag)
 	                {
 	                    case 1:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            AchievementId = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(1, "AchievementId");
+	                            throw new ProtocolBufferException.InvalidArgument(1, "AchievementId");
 	                        }
 	                    case 2:
-	                        if (__type == FieldType.Varint)
+	                        if (__type == WireFormat.Varint)
 	                        {
 	                            Progress = reader.ReadInt32();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(2, "Progress");
+	                            throw new ProtocolBufferException.InvalidArgument(2, "Progress");
 	                        }
 				        default:
 				            reader.Skip(__tag, __type);
@@ -1133,16 +1133,16 @@ namespace PlayerIOClient.Internal
 			}
 
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				if(Achievement != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteMessage(Achievement, sizeCacheId);
 				}
 				if(CompletedNow != false)
 				{
-					writer.WriteTag(2, FieldType.Varint);
+					writer.WriteTag(2, WireFormat.Varint);
 					writer.WriteBool(CompletedNow);
 				}
 			}
@@ -1151,30 +1151,30 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(Deserializer reader)
 			{
 				int __tag;
-				FieldType __type;
+				WireFormat __type;
 				while (reader.ReadHeader(out __tag, out __type))
 				{
 					switch(__tag)
 					{
 						case 1:
-							if (__type == FieldType.LengthDelimited)
+							if (__type == WireFormat.LengthDelimited)
 							{
 								Achievement = reader.ReadMessage<Achievement>(new Achievement());
 								break;
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(1, "Achievement");
+								throw new ProtocolBufferException.InvalidArgument(1, "Achievement");
 							}
 						case 2:
-							if (__type == FieldType.Varint)
+							if (__type == WireFormat.Varint)
 							{
 								CompletedNow = reader.ReadBool();
 								break;
 							}
 							else
 							{
-								throw new Mo.IO.PBufferProtocolException(2, "CompletedNow");
+								throw new ProtocolBufferException.InvalidArgument(2, "CompletedNow");
 							}
 						default:
 							reader.Skip(__tag, __type);
@@ -1217,11 +1217,11 @@ namespace PlayerIOClient.Internal
 			}
 
 	  		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	        public void Serialize(Mo.IO.BinaryWriter writer, object sizeCacheId)
+	        public void Serialize(CodedOutputStream writer, object sizeCacheId)
 	        {
 				if(AchievementId != null)
 				{
-					writer.WriteTag(1, FieldType.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteString(AchievementId);
 				}
 			}
@@ -1230,20 +1230,20 @@ namespace PlayerIOClient.Internal
 	        public void Deserialize(Deserializer reader)
 	        {
 	            int __tag;
-	            FieldType __type;
+	            WireFormat __type;
 	            while (reader.ReadHeader(out __tag, out __type))
 	            {
 	                switch(__tag)
 	                {
 	                    case 1:
-	                        if (__type == FieldType.LengthDelimited)
+	                        if (__type == WireFormat.LengthDelimited)
 	                        {
 	                            AchievementId = reader.ReadString();
 	                            break;
 	                        }
 	                        else
 	                        {
-	                            throw new Mo.IO.PBufferProtocolException(1, "AchievementId");
+	                            throw new ProtocolBufferException.InvalidArgument(1, "AchievementId");
 	                        }
 				        default:
 				            reader.Skip(__tag, __type);

@@ -331,6 +331,13 @@ namespace PlayerIOClient.Internal
 					"Are you sure you can deserialize the stream as a " + messageType + "?") {}
 		}
 
+		// The generated copies name the wrong-wire-type error under these names.
+		public class identifier974 : InvalidArgument { public identifier974(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class WrongWireTypeException : InvalidArgument { public WrongWireTypeException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class InvalidStateException : InvalidArgument { public InvalidStateException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class InvalidBufferException : InvalidArgument { public InvalidBufferException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class FastDeserializationException : InvalidArgument { public FastDeserializationException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+
 		public class InvalidProtocolBufferException : ProtocolBufferException
 		{
 			public InvalidProtocolBufferException(string message) : base(message) {}

@@ -6,7 +6,8 @@ using System.Runtime.CompilerServices;
 
 #region IOS+Achievements.cs
 namespace PlayerIOClient.Internal {
-	public abstract partial class IOSkull
+	using Message = IMessageLite;
+	public abstract partial class identifier76
     {
         /// <summary>
         /// Reply to method 286: the achievement and whether this call is the one that completed it.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-  public abstract partial class NetworkCore
+  public abstract partial class identifier76
   {
     public abstract partial class RoomListCaller<T>
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class ProtobufProtocol
+    public abstract partial class identifier76
     {
         public partial class ServerUsage : IFastSerializable
         {

@@ -10,6 +10,7 @@ using System.IO;
 
 namespace PlayerIOClient.Internal
 {
+    using Protocol = ConnectionType;
     internal abstract class SocketServer : MessageHandler
     {
         private Protocol _protocol = Protocol.Auto;

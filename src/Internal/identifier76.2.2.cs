@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
 				set { objects = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// One length-delimited tag 1 record per non-null entry, in list order. Null
 				// entries are skipped here and in CalculateSize alike.
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
 				set { creator = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// Null strings are omitted, but an empty key or version is still written and reads
 				// back as empty, not null.
@@ -150,7 +150,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;

@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
 				set { objectIds = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// Null lookups are skipped here and in CalculateSize, so they never reach the
 				// wire.
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;
@@ -106,7 +106,7 @@ namespace PlayerIOClient.Internal
 				set { keys = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				if (identifier229 != null) {
 					writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
@@ -124,7 +124,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal
 				set { objects = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				if (identifier232 != null && identifier232.Count > 0) {
 					foreach(var element in identifier232) {
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;

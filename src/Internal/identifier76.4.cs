@@ -38,7 +38,7 @@ namespace PlayerIOClient.Internal
 				set { createIfMissing = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// NoLock is not sent. A reader that sees no tag 1 gets the enum's zero value, so
 				// this round-trips only while NoLock is that zero value.
@@ -63,7 +63,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;

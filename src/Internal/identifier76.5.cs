@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal
 			/// in CalculateSize; change both together so the computed size matches the bytes
 			/// written.
 			/// </summary>
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// The enum is compared with its default, numeric 0. That member is never sent, and
 				// it is what a reader gets when tag 1 is absent.
@@ -108,7 +108,7 @@ namespace PlayerIOClient.Internal
 			/// Reads until ReadHeader reports no more fields. Tags may come in any order and may
 			/// repeat: a scalar keeps the last value seen, and a list field appends.
 			/// </summary>
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier76.identifier958 type;
@@ -312,7 +312,7 @@ namespace PlayerIOClient.Internal
 				set { entryValue = value; }
 			}
 			
-			public void Serialize(identifier76.identifier980 writer, object sizeCacheId)
+			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				// Index 0 is not written, but a reader gets 0 for a missing tag 1, so index 0
 				// still round-trips.
@@ -326,7 +326,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Deserialize(identifier76.identifier978 reader)
+			public void Deserialize(identifier978 reader)
 			{
 				int field;
 				identifier958 type;

@@ -2,7 +2,7 @@
 
 using scg = global::System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-  public abstract partial class Protocol {
+  public abstract partial class identifier76 {
     #region Messages
     public partial class GetHostsForIdInput : IMessage {
       public GetHostsForIdInput() { }

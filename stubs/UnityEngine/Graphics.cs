@@ -1,0 +1,63 @@
+// Stand-in for the Unity engine: textures, colours, rectangles, immediate-mode GUI, maths and screen.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r, g, b, a;
+        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+        public static Color white => new Color(1, 1, 1, 1);
+        public static Color green => new Color(0, 1, 0, 1);
+        public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1);
+    }
+
+    public struct Rect
+    {
+        public float x, y, width, height;
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+    }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; protected set; }
+        public virtual int height { get; protected set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        readonly Color[] pixels;
+        public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
+        public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = color; }
+        public Color GetPixel(int x, int y) => pixels[Math.Max(0, Math.Min(height - 1, y)) * width + Math.Max(0, Math.Min(width - 1, x))];
+        public void Apply() { }
+    }
+
+    public static class GUI
+    {
+        public static int depth { get; set; }
+        /// <summary>Stand-in only: what OnGUI drew in the last frame.</summary>
+        public static readonly List<KeyValuePair<Rect, Texture>> Drawn = new List<KeyValuePair<Rect, Texture>>();
+        public static void DrawTexture(Rect position, Texture image) { lock (Drawn) Drawn.Add(new KeyValuePair<Rect, Texture>(position, image)); }
+    }
+
+    public static class Mathf
+    {
+        public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
+        public static float SmoothStep(float from, float to, float t)
+        {
+            t = Clamp01(t);
+            t = -2f * t * t * t + 3f * t * t;
+            return to * t + from * (1f - t);
+        }
+    }
+
+    /// <summary>Setters are stand-in only.</summary>
+    public static class Screen
+    {
+        public static int width { get; set; } = 1024;
+        public static int height { get; set; } = 768;
+        public static float dpi { get; set; } = 96;
+    }
+}
