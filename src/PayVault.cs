@@ -287,7 +287,7 @@ namespace PlayerIOClient {
 		/// <summary>
 		/// The number of properties this VaultItem has
 		/// </summary>
-		public int Count { get { return Core.identifier830.Count; } }
+		public int Count { get { return Core.Values.Count; } }
 
 		/// <summary>
 		/// Get the value using expression of the property
@@ -299,7 +299,7 @@ namespace PlayerIOClient {
 		/// </summary>
 		public ICollection<string> Properties {
 			// This is the same collection Count measures, so Properties.Count equals Count.
-			get { return Core.identifier830.Keys; }
+			get { return Core.Values.Keys; }
 		}
 
 		/// <summary>
@@ -307,7 +307,7 @@ namespace PlayerIOClient {
 		/// up front.
 		/// </summary>
 		public IEnumerator<KeyValuePair<string, object>> GetEnumerator() {
-			foreach (var kv in Core.identifier830) {
+			foreach (var kv in Core.Values) {
 				yield return new KeyValuePair<string, object>(
 					kv.Key,
 					kv.Value.GetAsObject()
@@ -316,12 +316,12 @@ namespace PlayerIOClient {
 		}
 
 		/// <summary>
-		/// Unlike the generic enumerator, this yields Core.identifier830's own entries. A foreach
+		/// Unlike the generic enumerator, this yields Core.Values's own entries. A foreach
 		/// over a non-generic IEnumerable reference therefore sees unconverted values, not
 		/// KeyValuePair&lt;string, object&gt;.
 		/// </summary>
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-			return Core.identifier830.GetEnumerator();
+			return Core.Values.GetEnumerator();
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace PlayerIOClient {
 	public class BuyItemInfo : IEnumerable<KeyValuePair<string, object>> {
 		public string ItemKey { get; private set; }
 
-		internal CoreObject<string> Core = new BuyItemInfoCore();
+		internal identifier829<string> Core = new BuyItemInfoCore();
 
 		public BuyItemInfo(string itemKey) {
 			ItemKey = itemKey;
@@ -54,19 +54,19 @@ namespace PlayerIOClient {
 		}
 
 		public BuyItemInfo Remove(string propertyExpression) {
-			Core.PerformDeepAction(propertyExpression, CoreObject.Action.Remove, null);
+			Core.PerformDeepAction(propertyExpression, identifier879.Remove, null);
 			return this;
 		}
 
 		public bool Contains(string propertyExpression) {
-			var val = Core.PerformDeepAction(propertyExpression, CoreObject.Action.Get, null);
+			var val = Core.PerformDeepAction(propertyExpression, identifier879.Get, null);
 			// ReferenceEquals compares references, so an equality operator defined on the value
 			// type cannot affect the null test.
 			return !ReferenceEquals(val, null);
 		}
 
 		public bool TryGetValue(string propertyExpression, out object value) {
-			var val = Core.PerformDeepAction(propertyExpression, CoreObject.Action.Get, null);
+			var val = Core.PerformDeepAction(propertyExpression, identifier879.Get, null);
 			if (!ReferenceEquals(val, null)) {
 				value = val.GetAsObject();
 				return true;

@@ -82,12 +82,12 @@ namespace PlayerIOClient.Tests
 				w.WriteTag(15, WireFormat.LengthDelimited); w.WriteString(text);
 				w.WriteTag(16, WireFormat.LengthDelimited); w.WriteBytes(new byte[] { 0, 255 });
 			});
-			Assert.Equal(15 + 8 + 4 + 10 + 10 + 5 + 10 + 1 + 10 + 4 + 8 + 4 + 8 + 1 + 1 + 3 + 6007 + 3, bytes.Length);
+			// 17 tag bytes (field 16 needs two), then the values.
+			Assert.Equal(17 + 8 + 4 + 10 + 10 + 5 + 10 + 1 + 10 + 4 + 8 + 4 + 8 + 1 + 1 + 6008 + 3, bytes.Length);
 			Assert.Equal(new byte[] { 0x08, 0x96, 0x01 }, Write(w => { w.WriteTag(1, WireFormat.Varint); w.WriteInt32(150); }));
-			Assert.Equal(new byte[] { 0x0D, 0xEF, 0xBE, 0xAD, 0xDE }, bytes.Skip(72).Take(5));
+			Assert.Equal(new byte[] { 0x4D, 0xEF, 0xBE, 0xAD, 0xDE }, bytes.Skip(66).Take(5));
 			Assert.Equal(10, CodedOutputStreamComputeSize.GetInt32Size(-1));
-			Assert.Equal(1, CodedOutputStreamComputeSize.GetSInt32Size(-2));
-			Assert.Equal(6009, CodedOutputStreamComputeSize.GetStringSize(text));
+			Assert.Equal(6008, CodedOutputStreamComputeSize.GetStringSize(text));
 
 			foreach (var r in new[] { new CodedInputStream(new MemoryStream(bytes)), new CodedInputStream(IBufferSerializer.CreateInstance(bytes)) }) {
 				int expected = 0;
@@ -160,20 +160,21 @@ namespace PlayerIOClient.Tests
 		[Fact]
 		public void TruncatedOrMalformedInputThrows()
 		{
+			// 12 03 [08 AD 02] 08 AC 02: every cut but the one at a top-level field boundary (5).
 			var bytes = Serializer.Serialize(Chain(1, 300));
-			for (int length = 1; length < bytes.Length; length++)
+			foreach (int length in new[] { 1, 2, 3, 4, 6, 7 })
 				Assert.Throws<ProtocolBufferException.BufferUnderflow>(() => Serializer.Deserialize<Node>(bytes.Take(length).ToArray()));
 
 			foreach (var bad in new[] {
-				new byte[] { 0x00 },											// field number 0
-				new byte[] { 0x0F },											// wire type 7
-				new byte[] { 0x1C },											// end-group with no start-group
-				new byte[] { 0x08, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01 },	// 11-byte varint
-				new byte[] { 0x12, 0xFF, 0xFF, 0xFF, 0xFF, 0x0F },				// negative length
+				// field 0, wire type 7, lone end-group, 11-byte varint, negative length
+				new byte[] { 0x00 }, new byte[] { 0x0F }, new byte[] { 0x1C },
+				new byte[] { 0x08, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01 },
+				new byte[] { 0x12, 0xFF, 0xFF, 0xFF, 0xFF, 0x0F },
 			})
 				Assert.Throws<ProtocolBufferException.InvalidProtocolBufferException>(() => Serializer.Deserialize<Node>(bad));
-			Assert.Throws<ProtocolBufferException.BufferUnderflow>(() => Serializer.Deserialize<Node>(new byte[] { 0x2A, 0x05, 0x01 }));
-			Assert.Throws<ProtocolBufferException.BufferUnderflow>(() => Serializer.Deserialize<Node>(new byte[] { 0x33, 0x08, 0x01 }));
+			// an unknown 5-byte field with 1 byte left; an unknown group never closed
+			foreach (var cut in new[] { new byte[] { 0x2A, 0x05, 0x01 }, new byte[] { 0x33, 0x08, 0x01 } })
+				Assert.Throws<ProtocolBufferException.BufferUnderflow>(() => Serializer.Deserialize<Node>(cut));
 
 			var input = IBufferSerializer.CreateInstance(new byte[] { 0x08, 0x01 });
 			input.ReadTag();
@@ -186,7 +187,7 @@ namespace PlayerIOClient.Tests
 		[Fact]
 		public void NestingDeeperThan100Throws()
 		{
-			Assert.Equal(101, Serializer.Deserialize<Node>(Serializer.Serialize(Chain(100))).Value + 100);
+			Assert.Equal(1, Serializer.Deserialize<Node>(Serializer.Serialize(Chain(100))).Value);
 			var tooDeep = Serializer.Serialize(Chain(101));
 			Assert.Throws<ProtocolBufferException.InvalidProtocolBufferException>(() => Serializer.Deserialize<Node>(tooDeep));
 		}

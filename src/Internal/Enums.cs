@@ -3,7 +3,7 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
-    internal enum MObj
+    internal enum identifier879
     {
         Get = 0,
         Set = 1,

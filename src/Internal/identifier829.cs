@@ -1,0 +1,136 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using PlayerIOClient;
+
+namespace PlayerIOClient.Internal {
+
+	/// <summary>
+	/// The core property bag behind DatabaseObject, BuyItemInfo and VaultItem (T is string),
+	/// and behind DatabaseArray (ArrayCore, T is int).
+	/// A property expression is a dot-separated path, one name per level; inside an array a
+	/// segment is the decimal index, e.g. "a.b.0.c". This class is the only place that parses it.
+	/// </summary>
+	internal class identifier829<T> {
+		public Dictionary<T, identifier833> Values = new Dictionary<T, identifier833>();
+
+		/// <summary>
+		/// Returns the value found at the expression before the action (null when missing).
+		/// Set needs every intermediate object or array to exist: nothing is created on the way,
+		/// and a missing one throws. Setting a value that holds null removes the property.
+		/// </summary>
+		public identifier833 PerformDeepAction(string expression, identifier879 action, identifier833 value) {
+			return Act(expression, 0, action, value);
+		}
+
+		/// <summary>
+		/// With throwIfMissing a missing property throws a PlayerIOError; otherwise it gives null.
+		/// </summary>
+		public identifier833 DeepGet(string expression, bool throwIfMissing) {
+			var val = PerformDeepAction(expression, identifier879.Get, null);
+			if (ReferenceEquals(val, null) && throwIfMissing) {
+				throw new PlayerIOError(ErrorCode.GeneralError, "Property does not exist: " + expression);
+			}
+			return val;
+		}
+
+		public void DeepSet(string expression, identifier833 value) {
+			PerformDeepAction(expression, identifier879.Set, value);
+		}
+
+		// Handles the path segment that starts at start, then hands the rest to the nested core.
+		internal identifier833 Act(string expression, int start, identifier879 action, identifier833 value) {
+			int dot = expression.IndexOf('.', start);
+			string name = dot < 0 ? expression.Substring(start) : expression.Substring(start, dot - start);
+			T key;
+			identifier833 current = null;
+			if (TryKey(name, out key)) {
+				Values.TryGetValue(key, out current);
+			}
+			else if (action == identifier879.Set) {
+				throw new PlayerIOError(ErrorCode.GeneralError, "'" + name + "' is not an array index in: " + expression);
+			}
+			else {
+				return null;
+			}
+
+			if (dot >= 0) {
+				var inner = ReferenceEquals(current, null) ? null : current.GetAsObject();
+				if (inner is DatabaseObject) {
+					return ((DatabaseObject)inner).Core.Act(expression, dot + 1, action, value);
+				}
+				if (inner is DatabaseArray) {
+					return ((DatabaseArray)inner).Core.Act(expression, dot + 1, action, value);
+				}
+				if (action == identifier879.Set) {
+					throw new PlayerIOError(ErrorCode.GeneralError, "Cannot set " + expression + ": " + expression.Substring(0, dot) + " is not an object or array");
+				}
+				return null;
+			}
+
+			if (action == identifier879.Set && !ReferenceEquals(value, null) && value.GetAsObject() != null) {
+				Store(key, value);
+			}
+			else if (action != identifier879.Get && !ReferenceEquals(current, null)) {
+				Drop(key);
+			}
+			return current;
+		}
+
+		protected virtual bool TryKey(string name, out T key) {
+			key = (T)(object)name;
+			return true;
+		}
+
+		protected virtual void Store(T key, identifier833 value) {
+			Values[key] = value;
+		}
+
+		protected virtual void Drop(T key) {
+			Values.Remove(key);
+		}
+
+		public override string ToString() {
+			var sb = new StringBuilder("{");
+			foreach (var kv in Values) {
+				sb.Append(sb.Length > 1 ? ", " : "").Append(kv.Key).Append(": ").Append(kv.Value);
+			}
+			return sb.Append("}").ToString();
+		}
+	}
+
+	/// <summary>
+	/// Array core: keys are the indexes 0..Count-1 with no gaps. Set takes an existing index or
+	/// Count (which appends); Remove shifts the later items down.
+	/// </summary>
+	internal sealed class ArrayCore : identifier829<int> {
+		protected override bool TryKey(string name, out int key) {
+			return int.TryParse(name, NumberStyles.None, CultureInfo.InvariantCulture, out key);
+		}
+
+		protected override void Store(int key, identifier833 value) {
+			if (key > Values.Count) {
+				throw new PlayerIOError(ErrorCode.GeneralError, "Index " + key + " is past the end of an array of " + Values.Count);
+			}
+			Values[key] = value;
+		}
+
+		protected override void Drop(int key) {
+			for (int i = key; i < Values.Count - 1; i++) {
+				Values[i] = Values[i + 1];
+			}
+			Values.Remove(Values.Count - 1);
+		}
+
+		public override string ToString() {
+			var sb = new StringBuilder("[");
+			for (int i = 0; i < Values.Count; i++) {
+				sb.Append(i > 0 ? ", " : "").Append(Values[i]);
+			}
+			return sb.Append("]").ToString();
+		}
+	}
+
+	internal class BuyItemInfoCore : identifier829<string> {
+	}
+}
