@@ -8,7 +8,7 @@ namespace PlayerIOClient {
 	/// A set of named properties, each a string, number, bool, byte array, DateTime, nested
 	/// DatabaseObject or DatabaseArray. The getters and setters are in DatabaseBag.
 	/// </summary>
-	public class DatabaseObject : DatabaseBag<DatabaseObject, string>, IEnumerable<KeyValuePair<string, object>> {
+	public partial class DatabaseObject : DatabaseBag<DatabaseObject, string>, IEnumerable<KeyValuePair<string, object>> {
 		public DatabaseObject() : base(new identifier829<string>()) {
 		}
 

@@ -90,11 +90,15 @@ public class __PlayerIO_DialogBox_Animations : MonoBehaviour {
     		this.animationCallback = animationCallback;
     	}
     	else {
-    		current = new Location {
+    		var location = new Location {
     			Anchor = anchor,
     			Height = contentHeight,
     			Width = contentWidth
     		};
+    		// A running animation is retargeted, keeping its end time and callback, so that it does
+    		// not put back its own size when it ends.
+    		if (animationTarget != null) animationTarget = location;
+    		else current = location;
     	}
     }
     

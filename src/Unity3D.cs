@@ -452,8 +452,8 @@ namespace PlayerIOClient {
 					// Clients from Connect never get isSocialNetworkUser, so Yahoo is unavailable.
 					// Unlike Authenticate, no play codes are sent or stored and no dialogs are
 					// shown.
-					var client = new ClientImpl(channel, gameId, result.gameFSRedirectMap, result.token, result.connectUserId,
-						result.showBranding, false, result.playerInsightState);
+					var client = new ClientImpl(channel, gameId, result.identifier94, result.identifier91, result.identifier92,
+						result.identifier93, false, result.identifier96);
 					if (successCallback != null)
 						successCallback(client);
 				}, errorCallback);
@@ -527,7 +527,7 @@ namespace PlayerIOClient {
 								case RuntimePlatform.IPhonePlayer:
 								case RuntimePlatform.Android:
 									bool skipStoredCredentials = authenticationArguments.ContainsKey("skipStoredCredentials") && authenticationArguments["skipStoredCredentials"] == "true";
-									if (!skipStoredCredentials && YahooCookieHandler.IsAvailable) {
+									if (!skipStoredCredentials && YahooCookieHandler.identifier934) {
 										using (YahooCookieHandler yahoo = YahooCookieHandler.Create(null)) {
 											Dictionary<string, string> yahooCookies = yahoo.GetCookies("playerio.yahoo.com");
 											string yCookie = yahooCookies.ContainsKey("Y") ? yahooCookies["Y"] : null;
@@ -587,12 +587,12 @@ namespace PlayerIOClient {
 						PlayerInsightImpl.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(),
 						PlayCodeImpl.GetPlayCodes(),
 						result => {
-							var client = new ClientImpl(channel, gameId, result.gameFSRedirectMap, result.token, result.connectUserId,
-								result.showBranding, result.isSocialNetworkUser, result.playerInsightState);
+							var client = new ClientImpl(channel, gameId, result.identifier116, result.identifier113, result.identifier114,
+								result.identifier115, result.identifier119, result.identifier117);
 							// Play codes are sent with each authentication and replaced by the
 							// ones the server returns.
-							PlayCodeImpl.SetPlayCodes(result.playCodes);
-							authSuccess(client, channel, result.dialogs, successCallback);
+							PlayCodeImpl.SetPlayCodes(result.identifier120);
+							authSuccess(client, channel, result.identifier118, successCallback);
 						},
 						errorCallback
 					);
@@ -605,7 +605,7 @@ namespace PlayerIOClient {
 		/// callback fires, and successCallback runs only after the list is empty. The dialog's
 		/// result is ignored. The list is consumed in place.
 		/// </summary>
-		private static void authSuccess(Client client, Channel channel, List<Channel.authenticateReturn_dialog> dialogs, Callback<Client> successCallback) {
+		private static void authSuccess(Client client, Channel channel, List<Channel.identifier121> dialogs, Callback<Client> successCallback) {
 			if (dialogs == null || dialogs.Count == 0) {
 				if (successCallback != null) successCallback(client);
 			} else {
@@ -613,11 +613,11 @@ namespace PlayerIOClient {
 				Dictionary<string, string> options = new Dictionary<string, string>();
 
 				// A null values list gives empty options. A repeated key keeps its last value.
-				if(dialog.values != null)
-					foreach(Channel.messageKVP entry in dialog.values)
-						options[entry.key] = entry.value;
+				if(dialog.identifier123 != null)
+					foreach(Channel.identifier87 entry in dialog.identifier123)
+						options[entry.identifier88] = entry.identifier89;
 
-				YahooImpl.ShowDialog(dialog.type, options, channel, result => {
+				YahooImpl.ShowDialog(dialog.identifier122, options, channel, result => {
 					dialogs.RemoveAt(0);
 					authSuccess(client, channel, dialogs, successCallback);
 				});
@@ -653,13 +653,13 @@ namespace PlayerIOClient {
 			private string gameId;
 			private bool showBranding;
 			private bool isSocialNetworkUser;
-			private Channel.authenticateReturn_playerInsightState playerInsightState;
+			private Channel.identifier97 playerInsightState;
 
 			public override string ConnectUserId { get { return this.connectUserId; } }
 			public override bool ShowBranding { get { return this.showBranding; } }
 
 			internal ClientImpl(Channel channel, string gameId, string gameFSRedirectMap, string token, string connectUserId, 
-					bool showBranding, bool isSocialNetworkUser, Channel.authenticateReturn_playerInsightState playerInsightState) {
+					bool showBranding, bool isSocialNetworkUser, Channel.identifier97 playerInsightState) {
 				// The GameFS redirect map is registered per gameId. A newer client for the same
 				// game replaces the map used by earlier clients.
 				GameFSImpl.SetMap(gameId, gameFSRedirectMap);
@@ -692,8 +692,12 @@ namespace PlayerIOClient {
 			/// information.
 			/// </summary>
 			public override void Logout() {
-				using (YahooCookieHandler yahoo = YahooCookieHandler.Create(null)) {
-					yahoo.RemoveAllCookies();
+				// The stored cookies exist only where the web view does (iOS and Android);
+				// elsewhere Create throws, so it is guarded as in Authenticate.
+				if (YahooCookieHandler.identifier934) {
+					using (YahooCookieHandler yahoo = YahooCookieHandler.Create(null)) {
+						yahoo.RemoveAllCookies();
+					}
 				}
 				this.channel.ConstantError = new PlayerIOError(ErrorCode.LoggedOut, "This client has been logged out");
 			}

@@ -16,7 +16,18 @@ namespace PlayerIOClient.Internal {
     /// null success callback.
     /// </summary>
     public abstract void Call<A,O,E>(Int32 methodId, A args, Callback<O> success, Callback<E> error) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
-    public void NotificationsRegisterEndpoints(System.String lastVersion, System.Collections.Generic.List<NotificationEndpoint> endpoints, Callback<NotificationsRegisterEndpointsSuccess>onSuccess, Callback<PlayerIOError>onError) {
+    /// <summary>
+    /// Call 213 sends the last known version; the reply carries the current version and the
+    /// endpoint list.
+    /// </summary>
+    public identifier364 NotificationsRefresh(System.String lastVersion) {
+      return Call<identifier362,identifier364,PlayerIOError>(213,new identifier362 { identifier363 = lastVersion });
+      }
+    public void NotificationsRefresh(System.String lastVersion, Callback<identifier364>onSuccess, Callback<PlayerIOError>onError) {
+      Call<identifier362,identifier364,PlayerIOError>(213,new identifier362 { identifier363 = lastVersion }, 
+        onSuccess != null ? new Callback<identifier364>(r => onSuccess(r)) : null, onError);
+      }
+    public void NotificationsRegisterEndpoints(System.String lastVersion, System.Collections.Generic.List<identifier367> endpoints, Callback<NotificationsRegisterEndpointsSuccess>onSuccess, Callback<PlayerIOError>onError) {
       // The lambda adapts the caller's callback to the Callback<O> type that Call expects. A null
       // onSuccess stays null instead of being wrapped, so no delegate is built that would call a
       // null target. onError is passed through unchanged because its type already matches E.
@@ -27,14 +38,14 @@ namespace PlayerIOClient.Internal {
     /// Fire-and-forget sync form. The reply message is still received from Call but is discarded,
     /// so the caller learns of failure only through whatever Call raises.
     /// </summary>
-    public void NotificationsSend(System.Collections.Generic.List<Notification> notifications) {
+    public void NotificationsSend(System.Collections.Generic.List<ConnectionNotification> notifications) {
       Call<NotificationsSendArguments,NotificationsSendSuccess,PlayerIOError>(219,new NotificationsSendArguments { Notifications = notifications });
       }
     /// <summary>
     /// The caller's callback takes no arguments, so the reply is dropped inside the lambda. The
     /// same request id is used as in the sync overload.
     /// </summary>
-    public void NotificationsSend(System.Collections.Generic.List<Notification> notifications, Callback onSuccess, Callback<PlayerIOError> onError) {
+    public void NotificationsSend(System.Collections.Generic.List<ConnectionNotification> notifications, Callback onSuccess, Callback<PlayerIOError> onError) {
       // The reply object r is received but deliberately ignored, because the public callback takes
       // no reply.
       Call<NotificationsSendArguments,NotificationsSendSuccess,PlayerIOError>(219,new NotificationsSendArguments { Notifications = notifications }, 
@@ -68,56 +79,56 @@ namespace PlayerIOClient.Internal {
     /// </summary>
     public void GameRequestsSend(System.String requestType, Dictionary<string, string> requestData, List<string> requestRecipients) {
       // The result is discarded, the same as in the other void sync wrappers.
-      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients });
+      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { identifier407 = requestType, identifier408 = Converter.Convert(requestData), identifier409 = requestRecipients });
       }
     public void GameRequestsSend(System.String requestType, Dictionary<string, string> requestData, List<string> requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) {
-      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients }, 
+      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { identifier407 = requestType, identifier408 = Converter.Convert(requestData), identifier409 = requestRecipients }, 
         onSuccess != null ? new Callback<GameRequestsSendSuccess>(r => onSuccess()) : null, onError);
       }
     /// <summary>
     /// The playCodes list is passed into the message as given.
     /// </summary>
     public GameRequestsRefreshSuccess GameRequestsRefresh(System.Collections.Generic.List<string> playCodes) {
-      return Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { PlayCodes = playCodes });
+      return Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { identifier413 = playCodes });
       }
     public void GameRequestsRefresh(System.Collections.Generic.List<string> playCodes, Callback<GameRequestsRefreshSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { PlayCodes = playCodes }, 
+      Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { identifier413 = playCodes }, 
         onSuccess != null ? new Callback<GameRequestsRefreshSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// The requestIds list is passed into the message as given.
     /// </summary>
     public GameRequestsDeleteSuccess GameRequestsDelete(System.Collections.Generic.List<string> requestIds) {
-      return Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { RequestIds = requestIds });
+      return Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { identifier426 = requestIds });
       }
     public void GameRequestsDelete(System.Collections.Generic.List<string> requestIds, Callback<GameRequestsDeleteSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { RequestIds = requestIds }, 
+      Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { identifier426 = requestIds }, 
         onSuccess != null ? new Callback<GameRequestsDeleteSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// lastVersion is passed as given.
     /// </summary>
     public AchievementsRefreshSuccess AchievementsRefresh(System.String lastVersion) {
-      return Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { LastVersion = lastVersion });
+      return Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { identifier432 = lastVersion });
       }
     public void AchievementsRefresh(System.String lastVersion, Callback<AchievementsRefreshSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { LastVersion = lastVersion }, 
+      Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { identifier432 = lastVersion }, 
         onSuccess != null ? new Callback<AchievementsRefreshSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
-    /// The caller receives only the Progress list, not the whole reply message. Any other fields of
+    /// The caller receives only the UserAchievements list, not the whole reply message. Any other fields of
     /// AchievementsLoadSuccess are not exposed through this wrapper.
     /// </summary>
     public System.Collections.Generic.List<AchievementProgress> AchievementsLoad(System.Collections.Generic.List<string> userIds) {
       AchievementsLoadSuccess ret = Call<AchievementsLoadArguments,AchievementsLoadSuccess,PlayerIOError>(274,new AchievementsLoadArguments { UserIds = userIds});
-      // This reads Progress straight off the value returned by Call, without a null check.
-      return ret.Progress;
+      // This reads UserAchievements straight off the value returned by Call, without a null check.
+      return ret.UserAchievements;
       }
     public void AchievementsLoad(System.Collections.Generic.List<string> userIds, Callback<System.Collections.Generic.List<AchievementProgress>> onSuccess, Callback<PlayerIOError>onError) {
-      // The success callback is handed r.Progress rather than r, which keeps the async result type
+      // The success callback is handed r.UserAchievements rather than r, which keeps the async result type
       // the same as the sync return type.
       Call<AchievementsLoadArguments,AchievementsLoadSuccess,PlayerIOError>(274,new AchievementsLoadArguments { UserIds = userIds}, 
-        onSuccess != null ? new Callback<AchievementsLoadSuccess>(r => onSuccess(r.Progress)) : null, onError);
+        onSuccess != null ? new Callback<AchievementsLoadSuccess>(r => onSuccess(r.UserAchievements)) : null, onError);
       }
     /// <summary>
     /// Sends an absolute progress value, in contrast to AchievementsProgressAdd, which sends a
@@ -162,17 +173,47 @@ namespace PlayerIOClient.Internal {
         onSuccess != null ? new Callback<AchievementsProgressCompleteSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
-    /// The request carries no arguments. The reply is reduced to its Values segments.
+    /// purchaseArguments is passed through Converter.Convert, and items go into the message as
+    /// given; null items ask for coins only. The reply's provider arguments are converted back
+    /// into a dictionary.
+    /// </summary>
+    public Dictionary<string, string> PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<identifier328> items) {
+      identifier343 ret = Call<identifier339,identifier343,PlayerIOError>(181,new identifier339 { identifier340 = provider, identifier341 = Converter.Convert(purchaseArguments), identifier342 = items });
+      return Converter.Convert(ret.identifier344);
+      }
+    public void PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<identifier328> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) {
+      Call<identifier339,identifier343,PlayerIOError>(181,new identifier339 { identifier340 = provider, identifier341 = Converter.Convert(purchaseArguments), identifier342 = items }, 
+        onSuccess != null ? new Callback<identifier343>(r => onSuccess(Converter.Convert(r.identifier344))) : null, onError);
+      }
+    /// <summary>
+    /// key and count are forwarded unchanged, and the empty reply is discarded.
+    /// </summary>
+    public void PartnerPayTrigger(System.String key, System.UInt32 count) {
+      Call<identifier353,identifier356,PlayerIOError>(200,new identifier353 { identifier354 = key, identifier355 = count });
+      }
+    public void PartnerPayTrigger(System.String key, System.UInt32 count, Callback onSuccess, Callback<PlayerIOError> onError) {
+      Call<identifier353,identifier356,PlayerIOError>(200,new identifier353 { identifier354 = key, identifier355 = count }, 
+        onSuccess != null ? new Callback<identifier356>(r => onSuccess()) : null, onError);
+      }
+    public void PartnerPaySetTag(System.String partnerId) {
+      Call<identifier358,identifier360,PlayerIOError>(203,new identifier358 { identifier359 = partnerId });
+      }
+    public void PartnerPaySetTag(System.String partnerId, Callback onSuccess, Callback<PlayerIOError> onError) {
+      Call<identifier358,identifier360,PlayerIOError>(203,new identifier358 { identifier359 = partnerId }, 
+        onSuccess != null ? new Callback<identifier360>(r => onSuccess()) : null, onError);
+      }
+    /// <summary>
+    /// The request carries no arguments. The reply is reduced to its State segments.
     /// </summary>
     public PlayerInsightSegments PlayerInsightRefresh() {
       // An empty arguments message is still built, because Call requires an A instance with new().
       PlayerInsightRefreshSuccess ret = Call<PlayerInsightRefreshArguments,PlayerInsightRefreshSuccess,PlayerIOError>(301,new PlayerInsightRefreshArguments { });
-      return ret.Values;
+      return ret.State;
       }
     public void PlayerInsightRefresh(Callback<PlayerInsightSegments>onSuccess, Callback<PlayerIOError>onError) {
-      // The callback receives r.Values, matching what the sync overload returns.
+      // The callback receives r.State, matching what the sync overload returns.
       Call<PlayerInsightRefreshArguments,PlayerInsightRefreshSuccess,PlayerIOError>(301,new PlayerInsightRefreshArguments { }, 
-        onSuccess != null ? new Callback<PlayerInsightRefreshSuccess>(r => onSuccess(r.Values)) : null, onError);
+        onSuccess != null ? new Callback<PlayerInsightRefreshSuccess>(r => onSuccess(r.State)) : null, onError);
       }
     /// <summary>
     /// Like PlayerInsightRefresh, this returns the resulting segments taken from the reply rather
@@ -180,12 +221,12 @@ namespace PlayerIOClient.Internal {
     /// </summary>
     public PlayerInsightSegments PlayerInsightSetSegments(System.Collections.Generic.List<string> segments) {
       PlayerInsightSetSegmentsSuccess ret = Call<PlayerInsightSetSegmentsArguments,PlayerInsightSetSegmentsSuccess,PlayerIOError>(304,new PlayerInsightSetSegmentsArguments { Segments = segments});
-      return ret.Values;
+      return ret.State;
       }
     public void PlayerInsightSetSegments(System.Collections.Generic.List<string> segments, Callback<PlayerInsightSegments> onSuccess, Callback<PlayerIOError>onError) {
-      // The callback receives r.Values only, mirroring the sync overload.
+      // The callback receives r.State only, mirroring the sync overload.
       Call<PlayerInsightSetSegmentsArguments,PlayerInsightSetSegmentsSuccess,PlayerIOError>(304,new PlayerInsightSetSegmentsArguments { Segments = segments}, 
-        onSuccess != null ? new Callback<PlayerInsightSetSegmentsSuccess>(r => onSuccess(r.Values)) : null, onError);
+        onSuccess != null ? new Callback<PlayerInsightSetSegmentsSuccess>(r => onSuccess(r.State)) : null, onError);
       }
     /// <summary>
     /// Both strings are forwarded unchanged, and the reply is discarded.
@@ -239,12 +280,12 @@ namespace PlayerIOClient.Internal {
       // PlayerIOError, so registration failures surface as that type in both overloads. If the
       // third type argument changes here, the onError parameter type of the async overload must
       // change with it.
-      return Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
+      return Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { identifier522 = gameId, identifier523 = username, identifier524 = password, identifier525 = email, identifier526 = captchaKey, identifier527 = captchaValue, identifier528 = Converter.Convert(extraData), identifier529 = partnerId, identifier530 = playerInsightSegments, identifier531 = clientAPI, identifier532 = Converter.Convert(clientInfo) });
       }
     public void SimpleRegister(System.String gameId, System.String username, System.String password, System.String email, System.String captchaKey, System.String captchaValue, Dictionary<string, string> extraData, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleRegisterSuccess>onSuccess, Callback<PlayerIORegistrationError>onError) {
       // onError is typed to PlayerIORegistrationError so that it matches the E argument passed to
       // Call. Passing a PlayerIOError callback would not compile against this instantiation.
-      Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
+      Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { identifier522 = gameId, identifier523 = username, identifier524 = password, identifier525 = email, identifier526 = captchaKey, identifier527 = captchaValue, identifier528 = Converter.Convert(extraData), identifier529 = partnerId, identifier530 = playerInsightSegments, identifier531 = clientAPI, identifier532 = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<SimpleRegisterSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -284,20 +325,20 @@ namespace PlayerIOClient.Internal {
     /// accessToken and partnerId are copied into the message unchanged.
     /// </summary>
     public FacebookOAuthConnectSuccess FacebookOAuthConnect(System.String gameId, System.String accessToken, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo) {
-      return Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
+      return Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { identifier576 = gameId, identifier577 = accessToken, identifier578 = partnerId, identifier579 = playerInsightSegments, identifier580 = clientAPI, identifier581 = Converter.Convert(clientInfo) });
       }
     public void FacebookOAuthConnect(System.String gameId, System.String accessToken, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<FacebookOAuthConnectSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
+      Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { identifier576 = gameId, identifier577 = accessToken, identifier578 = partnerId, identifier579 = playerInsightSegments, identifier580 = clientAPI, identifier581 = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<FacebookOAuthConnectSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// steamAppId is a string here, not a number.
     /// </summary>
     public SteamConnectSuccess SteamConnect(System.String gameId, System.String steamAppId, System.String steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo) {
-      return Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
+      return Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { identifier592 = gameId, identifier593 = steamAppId, identifier594 = steamSessionTicket, identifier595 = playerInsightSegments, identifier596 = clientAPI, identifier597 = Converter.Convert(clientInfo) });
       }
     public void SteamConnect(System.String gameId, System.String steamAppId, System.String steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<SteamConnectSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
+      Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { identifier592 = gameId, identifier593 = steamAppId, identifier594 = steamSessionTicket, identifier595 = playerInsightSegments, identifier596 = clientAPI, identifier597 = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<SteamConnectSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -306,14 +347,14 @@ namespace PlayerIOClient.Internal {
     /// arguments in the wrong order would still compile.
     /// </summary>
     public JoinClusterSuccess JoinCluster(System.String clusterAccessKey, System.Boolean isDevelopmentServer, System.Collections.Generic.List<System.Int32> ports, System.String machineName, System.String version, System.String machineId, System.String os, System.String cpu, System.UInt32 cpuCores, System.UInt32 cpuLogicalCores, System.UInt32 cpuAddressWidth, System.UInt32 cpuMaxClockSpeed, System.UInt32 ramMegabytes, System.UInt32 ramSpeed) {
-      return Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed });
+      return Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { identifier607 = clusterAccessKey, identifier608 = isDevelopmentServer, identifier609 = ports, identifier610 = machineName, identifier611 = version, identifier612 = machineId, identifier613 = os, identifier614 = cpu, identifier615 = cpuCores, identifier616 = cpuLogicalCores, identifier617 = cpuAddressWidth, identifier618 = cpuMaxClockSpeed, identifier619 = ramMegabytes, identifier620 = ramSpeed });
       }
     /// <summary>
     /// The argument list must stay identical to the sync overload so that both build the same
     /// message.
     /// </summary>
     public void JoinCluster(System.String clusterAccessKey, System.Boolean isDevelopmentServer, System.Collections.Generic.List<System.Int32> ports, System.String machineName, System.String version, System.String machineId, System.String os, System.String cpu, System.UInt32 cpuCores, System.UInt32 cpuLogicalCores, System.UInt32 cpuAddressWidth, System.UInt32 cpuMaxClockSpeed, System.UInt32 ramMegabytes, System.UInt32 ramSpeed, Callback<JoinClusterSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed }, 
+      Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { identifier607 = clusterAccessKey, identifier608 = isDevelopmentServer, identifier609 = ports, identifier610 = machineName, identifier611 = version, identifier612 = machineId, identifier613 = os, identifier614 = cpu, identifier615 = cpuCores, identifier616 = cpuLogicalCores, identifier617 = cpuAddressWidth, identifier618 = cpuMaxClockSpeed, identifier619 = ramMegabytes, identifier620 = ramSpeed }, 
         onSuccess != null ? new Callback<JoinClusterSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -335,14 +376,14 @@ namespace PlayerIOClient.Internal {
     /// Only GameAssemblySources is returned, a list of strings taken from the reply.
     /// </summary>
     public System.Collections.Generic.List<System.String> GetGameAssemblyUrl(System.String clusterAccessKey, System.String gameCodeId, System.String machineId) {
-      GetGameAssemblyUrlSuccess ret = Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId});
+      GetGameAssemblyUrlSuccess ret = Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { identifier686 = clusterAccessKey, identifier687 = gameCodeId, identifier688 = machineId});
       // This reads the field without checking whether ret is null.
-      return ret.GameAssemblySources;
+      return ret.identifier690;
       }
     public void GetGameAssemblyUrl(System.String clusterAccessKey, System.String gameCodeId, System.String machineId, Callback<System.Collections.Generic.List<System.String>> onSuccess, Callback<PlayerIOError>onError) {
-      // The callback receives r.GameAssemblySources, matching the sync return type.
-      Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId}, 
-        onSuccess != null ? new Callback<GetGameAssemblyUrlSuccess>(r => onSuccess(r.GameAssemblySources)) : null, onError);
+      // The callback receives r.identifier690 (the assembly sources), matching the sync return type.
+      Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { identifier686 = clusterAccessKey, identifier687 = gameCodeId, identifier688 = machineId}, 
+        onSuccess != null ? new Callback<GetGameAssemblyUrlSuccess>(r => onSuccess(r.identifier690)) : null, onError);
       }
     }
 }

@@ -812,7 +812,7 @@ namespace PlayerIOClient.Internal {
         }
     	
 	
-		public partial class ClientInfoV1 : Message {
+		public partial class identifier506 : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string gameId;

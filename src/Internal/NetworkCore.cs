@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
   public abstract partial class identifier76
   {
-    public abstract partial class RoomListCaller<T>
+    public abstract partial class identifier170<T>
     {
       /// <summary>
       /// Starts one asynchronous room listing. The reply goes through success, which converts it to
@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
 
         this.inUse = true;
         this.onSuccess = onSuccess;
-        this.Channel.Call<AvailableRoomsInput, AvailableRoomsOutput, PlayerIOError>(30, new AvailableRoomsInput() { RoomType = this.RoomType, SearchCriteria = Utils.Convert(this.SearchCriteria), ResultLimit = this.ResultLimit, ResultOffset = this.ResultOffset, OnlyDevRooms = this.OnlyDevRooms }, new Callback<AvailableRoomsOutput>(this.success), onError);
+        this.Channel.Call<AvailableRoomsInput, AvailableRoomsOutput, PlayerIOError>(30, new AvailableRoomsInput() { identifier158 = this.RoomType, identifier159 = Utils.Convert(this.SearchCriteria), identifier160 = this.ResultLimit, identifier161 = this.ResultOffset, identifier162 = this.OnlyDevRooms }, new Callback<AvailableRoomsOutput>(this.success), onError);
       }
 
       private void success(AvailableRoomsOutput output)
@@ -690,14 +690,14 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// A batch of stored objects, each written as a nested message under tag 1.
     /// </summary>
-    public class ServerObjectChanges : IMessage
+    public class identifier191 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
-      private List<Object> objectsField;
+      private List<identifier194> objectsField;
       private bool loadExistingField;
 
-      public List<Object> Objects
+      public List<identifier194> Objects
       {
         get
         {
@@ -727,7 +727,7 @@ namespace PlayerIOClient.Internal
         // dropped.
         if (this.Objects != null && this.Objects.Count > 0)
         {
-          foreach (Object @object in this.Objects)
+          foreach (identifier194 @object in this.Objects)
           {
             if (@object != null)
             {
@@ -758,8 +758,8 @@ namespace PlayerIOClient.Internal
               // Each tag-1 entry appends one object in wire order. The list stays null when no
               // entries arrive.
               if (this.Objects == null)
-                this.Objects = new List<Object>();
-              this.Objects.Add(reader.ReadMessage<Object>(new Object()));
+                this.Objects = new List<identifier194>();
+              this.Objects.Add(reader.ReadMessage<identifier194>(new identifier194()));
               break;
             case 2:
               if (wireType != WireType.Varint)
@@ -780,7 +780,7 @@ namespace PlayerIOClient.Internal
         int num = 0;
         if (this.Objects != null && this.Objects.Count > 0)
         {
-          foreach (Object message in this.Objects)
+          foreach (identifier194 message in this.Objects)
           {
             if (message != null)
               num = num + HelperWriter.GetTagSize(1) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
@@ -795,16 +795,15 @@ namespace PlayerIOClient.Internal
     }
 
     /// <summary>
-    /// Inside NetworkCore, the name Object means this message class, not System.Object. The
-    /// lowercase object keyword, as used for cachedSizeId, still means System.Object.
+    /// One stored object to create or load: its table, its key and its properties.
     /// </summary>
-    public class Object : IMessage
+    public class identifier194 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
       private string tableField;
       private string keyField;
-      private List<Property> propertiesField;
+      private List<identifier198> propertiesField;
 
       public string Table
       {
@@ -830,7 +829,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public List<Property> Properties
+      public List<identifier198> Properties
       {
         get
         {
@@ -858,7 +857,7 @@ namespace PlayerIOClient.Internal
         // new field above it.
         if (this.Properties == null || this.Properties.Count <= 0)
           return;
-        foreach (Property property in this.Properties)
+        foreach (identifier198 property in this.Properties)
         {
           if (property != null)
           {
@@ -892,8 +891,8 @@ namespace PlayerIOClient.Internal
               // Each tag-3 entry appends one property in wire order, so duplicate names are kept
               // as separate entries.
               if (this.Properties == null)
-                this.Properties = new List<Property>();
-              this.Properties.Add(reader.ReadMessage<Property>(new Property()));
+                this.Properties = new List<identifier198>();
+              this.Properties.Add(reader.ReadMessage<identifier198>(new identifier198()));
               break;
             default:
               reader.Skip(num, wireType);
@@ -913,7 +912,7 @@ namespace PlayerIOClient.Internal
           num = num + HelperWriter.GetTagSize(2) + HelperWriter.GetStringSize(this.Key);
         if (this.Properties != null && this.Properties.Count > 0)
         {
-          foreach (Property message in this.Properties)
+          foreach (identifier198 message in this.Properties)
           {
             if (message != null)
               num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
@@ -929,12 +928,12 @@ namespace PlayerIOClient.Internal
     /// One named value inside an Object. The name and the nested value are each optional on the
     /// wire.
     /// </summary>
-    public class Property : IMessage
+    public class identifier198 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
       private string nameField;
-      private PropertyValue valueField;
+      private identifier201 valueField;
 
       public string Name
       {
@@ -948,7 +947,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public PropertyValue Value
+      public identifier201 Value
       {
         get
         {
@@ -992,7 +991,7 @@ namespace PlayerIOClient.Internal
                 throw new ReaderErrors.InvalidStateException(2, "Value");
               // A second tag 2 replaces the value with a freshly read one instead of merging into
               // the earlier one.
-              this.Value = reader.ReadMessage<PropertyValue>(new PropertyValue());
+              this.Value = reader.ReadMessage<identifier201>(new identifier201());
               break;
             default:
               reader.Skip(num, wireType);
@@ -1016,11 +1015,11 @@ namespace PlayerIOClient.Internal
       }
     }
 
-    public partial class PropertyValue : IMessage
+    public partial class identifier201 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
-      private PropertyValueType typeField;
+      private DataType typeField;
       private string stringValueField;
       private int intValueField;
       private uint uintValueField;
@@ -1030,10 +1029,10 @@ namespace PlayerIOClient.Internal
       private double doubleValueField;
       private byte[] byteArrayValueField;
       private long dateTimeValueField;
-      private List<ArrayProperty> arrayValueField;
-      private List<Property> objectValueField;
+      private List<identifier214> arrayValueField;
+      private List<identifier198> objectValueField;
 
-      public PropertyValueType Type
+      public DataType identifier202
       {
         get
         {
@@ -1045,7 +1044,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public string StringValue
+      public string identifier203
       {
         get
         {
@@ -1057,7 +1056,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public int IntValue
+      public int identifier204
       {
         get
         {
@@ -1069,7 +1068,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public uint UintValue
+      public uint identifier205
       {
         get
         {
@@ -1081,7 +1080,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public long LongValue
+      public long identifier206
       {
         get
         {
@@ -1093,7 +1092,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public bool BoolValue
+      public bool identifier207
       {
         get
         {
@@ -1105,7 +1104,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public float FloatValue
+      public float identifier208
       {
         get
         {
@@ -1117,7 +1116,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public double DoubleValue
+      public double identifier209
       {
         get
         {
@@ -1133,7 +1132,7 @@ namespace PlayerIOClient.Internal
       /// The getter returns the stored array itself, so changes a caller makes to it show up in
       /// this value.
       /// </summary>
-      public byte[] ByteArrayValue
+      public byte[] identifier210
       {
         get
         {

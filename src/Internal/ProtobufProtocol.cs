@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier76
     {
-        public partial class ServerUsage : IFastSerializable
+        public partial class identifier640 : IFastSerializable
         {
             /// <summary>
             /// Writes each set field as a tag followed by its value, in this order. A zero number
@@ -1054,43 +1054,43 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class FilterOption : IFastSerializable
+        public partial class identifier681 : IFastSerializable
         {
             private object cachedSizeId;
             private int cachedSize;
-            private string _GrainType;
-            private List<string> _Tags;
+            private string _State;
+            private List<string> _APIEndpoints;
 
-            public string GrainType
+            public string identifier682
             {
-                get { return _GrainType; }
-                set { _GrainType = value; }
+                get { return _State; }
+                set { _State = value; }
             }
 
-            public List<string> Tags
+            public List<string> identifier683
             {
-                get { return _Tags; }
-                set { _Tags = value; }
+                get { return _APIEndpoints; }
+                set { _APIEndpoints = value; }
             }
 
             /// <summary>
-            /// GrainType is written first, then each non-null tag as its own field 2 entry. An
-            /// empty or null Tags list writes nothing for field 2.
+            /// The State (field 1) is written first, then each non-null API endpoint as its own
+            /// field 2 entry. An empty or null list writes nothing for field 2.
             /// </summary>
             public void Serialize(FastSerializer writer, object sizeCacheId)
             {
-                if (this.GrainType != null)
+                if (this.identifier682 != null)
                 {
                     writer.WriteTag(1, FastWireType.LengthDelimited);
-                    writer.WriteString(GrainType);
+                    writer.WriteString(identifier682);
                 }
 
-                if (this.Tags != null && this.Tags.Count > 0)
+                if (this.identifier683 != null && this.identifier683.Count > 0)
                 {
-                    foreach (string elem in Tags)
+                    foreach (string elem in identifier683)
                     {
-                        // Null tags are left out, so the count read back can be lower than
-                        // Tags.Count.
+                        // Null entries are left out, so the count read back can be lower than
+                        // the count written.
                         if (elem != null)
                         {
                             writer.WriteTag(2, FastWireType.LengthDelimited);

@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal
                     new identifier76.identifier367{ identifier368 = endpointType, identifier369 = identifier, identifier370 = identifier0.Convert(configuration), identifier371 = enabled } 
                 }, output => 
                 {
-                    refreshed(output.identifier377, output.identifier378);
+                    refreshed(output.Version, output.Endpoints);
                     if(successCallback != null) { successCallback(); }
                 }, errorCallback);
             }
@@ -98,18 +98,18 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Converts public notifications into request items; a null array yields an empty list.
         /// </summary>
-        private List<identifier76.identifier382> convert(Notification[] notifications)
+        private List<identifier76.ConnectionNotification> convert(Notification[] notifications)
         {
-            var list = new List<identifier76.identifier382>();
+            var list = new List<identifier76.ConnectionNotification>();
             if (notifications != null)
             {
                 foreach (var notification in notifications)
                 {
-                    list.Add(new identifier76.identifier382
+                    list.Add(new identifier76.ConnectionNotification
                     {
-                        identifier383 = notification.RecipientUserId,
-                        identifier384 = notification.EndpointType,
-                        identifier385 = identifier0.Convert(notification.Data)
+                        Recipient = notification.RecipientUserId,
+                        EndpointType = notification.EndpointType,
+                        Data = identifier0.Convert(notification.Data)
                     });
                 }
             }
@@ -127,7 +127,7 @@ namespace PlayerIOClient.Internal
             {
                 channel.NotificationsToggleEndpoints(version, endps, enable, output =>
                 {
-                    refreshed(output.identifier396, output.identifier397);
+                    refreshed(output.Version, output.Endpoints);
                     if (successCallback != null) { successCallback(); }
                 }, errorCallback);
             }
@@ -149,7 +149,7 @@ namespace PlayerIOClient.Internal
             {
                 channel.NotificationsDeleteEndpoints(version, endps, output =>
                 {
-                    refreshed(output.identifier403, output.identifier404);
+                    refreshed(output.Version, output.Endpoints);
                     if (successCallback != null) { successCallback(); }
                 }, errorCallback);
             }
@@ -168,14 +168,14 @@ namespace PlayerIOClient.Internal
             return myEndpoints == null ? null : Array.Find(myEndpoints, e => e.Type == endpointType && e.Identifier == identifier);
         }
 
-        private List<identifier76.identifier392> convert(NotificationEndpoint[] endpoints)
+        private List<identifier76.EndpointId> convert(NotificationEndpoint[] endpoints)
         {
-            var list = new List<identifier76.identifier392>();
+            var list = new List<identifier76.EndpointId>();
             if (endpoints != null)
             {
                 foreach (var endpoint in endpoints)
                 {
-                    list.Add(new identifier76.identifier392 { identifier393 = endpoint.Type, identifier394 = endpoint.Identifier });
+                    list.Add(new identifier76.EndpointId { Type = endpoint.Type, Identifier = endpoint.Identifier });
                 }
             }
             return list;

@@ -90,7 +90,7 @@ namespace PlayerIOClient.Internal
         public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
             // Wraps a single event in a one-item batch for the batch-tracking call.
-            Channel.PlayerInsightTrackEvents(new List<identifier76.identifier496>() { new identifier76.identifier496 { identifier497 = eventType, identifier498 = value } }, successCallback, errorCallback);
+            Channel.PlayerInsightTrackEvents(new List<identifier76.Event>() { new identifier76.Event { EventType = eventType, Value = value } }, successCallback, errorCallback);
         }
 
         public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback)

@@ -62,12 +62,12 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// The dialog is shown through the channel's identifier77; a null callback means the result
+        /// The dialog is shown through the channel's token; a null callback means the result
         /// is dropped.
         /// </summary>
         internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier76 channel, Callback<Dictionary<string, string>> callback)
         {
-            identifier932.ShowDialog(dialog, arguments, channel.identifier77, delegate(Dictionary<string, string> result)
+            identifier932.ShowDialog(dialog, arguments, channel.token, delegate(Dictionary<string, string> result)
             {
                 if (callback != null)
                 {

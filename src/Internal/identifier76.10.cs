@@ -3,7 +3,115 @@ using System.Collections.Generic;
 using PlayerIOClient;
 namespace PlayerIOClient.Internal {
 public abstract partial class identifier76 {
+  /// <summary>
+  /// Request for the access-token sign-in: GameId, AccessToken, PartnerId, PlayerInsightSegments,
+  /// ClientAPI and ClientInfo on fields 1 to 6.
+  /// </summary>
   public partial class identifier575 : identifier954 {
+    private object cachedSizeId = default(object);
+    private int cachedSize = 0;
+    public string identifier576 { get; set; }
+    public string identifier577 { get; set; }
+    public string identifier578 { get; set; }
+    public List<string> identifier579 { get; set; }
+    public string identifier580 { get; set; }
+    public List<identifier76.identifier87> identifier581 { get; set; }
+
+    public void Serialize(identifier980 writer, object sizeCacheId) {
+      if (identifier576 != null) {
+        writer.WriteTag(1, identifier958.LengthDelimited);
+        writer.WriteString(identifier576);
+      }
+      if (identifier577 != null) {
+        writer.WriteTag(2, identifier958.LengthDelimited);
+        writer.WriteString(identifier577);
+      }
+      if (identifier578 != null) {
+        writer.WriteTag(3, identifier958.LengthDelimited);
+        writer.WriteString(identifier578);
+      }
+      if (identifier579 != null && identifier579.Count > 0) {
+        foreach (var element in identifier579) {
+          if (element != null) {
+            writer.WriteTag(4, identifier958.LengthDelimited);
+            writer.WriteString(element);
+          }
+        }
+      }
+      if (identifier580 != null) {
+        writer.WriteTag(5, identifier958.LengthDelimited);
+        writer.WriteString(identifier580);
+      }
+      if (identifier581 != null && identifier581.Count > 0) {
+        foreach (var element in identifier581) {
+          if (element != null) {
+            writer.WriteTag(6, identifier958.LengthDelimited);
+            writer.WriteMessage(element, sizeCacheId);
+          }
+        }
+      }
+    }
+
+    public void Deserialize(identifier978 reader) {
+      int pos;
+      identifier958 wt;
+      while (reader.ReadHeader(out pos, out wt)) {
+        var field = pos;
+        switch (field) {
+          case 1:
+            if (wt == identifier958.LengthDelimited) {
+              identifier576 = reader.ReadString();
+            } else {
+              throw new identifier973.identifier974(1, "GameId");
+            }
+            break;
+          case 2:
+            if (wt == identifier958.LengthDelimited) {
+              identifier577 = reader.ReadString();
+            } else {
+              throw new identifier973.identifier974(2, "AccessToken");
+            }
+            break;
+          case 3:
+            if (wt == identifier958.LengthDelimited) {
+              identifier578 = reader.ReadString();
+            } else {
+              throw new identifier973.identifier974(3, "PartnerId");
+            }
+            break;
+          case 4:
+            if (wt == identifier958.LengthDelimited) {
+              if (identifier579 == null) {
+                identifier579 = new List<string>();
+              }
+              identifier579.Add(reader.ReadString());
+            } else {
+              throw new identifier973.identifier974(4, "PlayerInsightSegments");
+            }
+            break;
+          case 5:
+            if (wt == identifier958.LengthDelimited) {
+              identifier580 = reader.ReadString();
+            } else {
+              throw new identifier973.identifier974(5, "ClientAPI");
+            }
+            break;
+          case 6:
+            if (wt == identifier958.LengthDelimited) {
+              if (identifier581 == null) {
+                identifier581 = new List<identifier76.identifier87>();
+              }
+              identifier581.Add(reader.ReadMessage(new identifier76.identifier87()));
+            } else {
+              throw new identifier973.identifier974(6, "ClientInfo");
+            }
+            break;
+          default:
+            reader.Skip(pos, wt);
+            break;
+        }
+      }
+    }
 
     /// <summary>
     /// Sizes are cached per sizeCacheId by reference, not by content. Reusing the same id after
@@ -121,42 +229,42 @@ if (identifier588 != null) {
               // A scalar field seen twice keeps the last value read.
               identifier583 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
+              throw new identifier973.identifier974(1, "Token");
             }
             break;
           case 2:
             if (wt == identifier958.LengthDelimited) {
               identifier584 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
+              throw new identifier973.identifier974(2, "UserId");
             }
             break;
           case 3:
             if (wt == identifier958.Varint) {
               identifier585 = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
+              throw new identifier973.identifier974(3, "ShowBranding");
             }
             break;
           case 4:
             if (wt == identifier958.LengthDelimited) {
               identifier586 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
+              throw new identifier973.identifier974(4, "GameFSRedirectMap");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier587 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "FacebookUserId");
+              throw new identifier973.identifier974(5, "FacebookUserId");
             }
             break;
 case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier588 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "PartnerId");
+              throw new identifier973.identifier974(6, "PartnerId");
             }
             break;
           case 7:
@@ -165,7 +273,7 @@ case 6:
               // replaces the state rather than merging it.
               identifier589 = reader.ReadMessage(new identifier76.identifier97());
             } else {
-              throw new identifier973.identifier974(identifier962: 7, fieldName: "PlayerInsightState");
+              throw new identifier973.identifier974(7, "PlayerInsightState");
             }
             break;
           default:
@@ -236,7 +344,7 @@ case 6:
     /// the two forms would reach different endpoints.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
+      return Convert(output: Channel.Call<identifier575, identifier582, PlayerIOError>(418, new identifier575 {
         identifier576 = GameId,
         identifier577 = AccessToken,
         identifier578 = PartnerId,
@@ -255,14 +363,14 @@ case 6:
         inUse = true;
         // The callback is stored before the call goes out, so it is in place when success runs.
         this.onSuccess = onSuccess;
-        Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
+        Channel.Call<identifier575, identifier582, PlayerIOError>(418, new identifier575 {
           identifier576 = GameId,
           identifier577 = AccessToken,
           identifier578 = PartnerId,
           identifier579 = PlayerInsightSegments,
           identifier580 = ClientAPI,
           identifier581 = identifier0.Convert(ClientInfo)
-        }, successCallback: success, errorCallback: onError);
+        }, success, onError);
       } else {
         throw new System.Exception("Caller already in use");
       }
@@ -340,21 +448,21 @@ case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier592 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "GameId");
+              throw new identifier973.identifier974(1, "GameId");
             }
             break;
           case 2:
             if (wt == identifier958.LengthDelimited) {
               identifier593 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "SteamAppId");
+              throw new identifier973.identifier974(2, "SteamAppId");
             }
             break;
           case 3:
             if (wt == identifier958.LengthDelimited) {
               identifier594 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "SteamSessionTicket");
+              throw new identifier973.identifier974(3, "SteamSessionTicket");
             }
             break;
           case 4:
@@ -367,14 +475,14 @@ case 6:
               }
               identifier595.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "PlayerInsightSegments");
+              throw new identifier973.identifier974(4, "PlayerInsightSegments");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier596 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "ClientAPI");
+              throw new identifier973.identifier974(5, "ClientAPI");
             }
             break;
           case 6:
@@ -385,7 +493,7 @@ case 6:
               }
               identifier597.Add(reader.ReadMessage(new identifier76.identifier87()));
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "ClientInfo");
+              throw new identifier973.identifier974(6, "ClientInfo");
             }
             break;
           default:
@@ -483,42 +591,42 @@ case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier599 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
+              throw new identifier973.identifier974(1, "Token");
             }
             break;
           case 2:
             if (wt == identifier958.LengthDelimited) {
               identifier600 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
+              throw new identifier973.identifier974(2, "UserId");
             }
             break;
           case 3:
             if (wt == identifier958.Varint) {
               identifier601 = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
+              throw new identifier973.identifier974(3, "ShowBranding");
             }
             break;
           case 4:
             if (wt == identifier958.LengthDelimited) {
               identifier602 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
+              throw new identifier973.identifier974(4, "GameFSRedirectMap");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier603 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "PartnerId");
+              throw new identifier973.identifier974(5, "PartnerId");
             }
             break;
           case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier604 = reader.ReadMessage(new identifier76.identifier97());
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "PlayerInsightState");
+              throw new identifier973.identifier974(6, "PlayerInsightState");
             }
             break;
           default:
@@ -579,7 +687,7 @@ case 6:
     /// helper.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
+      return Convert(output: Channel.Call<identifier591, identifier598, PlayerIOError>(421, new identifier591 {
         identifier592 = GameId,
         identifier593 = SteamAppId,
         identifier594 = SteamSessionTicket,
@@ -593,14 +701,14 @@ case 6:
       if (!inUse) {
         inUse = true;
         this.onSuccess = onSuccess;
-        Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
+        Channel.Call<identifier591, identifier598, PlayerIOError>(421, new identifier591 {
           identifier592 = GameId,
           identifier593 = SteamAppId,
           identifier594 = SteamSessionTicket,
           identifier595 = PlayerInsightSegments,
           identifier596 = ClientAPI,
           identifier597 = identifier0.Convert(ClientInfo)
-        }, successCallback: success, errorCallback: onError);
+        }, success, onError);
       } else {
         throw new System.Exception("Caller already in use");
       }

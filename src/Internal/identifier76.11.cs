@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal {
             /// number of times, including after CallAsync.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ identifier641 = ServerId, identifier642 = AppDomains, identifier643 = ServerTypes, identifier644 = MachineCPU, identifier645 = ProcessCPU, identifier646 = MemoryUsage, identifier647 = AvaliableMemory, identifier648 = FreeMemory, identifier649 = RunningRooms, identifier650 = UsedResources, identifier651 = APIRequests, identifier652 = APIRequestsError, identifier653 = APIRequestsFailed, identifier654 = APIRequestsExecuting, identifier655 = APIRequestsQueued, identifier656 = APIRequestsTime, identifier657 = ServerUnixTimeUtc }));
+                return Convert(Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 // A second CallAsync on the same instance throws before any request is built.
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal {
                 // The callback is stored before the channel call, so success can find it even if
                 // the channel completes at once.
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ identifier641 = ServerId, identifier642 = AppDomains, identifier643 = ServerTypes, identifier644 = MachineCPU, identifier645 = ProcessCPU, identifier646 = MemoryUsage, identifier647 = AvaliableMemory, identifier648 = FreeMemory, identifier649 = RunningRooms, identifier650 = UsedResources, identifier651 = APIRequests, identifier652 = APIRequestsError, identifier653 = APIRequestsFailed, identifier654 = APIRequestsExecuting, identifier655 = APIRequestsQueued, identifier656 = APIRequestsTime, identifier657 = ServerUnixTimeUtc }, success, onError);
+                Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }, success, onError);
             }
             /// <summary>
             /// Convert always runs on a successful response, even when no success callback was

@@ -27,7 +27,7 @@ namespace PlayerIOClient.Internal
 				if (identifier218 != null && identifier218.Count > 0) {
 					foreach(var element in identifier218) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(1, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -37,14 +37,14 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(1, "Objects");
 					}
 					// If no tag 1 arrives, the list stays null, so readers must handle null as
@@ -128,24 +128,24 @@ namespace PlayerIOClient.Internal
 				// Null strings are omitted, but an empty key or version is still written and reads
 				// back as empty, not null.
 				if (identifier220 != null) {
-					writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(1, identifier958.LengthDelimited);
 					writer.WriteString(this.identifier220);
 				}
 				if (identifier221 != null) {
-					writer.WriteTag(2, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(2, identifier958.LengthDelimited);
 					writer.WriteString(this.identifier221);
 				}
 				if (identifier222 != null && identifier222.Count > 0) {
 					foreach(var element in identifier222) {
 						if (element != null)	{
-							writer.WriteTag(3, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(3, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 				// Creator 0 is not sent and reads back as 0.
 				if (identifier223 != 0) {
-					writer.WriteTag(4, identifier76.identifier958.Varint);
+					writer.WriteTag(4, identifier958.Varint);
 					writer.WriteUInt32(identifier223);
 				}
 			}
@@ -153,26 +153,26 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(1, "Key");
 					}
 					identifier220 = reader.ReadString();
 					break;
 				case 2:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(2, "Version");
 					}
 					identifier221 = reader.ReadString();
 					break;
 				case 3:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(3, "Properties");
 					}
 					if (identifier222 == null) {
@@ -181,7 +181,7 @@ namespace PlayerIOClient.Internal
 					identifier222.Add(reader.ReadMessage<identifier76.identifier198>(new identifier76.identifier198()));
 					break;
 				case 4:
-					if (type != identifier76.identifier958.Varint) {
+					if (type != identifier958.Varint) {
 						throw new identifier973.identifier974(4, "Creator");
 					}
 					identifier223 = reader.ReadUInt32();
@@ -248,8 +248,8 @@ namespace PlayerIOClient.Internal
 				// Method number 82 selects the remote operation. Objects and LoadExisting are read
 				// at the moment the request is built.
 				return Convert(Channel.Call<identifier76.identifier191, identifier76.identifier217, PlayerIOError>(82, new identifier76.identifier191{
-identifier192 = Objects, 
-identifier193 = LoadExisting,
+Objects = Objects, 
+LoadExisting = LoadExisting,
 				}));
 			}
 
@@ -268,8 +268,8 @@ identifier193 = LoadExisting,
 				Channel.Call<identifier76.identifier191, identifier76.identifier217, PlayerIOError>(82, 
 new identifier191
 {
-identifier192=Objects,
-identifier193=LoadExisting,
+Objects=Objects,
+LoadExisting=LoadExisting,
 				}, success, onError);
 			}
 

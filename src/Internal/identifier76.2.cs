@@ -1018,7 +1018,7 @@ namespace PlayerIOClient.Internal
 			private int cachedSize;
 			
 			private string gameFSId;
-			private System.Collections.Generic.List<identifier141> replayInfo;
+			private System.Collections.Generic.List<identifier141> endpoints;
 			public string identifier139 { get { return gameFSId; } set { gameFSId = value; } }
 		}
 	}

@@ -27,7 +27,7 @@ namespace PlayerIOClient.Internal
 				if (identifier227 != null && identifier227.Count > 0) {
 					foreach(var element in identifier227) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(1, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -37,14 +37,14 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(1, "ObjectIds");
 					}
 					// The list is created lazily. An absent tag 1 leaves it null, and an existing
@@ -109,7 +109,7 @@ namespace PlayerIOClient.Internal
 			public void Serialize(identifier980 writer, object sizeCacheId)
 			{
 				if (identifier229 != null) {
-					writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(1, identifier958.LengthDelimited);
 					writer.WriteString(this.identifier229);
 				}
 				// Null keys are dropped here and in CalculateSize. An empty string is still sent
@@ -117,7 +117,7 @@ namespace PlayerIOClient.Internal
 				if (identifier230 != null && identifier230.Count > 0) {
 					foreach(var element in identifier230) {
 						if (element != null)	{
-							writer.WriteTag(2, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(2, identifier958.LengthDelimited);
 							writer.WriteString(element);
 						}
 					}
@@ -127,20 +127,20 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(1, "Table");
 					}
 					identifier229 = reader.ReadString();
 					break;
 				case 2:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(2, "Keys");
 					}
 					// Keys accumulate across repeated tag 2 records; each one adds a single
@@ -201,7 +201,7 @@ namespace PlayerIOClient.Internal
 				if (identifier232 != null && identifier232.Count > 0) {
 					foreach(var element in identifier232) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(1, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -211,14 +211,14 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(1, "Objects");
 					}
 					// A missing tag 1 leaves the list null, and Convert receives it that way.

@@ -10,8 +10,8 @@ namespace PlayerIOClient.Internal
             // Type:MESSAGE Field:endpoints
             public List<identifier141> identifier140
             {
-                get { return ew; }
-                set { ew = value; }
+                get { return endpoints; }
+                set { endpoints = value; }
             }
 
             #region Serializer Methods

@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal
 				// NoLock is not sent. A reader that sees no tag 1 gets the enum's zero value, so
 				// this round-trips only while NoLock is that zero value.
 				if (identifier235 != identifier76.identifier246.NoLock) {
-					writer.WriteTag(1, identifier76.identifier958.Varint);
+					writer.WriteTag(1, identifier958.Varint);
 					writer.WriteInt32((int)this.identifier235);
 				}
 				// Each non-null changeset becomes its own tag 2 record, in list order. Null
@@ -51,14 +51,14 @@ namespace PlayerIOClient.Internal
 				if (identifier236 != null && identifier236.Count > 0) {
 					foreach(var element in identifier236) {
 						if (element != null)	{
-							writer.WriteTag(2, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(2, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 				// False is not sent and reads back as false.
 				if (identifier237 != false) {
-					writer.WriteTag(3, identifier76.identifier958.Varint);
+					writer.WriteTag(3, identifier958.Varint);
 					writer.WriteBool(identifier237);
 				}
 			}
@@ -66,14 +66,14 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier76.identifier958.Varint) {
+					if (type != identifier958.Varint) {
 						throw new identifier973.identifier974(1, "LockType");
 					}
 					// The cast is unchecked, so any int read becomes an enum value, including
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
 					identifier235 = (identifier76.identifier246)reader.ReadInt32();
 					break;
 				case 2:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(2, "Changesets");
 					}
 					// The list is created on the first changeset. Later tag 2 records append, and
@@ -92,7 +92,7 @@ namespace PlayerIOClient.Internal
 					identifier236.Add(reader.ReadMessage<identifier76.identifier238>(new identifier76.identifier238()));
 					break;
 				case 3:
-					if (type != identifier76.identifier958.Varint) {
+					if (type != identifier958.Varint) {
 						throw new identifier973.identifier974(3, "CreateIfMissing");
 					}
 					identifier237 = reader.ReadBool();

@@ -10,8 +10,8 @@ namespace PlayerIOClient.Internal
 			{
 				// A value of 0 is never written for tag 10, so after a round trip it cannot be
 				// told apart from an absent field.
-				get { return gt; }
-				set { gt = value; }
+				get { return dateTimeValueField; }
+				set { dateTimeValueField = value; }
 			}
 			
 			/* Tag 11: repeated ArrayProperties */
@@ -19,15 +19,15 @@ namespace PlayerIOClient.Internal
 			{
 				// Null and empty lists both write nothing. A fresh object that reads no tag 11
 				// keeps this list null, not empty.
-				get { return gu; }
-				set { gu = value; }
+				get { return arrayValueField; }
+				set { arrayValueField = value; }
 			}
 			
 			/* Tag 12: repeated ObjectProperties */
 			public System.Collections.Generic.List<identifier76.identifier198> identifier213
 			{
-				get { return gv; }
-				set { gv = value; }
+				get { return objectValueField; }
+				set { objectValueField = value; }
 			}
 			
 			/// <summary>
@@ -39,48 +39,48 @@ namespace PlayerIOClient.Internal
 			{
 				// The enum is compared with its default, numeric 0. That member is never sent, and
 				// it is what a reader gets when tag 1 is absent.
-				if (identifier202 != default(identifier76.identifier224)) {
-					writer.WriteTag(1, identifier76.identifier958.Varint);
+				if (identifier202 != default(DataType)) {
+					writer.WriteTag(1, identifier958.Varint);
 					writer.WriteInt32((int)this.identifier202);
 				}
 				if (identifier203 != null) {
-					writer.WriteTag(2, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(2, identifier958.LengthDelimited);
 					writer.WriteString(this.identifier203);
 				}
 				if (identifier204 != 0) {
-					writer.WriteTag(3, identifier76.identifier958.Varint);
+					writer.WriteTag(3, identifier958.Varint);
 					writer.WriteInt32(identifier204);
 				}
 				if (identifier205 != 0) {
-					writer.WriteTag(4, identifier76.identifier958.Varint);
+					writer.WriteTag(4, identifier958.Varint);
 					writer.WriteUInt32(identifier205);
 				}
 				if (identifier206 != 0) {
-					writer.WriteTag(5, identifier76.identifier958.Varint);
+					writer.WriteTag(5, identifier958.Varint);
 					writer.WriteInt64(identifier206);
 				}
 				if (this.identifier207 != false) {
-					writer.WriteTag(6, identifier76.identifier958.Varint);
+					writer.WriteTag(6, identifier958.Varint);
 					writer.WriteBool(this.identifier207);
 				}
 				// Comparing with 0 also drops -0.0, which then reads back as +0.0. NaN is not
 				// equal to 0, so NaN is written.
 				if (this.identifier208 != 0) {
-					writer.WriteTag(7, identifier76.identifier958.Fixed32);
+					writer.WriteTag(7, identifier958.Fixed32);
 					writer.WriteFloat(this.identifier208);
 				}
 				if (identifier209 != 0) {
-					writer.WriteTag(8, identifier76.identifier958.Fixed64);
+					writer.WriteTag(8, identifier958.Fixed64);
 					writer.WriteDouble(this.identifier209);
 				}
 				// Only null is omitted. An empty byte array is still written and reads back as
 				// empty. The string at tag 2 follows the same rule.
 				if (this.identifier210 != null) {
-					writer.WriteTag(9, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(9, identifier958.LengthDelimited);
 					writer.WriteBytes(this.identifier210);
 				}
 				if (this.identifier211 != 0) {
-					writer.WriteTag(10, identifier76.identifier958.Varint);
+					writer.WriteTag(10, identifier958.Varint);
 					writer.WriteInt64(this.identifier211);
 				}
 				// Each non-null element gets its own tag 11 record, in list order. Null entries
@@ -88,7 +88,7 @@ namespace PlayerIOClient.Internal
 				if (identifier212 != null && identifier212.Count > 0) {
 					foreach(var element in identifier212) {
 						if (element != null)	{
-							writer.WriteTag(11, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(11, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -97,7 +97,7 @@ namespace PlayerIOClient.Internal
 				if (identifier213 != null && identifier213.Count > 0) {
 					foreach(var element in identifier213) {
 						if (element != null)	{
-							writer.WriteTag(12, identifier76.identifier958.LengthDelimited);
+							writer.WriteTag(12, identifier958.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -111,7 +111,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier978 reader)
 			{
 				int field;
-				identifier76.identifier958 type;
+				identifier958 type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				// Unknown tags are skipped rather than rejected, so a message carrying fields this
@@ -127,7 +127,7 @@ namespace PlayerIOClient.Internal
 					}
 					// The cast does not check the range, so an unrecognised number is kept as-is
 					// in the enum field.
-					identifier202 = (identifier76.identifier224)reader.ReadInt32();
+					identifier202 = (DataType)reader.ReadInt32();
 					break;
 				case 2:
 					if (type != identifier958.LengthDelimited) {
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal
 					identifier211 = reader.ReadInt64();
 					break;
 				case 11:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(11, "ArrayProperties");
 					}
 					// The list is created only when the first element arrives. Reading into an
@@ -195,7 +195,7 @@ namespace PlayerIOClient.Internal
 					identifier212.Add(reader.ReadMessage<identifier76.identifier214>(new identifier76.identifier214()));
 					break;
 				case 12:
-					if (type != identifier76.identifier958.LengthDelimited) {
+					if (type != identifier958.LengthDelimited) {
 						throw new identifier973.identifier974(12, "ObjectProperties");
 					}
 					if (identifier213 == null) {
@@ -217,7 +217,7 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier202 != default(identifier76.identifier224)) {
+				if (identifier202 != default(DataType)) {
 					result += identifier979.GetTagSize(1) + 
 					identifier979.GetInt32Size((int)this.identifier202);
 				}
@@ -317,11 +317,11 @@ namespace PlayerIOClient.Internal
 				// Index 0 is not written, but a reader gets 0 for a missing tag 1, so index 0
 				// still round-trips.
 				if (identifier215 != 0) {
-					writer.WriteTag(1, identifier76.identifier958.Varint);
+					writer.WriteTag(1, identifier958.Varint);
 					writer.WriteInt32(this.identifier215);
 				}
 				if (identifier216 != null) {
-					writer.WriteTag(2, identifier76.identifier958.LengthDelimited);
+					writer.WriteTag(2, identifier958.LengthDelimited);
 					writer.WriteMessage(this.identifier216, sizeCacheId);
 				}
 			}

@@ -1021,7 +1021,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class identifier373 : identifier954
+        public partial class GetHostsForIdInput : identifier954
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1032,8 +1032,8 @@ namespace PlayerIOClient.Internal
             #endregion
 
             #region Public properties
-            public string identifier374 { get { return version; } set { version = value; } }
-            public List<identifier76.identifier367> identifier375 { get { return endpoints; } set { endpoints = value; } }
+            public string LastVersion { get { return version; } set { version = value; } }
+            public List<identifier76.identifier367> Endpoints { get { return endpoints; } set { endpoints = value; } }
             #endregion
 
             /// <summary>
@@ -1042,14 +1042,14 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(identifier980 writer, object sizeCacheId)
             {
-                if (identifier374 != null)
+                if (LastVersion != null)
                 {
                     writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier374);
+                    writer.WriteString(LastVersion);
                 }
                 // Null endpoint entries are dropped. Sizing must skip the same entries for the
                 // lengths to match.
-                if (identifier375 != null && identifier375.Count > 0) foreach (identifier76.identifier367 member_element___identifier373 in identifier375) if (member_element___identifier373 != null)
+                if (Endpoints != null && Endpoints.Count > 0) foreach (identifier76.identifier367 member_element___identifier373 in Endpoints) if (member_element___identifier373 != null)
                         {
                             writer.WriteTag(2, identifier958.LengthDelimited);
                             writer.WriteMessage(member_element___identifier373, sizeCacheId);

@@ -10,7 +10,7 @@ namespace PlayerIOClient.Internal {
         {
             #region Public
 
-            public List<string/*string*/> identifier409 { get { return lg; } set { lg = value;} }
+            public List<string/*string*/> identifier409 { get { return _recipients; } set { _recipients = value;} }
             #endregion
 
             #region Serialize
@@ -949,11 +949,11 @@ namespace PlayerIOClient.Internal {
             }
             #endregion
         }
-        public partial class identifier436 : identifier954
+        public partial class Achievement : identifier954
         {
             /// <summary>
             /// These fields back the public properties below. The properties are exposed through
-            /// the numbered names.
+            /// the field names that Deserialize and CalculateSize use.
             /// </summary>
             object cachedSizeId;
             int cachedSize;
@@ -965,13 +965,13 @@ namespace PlayerIOClient.Internal {
             uint field6;
             long field7;
             #region Public
-            public string identifier437 { get { return field1; } set { field1 = value;} }
-            public string identifier438 { get { return field2; } set { field2 = value;} }
-            public string identifier439 { get { return field3; } set { field3 = value;} }
-            public string identifier440 { get { return field4; } set { field4 = value;} }
-            public uint identifier441 { get { return field5; } set { field5 = value;} }
-            public uint identifier442 { get { return field6; } set { field6 = value;} }
-            public long identifier443 { get { return field7; } set { field7 = value;} }
+            public string Identifier { get { return field1; } set { field1 = value;} }
+            public string Title { get { return field2; } set { field2 = value;} }
+            public string Description { get { return field3; } set { field3 = value;} }
+            public string ImageUrl { get { return field4; } set { field4 = value;} }
+            public uint ProgressGoal { get { return field5; } set { field5 = value;} }
+            public uint Progress { get { return field6; } set { field6 = value;} }
+            public long LastUpdated { get { return field7; } set { field7 = value;} }
             #endregion
 
             #region Serialize
@@ -981,35 +981,35 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Serialize(identifier980 writer, object sizeCacheId)
             {
-                if (identifier437 != null) {
+                if (Identifier != null) {
                     writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier437);
+                    writer.WriteString(Identifier);
                 }
-                if (identifier438 != null) {
+                if (Title != null) {
                     writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier438);
+                    writer.WriteString(Title);
                 }
-                if (identifier439 != null) {
+                if (Description != null) {
                     writer.WriteTag(3, identifier958.LengthDelimited);
-                    writer.WriteString(identifier439);
+                    writer.WriteString(Description);
                 }
-                if (identifier440 != null) {
+                if (ImageUrl != null) {
                     writer.WriteTag(4, identifier958.LengthDelimited);
-                    writer.WriteString(identifier440);
+                    writer.WriteString(ImageUrl);
                 }
                 // The unsigned values are written as varints under tags 5 and 6, and the long is
                 // written under tag 7.
-                if (identifier441 != default(uint)) {
+                if (ProgressGoal != default(uint)) {
                     writer.WriteTag(5, identifier958.Varint);
-                    writer.WriteUInt32(identifier441);
+                    writer.WriteUInt32(ProgressGoal);
                 }
-                if (identifier442 != default(uint)) {
+                if (Progress != default(uint)) {
                     writer.WriteTag(6, identifier958.Varint);
-                    writer.WriteUInt32(identifier442);
+                    writer.WriteUInt32(Progress);
                 }
-                if (identifier443 != default(long)) {
+                if (LastUpdated != default(long)) {
                     writer.WriteTag(7, identifier958.Varint);
-                    writer.WriteInt64(identifier443);
+                    writer.WriteInt64(LastUpdated);
                 }
             }
             #endregion

@@ -16,25 +16,25 @@ namespace PlayerIOClient.Internal {
 				}
 				int size = 0;
 				
-				if (identifier507 != null) {
+				if (GameId != null) {
 					size += identifier979.GetTagSize(1);
-					size += identifier979.GetStringSize(identifier507);
+					size += identifier979.GetStringSize(GameId);
 				}
 
-				if (identifier508 != null) {
+				if (UsernameOrEmail != null) {
 					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(identifier508);
+					size += identifier979.GetStringSize(UsernameOrEmail);
 				}
 
-				if (identifier509 != null) {
+				if (Password != null) {
 					size += identifier979.GetTagSize(3);
-					size += identifier979.GetStringSize(identifier509);
+					size += identifier979.GetStringSize(Password);
 				}
 
 				// An empty or null list adds nothing. Null elements are skipped one by one, and
 				// each remaining element costs its own tag.
-				if (identifier510 != null && identifier510.Count > 0) {
-					foreach (global::System.String repeatedValue in identifier510)
+				if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+					foreach (global::System.String repeatedValue in PlayerInsightSegments)
 					{
 						if (repeatedValue != null) {
 							size += identifier979.GetTagSize(4);
@@ -43,13 +43,13 @@ namespace PlayerIOClient.Internal {
 					} 
 				}
 
-				if (identifier511 != null) {
+				if (ClientAPI != null) {
 					size += identifier979.GetTagSize(5);
-					size += identifier979.GetStringSize(identifier511);
+					size += identifier979.GetStringSize(ClientAPI);
 				}
 
-				if (identifier512 != null && identifier512.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 repeatedValue in identifier512)
+				if (ClientInfo != null && ClientInfo.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 repeatedValue in ClientInfo)
 					{
 						if (repeatedValue != null) {
 							size += identifier979.GetTagSize(6);
@@ -304,12 +304,12 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public T Call() {
 				var data = new identifier506();
-				data.identifier507 = GameId;
-				data.identifier508 = UsernameOrEmail;
-				data.identifier509 = Password;
-				data.identifier510 = PlayerInsightSegments;
-				data.identifier511 = ClientAPI;
-				data.identifier512 = identifier0.Convert(ClientInfo);
+				data.GameId = GameId;
+				data.UsernameOrEmail = UsernameOrEmail;
+				data.Password = Password;
+				data.PlayerInsightSegments = PlayerInsightSegments;
+				data.ClientAPI = ClientAPI;
+				data.ClientInfo = identifier0.Convert(ClientInfo);
 
 				// 400 selects the sign-in method on the channel. The request and reply types must
 				// match what the server expects for that number.
@@ -327,12 +327,12 @@ namespace PlayerIOClient.Internal {
 					// success, which reads this field.
 					this.onSuccess = onSuccess;
 					var data = new identifier506();
-					data.identifier507 = GameId;
-					data.identifier508 = UsernameOrEmail;
-					data.identifier509 = Password;
-					data.identifier510 = PlayerInsightSegments;
-					data.identifier511 = ClientAPI;
-					data.identifier512 = identifier0.Convert(ClientInfo);
+					data.GameId = GameId;
+					data.UsernameOrEmail = UsernameOrEmail;
+					data.Password = Password;
+					data.PlayerInsightSegments = PlayerInsightSegments;
+					data.ClientAPI = ClientAPI;
+					data.ClientInfo = identifier0.Convert(ClientInfo);
 					
 					// onError goes straight to the channel, while success is wrapped so the reply
 					// can pass through Convert first.

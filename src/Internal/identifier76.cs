@@ -6,6 +6,27 @@ namespace PlayerIOClient.Internal {
 public abstract partial class identifier76 {
 
   /// <summary>
+  /// Sign-in with a user id and auth (method 10). The whole reply reaches the caller; the client
+  /// info dictionary goes out as an identifier87 list.
+  /// </summary>
+  public identifier90 Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
+    return Call<identifier78, identifier90, PlayerIOError>(10, new identifier78 { identifier79 = gameId, identifier80 = connectionId, identifier81 = userId, identifier82 = auth, identifier83 = partnerId, identifier84 = playerInsightSegments, identifier85 = clientAPI, identifier86 = identifier0.Convert(clientInfo) });
+  }
+  public void Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<identifier90> onSuccess, Callback<PlayerIOError> onError) {
+    Call<identifier78, identifier90, PlayerIOError>(10, new identifier78 { identifier79 = gameId, identifier80 = connectionId, identifier81 = userId, identifier82 = auth, identifier83 = partnerId, identifier84 = playerInsightSegments, identifier85 = clientAPI, identifier86 = identifier0.Convert(clientInfo) }, onSuccess == null ? null : new Callback<identifier90>(delegate(identifier90 output) { onSuccess(output); }), onError);
+  }
+  /// <summary>
+  /// Sign-in with authentication arguments and the stored play codes (method 13). The reply also
+  /// carries the start dialogs, the social-network flag and the new play codes.
+  /// </summary>
+  public identifier112 Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes) {
+    return Call<identifier104, identifier112, PlayerIOError>(13, new identifier104 { identifier105 = gameId, identifier106 = connectionId, identifier107 = identifier0.Convert(authenticationArguments), identifier108 = playerInsightSegments, identifier109 = clientAPI, identifier110 = identifier0.Convert(clientInfo), identifier111 = playCodes });
+  }
+  public void Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes, Callback<identifier112> onSuccess, Callback<PlayerIOError> onError) {
+    Call<identifier104, identifier112, PlayerIOError>(13, new identifier104 { identifier105 = gameId, identifier106 = connectionId, identifier107 = identifier0.Convert(authenticationArguments), identifier108 = playerInsightSegments, identifier109 = clientAPI, identifier110 = identifier0.Convert(clientInfo), identifier111 = playCodes }, onSuccess == null ? null : new Callback<identifier112>(delegate(identifier112 output) { onSuccess(output); }), onError);
+  }
+
+  /// <summary>
   /// This is the blocking form of the overload below and returns the whole reply object.
   /// </summary>
   public identifier695 DevServerLogin(string username, string password) {

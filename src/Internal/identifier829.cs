@@ -10,23 +10,25 @@ namespace PlayerIOClient.Internal {
 	/// and behind DatabaseArray (ArrayCore, T is int).
 	/// A property expression is a dot-separated path, one name per level; inside an array a
 	/// segment is the decimal index, e.g. "a.b.0.c". This class is the only place that parses it.
+	/// The class is public only because VaultItem's protected constructor takes one; its members
+	/// are internal.
 	/// </summary>
-	internal class identifier829<T> {
-		public Dictionary<T, identifier833> Values = new Dictionary<T, identifier833>();
+	public class identifier829<T> {
+		internal Dictionary<T, identifier833> Values = new Dictionary<T, identifier833>();
 
 		/// <summary>
 		/// Returns the value found at the expression before the action (null when missing).
 		/// Set needs every intermediate object or array to exist: nothing is created on the way,
 		/// and a missing one throws. Setting a value that holds null removes the property.
 		/// </summary>
-		public identifier833 PerformDeepAction(string expression, identifier879 action, identifier833 value) {
+		internal identifier833 PerformDeepAction(string expression, identifier879 action, identifier833 value) {
 			return Act(expression, 0, action, value);
 		}
 
 		/// <summary>
 		/// With throwIfMissing a missing property throws a PlayerIOError; otherwise it gives null.
 		/// </summary>
-		public identifier833 DeepGet(string expression, bool throwIfMissing) {
+		internal identifier833 DeepGet(string expression, bool throwIfMissing) {
 			var val = PerformDeepAction(expression, identifier879.Get, null);
 			if (ReferenceEquals(val, null) && throwIfMissing) {
 				throw new PlayerIOError(ErrorCode.GeneralError, "Property does not exist: " + expression);
@@ -34,7 +36,7 @@ namespace PlayerIOClient.Internal {
 			return val;
 		}
 
-		public void DeepSet(string expression, identifier833 value) {
+		internal void DeepSet(string expression, identifier833 value) {
 			PerformDeepAction(expression, identifier879.Set, value);
 		}
 
@@ -63,7 +65,7 @@ namespace PlayerIOClient.Internal {
 					return ((DatabaseArray)inner).Core.Act(expression, dot + 1, action, value);
 				}
 				if (action == identifier879.Set) {
-					throw new PlayerIOError(ErrorCode.GeneralError, "Cannot set " + expression + ": " + expression.Substring(0, dot) + " is not an object or array");
+					throw new PlayerIOError(ErrorCode.GeneralError, "Cannot set " + expression + ": " + expression.Substring(0, dot) + " is missing or not an object or array");
 				}
 				return null;
 			}
@@ -77,16 +79,16 @@ namespace PlayerIOClient.Internal {
 			return current;
 		}
 
-		protected virtual bool TryKey(string name, out T key) {
+		internal virtual bool TryKey(string name, out T key) {
 			key = (T)(object)name;
 			return true;
 		}
 
-		protected virtual void Store(T key, identifier833 value) {
+		internal virtual void Store(T key, identifier833 value) {
 			Values[key] = value;
 		}
 
-		protected virtual void Drop(T key) {
+		internal virtual void Drop(T key) {
 			Values.Remove(key);
 		}
 
@@ -104,18 +106,18 @@ namespace PlayerIOClient.Internal {
 	/// Count (which appends); Remove shifts the later items down.
 	/// </summary>
 	internal sealed class ArrayCore : identifier829<int> {
-		protected override bool TryKey(string name, out int key) {
+		internal override bool TryKey(string name, out int key) {
 			return int.TryParse(name, NumberStyles.None, CultureInfo.InvariantCulture, out key);
 		}
 
-		protected override void Store(int key, identifier833 value) {
+		internal override void Store(int key, identifier833 value) {
 			if (key > Values.Count) {
 				throw new PlayerIOError(ErrorCode.GeneralError, "Index " + key + " is past the end of an array of " + Values.Count);
 			}
 			Values[key] = value;
 		}
 
-		protected override void Drop(int key) {
+		internal override void Drop(int key) {
 			for (int i = key; i < Values.Count - 1; i++) {
 				Values[i] = Values[i + 1];
 			}

@@ -7,8 +7,8 @@ namespace PlayerIOClient.Internal
 		public partial class identifier640 : identifier954
 		{
 			/// <summary>
-			/// This pair is presumably a per-id size cache like the one in the other messages,
-			/// though no method here reads or writes it.
+			/// The per-id size cache used by CalculateSize in the other half (ServerUsage in
+			/// ProtobufProtocol.cs).
 			/// </summary>
 			private object cachedSizeId;
 			private int cachedSize;
@@ -34,87 +34,87 @@ namespace PlayerIOClient.Internal
 			/// Null, zero and negative values are stored as given. The lists are shared by
 			/// reference, so changes made through a returned list show up in this object.
 			/// </summary>
-			public string identifier641
+			public string ServerId
 			{
 				get { return text; }
 				set { text = value; }
 			}
-			public int identifier642
+			public int AppDomains
 			{
 				get { return intValue1; }
 				set { intValue1 = value; }
 			}
-			public int identifier643
+			public int ServerTypes
 			{
 				get { return intValue2; }
 				set { intValue2 = value; }
 			}
-			public int identifier644
+			public int MachineCPU
 			{
 				get { return intValue3; }
 				set { intValue3 = value; }
 			}
-			public int identifier645
+			public int ProcessCPU
 			{
 				get { return intValue4; }
 				set { intValue4 = value; }
 			}
-			public int identifier646
+			public int MemoryUsage
 			{
 				get { return intValue5; }
 				set { intValue5 = value; }
 			}
-			public int identifier647
+			public int AvaliableMemory
 			{
 				get { return intValue6; }
 				set { intValue6 = value; }
 			}
-			public int identifier648
+			public int FreeMemory
 			{
 				get { return intValue7; }
 				set { intValue7 = value; }
 			}
-			public List<identifier658> identifier649
+			public List<identifier658> RunningRooms
 			{
 				get { return firstList; }
 				set { firstList = value; }
 			}
-			public List<identifier664> identifier650
+			public List<identifier664> UsedResources
 			{
 				get { return secondList; }
 				set { secondList = value; }
 			}
-			public uint identifier651
+			public uint APIRequests
 			{
 				get { return uintValue1; }
 				set { uintValue1 = value; }
 			}
-			public uint identifier652
+			public uint APIRequestsError
 			{
 				get { return uintValue2; }
 				set { uintValue2 = value; }
 			}
-			public uint identifier653
+			public uint APIRequestsFailed
 			{
 				get { return uintValue3; }
 				set { uintValue3 = value; }
 			}
-			public uint identifier654
+			public uint APIRequestsExecuting
 			{
 				get { return uintValue4; }
 				set { uintValue4 = value; }
 			}
-			public uint identifier655
+			public uint APIRequestsQueued
 			{
 				get { return uintValue5; }
 				set { uintValue5 = value; }
 			}
-			public uint identifier656
+			public uint APIRequestsTime
 			{
 				get { return uintValue6; }
 				set { uintValue6 = value; }
 			}
-			public long identifier657
+			public long ServerUnixTimeUtc
 			{
 				get { return longValue; }
 				set { longValue = value; }

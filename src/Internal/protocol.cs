@@ -850,7 +850,7 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-    public partial class GetServerEndpointOutput : IMessage {
+    public partial class identifier406 : IMessage {
       private object cachedSizeId;
       private int cachedSize;
 
@@ -858,12 +858,12 @@ namespace PlayerIOClient.Internal {
       private scg::List<KeyValuePair> _data;
       private scg::List<string> _recipients;
 
-      public string Type {
+      public string identifier407 {
         get { return _type; }
         set { _type = value; }
       }
 
-      public scg::List<KeyValuePair> Data {
+      public scg::List<KeyValuePair> identifier408 {
         get { return _data; }
         set { _data = value; }
       }

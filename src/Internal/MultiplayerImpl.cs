@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal {
+	/// <summary>
+	/// Rooms through the API channel: CreateRoom 21, JoinRoom 24, CreateJoinRoom 27 and ListRooms
+	/// 30. A join reply gives the endpoints and join key from which the room connection is made.
+	/// </summary>
+	internal class MultiplayerImpl : Multiplayer {
+		private identifier76 channel;
+
+		public MultiplayerImpl(identifier76 channel) {
+			this.channel = channel;
+		}
+
+		public override ServerEndpoint DevelopmentServer { get; set; }
+
+		/// <summary>
+		/// Requests go to the development server exactly when one is set.
+		/// </summary>
+		private bool isDevRoom { get { return DevelopmentServer != null; } }
+
+		public override void CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData,
+				Callback<string> successCallback, Callback<PlayerIOError> errorCallback) {
+			// A fresh caller per request, since a caller allows only one asynchronous call.
+			new CreateRoomCaller {
+				Channel = channel, RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = roomData, IsDevRoom = isDevRoom
+			}.CallAsync(successCallback, errorCallback);
+		}
+
+		public override void JoinRoom(string roomId, Dictionary<string, string> joinData,
+				Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
+			new JoinRoomCaller {
+				Channel = channel, RoomId = roomId, JoinData = joinData, IsDevRoom = isDevRoom
+			}.CallAsync(output => connect(output.identifier140, output.identifier139, successCallback, errorCallback), errorCallback);
+		}
+
+		public override void CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData,
+				Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
+			new CreateJoinRoomCaller {
+				Channel = channel, RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = roomData, JoinData = joinData, IsDevRoom = isDevRoom
+			}.CallAsync(output => connect(output.identifier155, output.identifier154, successCallback, errorCallback), errorCallback);
+		}
+
+		public override void ListRooms(string roomType, Dictionary<string, string> searchCriteria, int resultLimit, int resultOffset,
+				Callback<RoomInfo[]> successCallback, Callback<PlayerIOError> errorCallback) {
+			new ListRoomsCaller {
+				Channel = channel, RoomType = roomType, SearchCriteria = searchCriteria, ResultLimit = resultLimit, ResultOffset = resultOffset, OnlyDevRooms = isDevRoom
+			}.CallAsync(successCallback, errorCallback);
+		}
+
+		/// <summary>
+		/// Opens the room connection from a join reply. A PlayerIOError while connecting goes to
+		/// the error callback.
+		/// </summary>
+		private void connect(List<identifier76.identifier141> endpoints, string joinKey,
+				Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
+			var serverEndpoints = new List<ServerEndpoint>();
+			if (endpoints != null) {
+				foreach (var endpoint in endpoints) {
+					serverEndpoints.Add(new ServerEndpoint(endpoint.identifier142, endpoint.identifier143));
+				}
+			}
+
+			Connection connection;
+			try {
+				connection = CreateConnection(serverEndpoints.ToArray(), joinKey);
+			} catch (PlayerIOError error) {
+				if (errorCallback != null) errorCallback(error);
+				return;
+			}
+			if (successCallback != null) successCallback(connection);
+		}
+
+		/// <summary>
+		/// Connects to the first reachable endpoint and joins the room with the join key.
+		/// </summary>
+		internal Connection CreateConnection(ServerEndpoint[] endpoints, string joinKey) {
+			throw new NotImplementedException();
+		}
+
+		private class CreateRoomCaller : identifier76.identifier133<string> {
+			public override string Convert(identifier76.identifier131 output) {
+				return output.identifier132;
+			}
+		}
+
+		private class JoinRoomCaller : identifier76.identifier144<identifier76.identifier138> {
+			public override identifier76.identifier138 Convert(identifier76.identifier138 output) {
+				return output;
+			}
+		}
+
+		private class CreateJoinRoomCaller : identifier76.identifier156<identifier76.identifier152> {
+			public override identifier76.identifier152 Convert(identifier76.identifier152 output) {
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// A reply without rooms gives an empty array.
+		/// </summary>
+		private class ListRoomsCaller : identifier76.identifier170<RoomInfo[]> {
+			public override RoomInfo[] Convert(identifier76.identifier163 output) {
+				var rooms = new List<RoomInfo>();
+				if (output.identifier164 != null) {
+					foreach (var room in output.identifier164) {
+						rooms.Add(new RoomInfo(room.identifier166, room.identifier167, room.identifier168, identifier0.Convert(room.identifier169)));
+					}
+				}
+				return rooms.ToArray();
+			}
+		}
+	}
+}
