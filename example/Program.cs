@@ -1,6 +1,7 @@
 // The host's part: signs in through PlayerIO against the backend stand-in (reached through
 // http_proxy, see README.md) and uses the services.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using PlayerIOClient;
 
@@ -16,8 +17,19 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		ShowYahoo();
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>Signs in as a social-network user, refreshes Yahoo and prints the profile and friends.</summary>
+	static void ShowYahoo() {
+		var social = Wait<Client>((ok, fail) => PlayerIO.Authenticate(GameId, "public", new Dictionary<string, string> { { "userToken", "yahoo-token-1" } }, null, ok, fail));
+		Wait((ok, fail) => social.Yahoo.Refresh(ok, fail));
+		var me = social.Yahoo.Profiles.MyProfile;
+		Console.WriteLine("Yahoo profile: " + me.DisplayName + " (" + me.UserId + ", " + me.CountryCode + ", " + me.AvatarUrl + ", last online " + me.LastOnline + ")");
+		foreach (var friend in social.Yahoo.Relations.Friends) Console.WriteLine("Yahoo friend: " + friend.DisplayName + " (" + friend.UserId + ")");
+		social.Logout();
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

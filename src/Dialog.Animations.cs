@@ -119,6 +119,7 @@ public class __PlayerIO_DialogBox_Animations : MonoBehaviour {
     		// durations are used.
     		if (transition >= 1) {
     			current = animationTarget;
+    			rect = current.GetScreenRect();
     			completed = animationCallback;
     			animationCallback = null;
     			animationTarget = null;

@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal {
                                                    duration: 0.25f, animationCallback: delegate {
                                     animations.Animate(__PlayerIO_DialogBox_Animations.Anchor.Top, contentWidth: dialogWidth,
                                                        contentHeight: 0, duration: 0.25f, animationCallback: delegate {
-                                        UnityEngine.Object.Destroy(animations);
+                                        UnityEngine.Object.Destroy(animations.gameObject);
                                         // Cleared before the callback so the callback can open
                                         // another dialog right away.
                                         currentDialog = null;

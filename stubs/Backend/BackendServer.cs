@@ -20,6 +20,13 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// Yahoo: social-network profiles by user id, and each user's friends and blocked users.
+		public Dictionary<string, SocialProfile> SocialProfiles = new Dictionary<string, SocialProfile> {
+			{ "yahoo-user-1", new SocialProfile { DisplayName = "Yuki", AvatarUrl = "http://avatars.example/yuki.png", CountryCode = "JP", LastOnline = new DateTime(2024, 5, 1, 12, 0, 0, DateTimeKind.Utc) } },
+			{ "yahoo-user-2", new SocialProfile { DisplayName = "Sam", AvatarUrl = "http://avatars.example/sam.png", CountryCode = "US" } }
+		};
+		public Dictionary<string, List<string>> SocialFriends = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-2" } } };
+		public Dictionary<string, List<string>> SocialBlocked = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-3" } } };
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -40,6 +47,8 @@ namespace Backend {
 		public readonly BackendSettings Settings;
 		public int Port { get; private set; }
 		public readonly Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+		/// <summary>The method number of every API request received, answered or not.</summary>
+		public readonly List<int> Calls = new List<int>();
 		private readonly Dictionary<int, Func<Session, Stream, IMessageLite>> handlers = new Dictionary<int, Func<Session, Stream, IMessageLite>>();
 		private HttpListener listener;
 
@@ -47,6 +56,7 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterYahoo();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -100,6 +110,7 @@ namespace Backend {
 				}
 				int methodId;
 				Func<Session, Stream, IMessageLite> handler;
+				if (path.StartsWith("/api/") && int.TryParse(path.Substring(5), out methodId)) lock (Calls) Calls.Add(methodId);
 				if (!path.StartsWith("/api/") || !int.TryParse(path.Substring(5), out methodId) || !handlers.TryGetValue(methodId, out handler)) {
 					response.StatusCode = 404;
 					return;

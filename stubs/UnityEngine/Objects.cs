@@ -43,6 +43,12 @@ namespace UnityEngine
             if (c is MonoBehaviour mb) Host.Add(mb);
             return c;
         }
+
+        public T GetComponent<T>()
+        {
+            lock (Host.Gate) foreach (var c in components) if (c is T t) return t;
+            return default(T);
+        }
     }
 
     public class Component : Object

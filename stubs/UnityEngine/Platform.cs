@@ -64,6 +64,7 @@ namespace UnityEngine
 
     public class WWW
     {
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s).Replace("%20", "+");
+        /// <summary>Like Unity's, null gives null.</summary>
+        public static string EscapeURL(string s) => s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+");
     }
 }
