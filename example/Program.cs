@@ -16,8 +16,28 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		GameRequestsAndAchievements(client);
+
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>Sends a game request to a second user, who reads it; then adds progress until an achievement completes.</summary>
+	static void GameRequestsAndAchievements(Client client) {
+		var friend = Wait<Client>((ok, fail) => PlayerIO.Connect(GameId, "public", "example-friend", PlayerIO.CalcAuth("example-friend", SharedSecret), null, null, ok, fail));
+		Wait((ok, fail) => client.GameRequests.Send("invite", new System.Collections.Generic.Dictionary<string, string> { { "room", "lobby" } }, new[] { friend.ConnectUserId }, ok, fail));
+		Wait((ok, fail) => friend.GameRequests.Refresh(ok, fail));
+		foreach (var request in friend.GameRequests.WaitingRequests)
+			Console.WriteLine(friend.ConnectUserId + " has a request '" + request.Type + "' from " + request.SenderUserId + " (room " + request.Data["room"] + ")");
+		Wait((ok, fail) => friend.GameRequests.Delete(friend.GameRequests.WaitingRequests, ok, fail));
+
+		client.Achievements.OnCompleted += (sender, achievement) => Console.WriteLine("Completed: " + achievement.Title);
+		var collector = Wait<Achievement>((ok, fail) => client.Achievements.ProgressSet("collector", 0, ok, fail));
+		while (!collector.Completed) {
+			collector = Wait<Achievement>((ok, fail) => client.Achievements.ProgressAdd("collector", 4, ok, fail));
+			Console.WriteLine(collector.Title + ": " + collector.Progress + "/" + collector.ProgressGoal);
+		}
+		friend.Logout();
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

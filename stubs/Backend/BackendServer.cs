@@ -20,6 +20,11 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// Achievements: the game's achievement definitions (id, title, description, image url, goal).
+		public List<identifier76.Achievement> Achievements = new List<identifier76.Achievement> {
+			new identifier76.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
+			new identifier76.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
+		};
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -47,6 +52,8 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterGameRequests();
+			RegisterAchievements();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -94,6 +101,9 @@ namespace Backend {
 		private void Answer(HttpListenerContext context) {
 			var path = context.Request.Url.AbsolutePath;
 			using (var response = context.Response) {
+				// One request per connection: a kept-alive connection reused by the client now and
+				// then failed with "The response ended prematurely".
+				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
 					return;
