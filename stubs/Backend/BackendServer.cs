@@ -27,6 +27,10 @@ namespace Backend {
 		};
 		public Dictionary<string, List<string>> SocialFriends = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-2" } } };
 		public Dictionary<string, List<string>> SocialBlocked = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-3" } } };
+		// Achievements: the game's achievement definitions (id, title, description, image url, goal).
+		public List<identifier76.Achievement> Achievements = new List<identifier76.Achievement> {
+			new identifier76.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
+			new identifier76.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -57,6 +61,8 @@ namespace Backend {
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
 			RegisterYahoo();
+			RegisterGameRequests();
+			RegisterAchievements();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -104,6 +110,9 @@ namespace Backend {
 		private void Answer(HttpListenerContext context) {
 			var path = context.Request.Url.AbsolutePath;
 			using (var response = context.Response) {
+				// One request per connection: a kept-alive connection reused by the client now and
+				// then failed with "The response ended prematurely".
+				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
 					return;
