@@ -16,6 +16,12 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		var obj = Wait<DatabaseObject>((ok, fail) => client.BigDB.CreateObject("Example", userId + "-" + DateTime.UtcNow.Ticks,
+			new DatabaseObject().Set("name", "example").Set("score", 1).Set("items", new DatabaseArray().Add("sword")), ok, fail));
+		obj.Set("score", 2);
+		Wait((ok, fail) => obj.Save(ok, fail));
+		Console.WriteLine("BigDB: " + Wait<DatabaseObject>((ok, fail) => client.BigDB.Load("Example", obj.Key, ok, fail)));
+
 		client.Logout();
 		Console.WriteLine("Logged out");
 	}

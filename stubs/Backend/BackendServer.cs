@@ -20,6 +20,11 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// BigDB
+		/// <summary>BigDB indexes: table -> index name -> the property names it orders by, in order.</summary>
+		public Dictionary<string, Dictionary<string, string[]>> BigDBIndexes = new Dictionary<string, Dictionary<string, string[]>> {
+			{ "Scores", new Dictionary<string, string[]> { { "byLevelScore", new[] { "level", "score" } } } }
+		};
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -47,6 +52,7 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterBigDB();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -94,6 +100,9 @@ namespace Backend {
 		private void Answer(HttpListenerContext context) {
 			var path = context.Request.Url.AbsolutePath;
 			using (var response = context.Response) {
+				// One connection per request: a kept-alive connection was at times dropped when a garbage
+				// collection ran between requests, and the client's next request then failed.
+				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
 					return;
