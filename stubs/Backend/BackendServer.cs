@@ -31,6 +31,10 @@ namespace Backend {
 		public List<identifier76.Achievement> Achievements = new List<identifier76.Achievement> {
 			new identifier76.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
 			new identifier76.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
+		// BigDB
+		/// <summary>BigDB indexes: table -> index name -> the property names it orders by, in order.</summary>
+		public Dictionary<string, Dictionary<string, string[]>> BigDBIndexes = new Dictionary<string, Dictionary<string, string[]>> {
+			{ "Scores", new Dictionary<string, string[]> { { "byLevelScore", new[] { "level", "score" } } } }
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -63,6 +67,7 @@ namespace Backend {
 			RegisterYahoo();
 			RegisterGameRequests();
 			RegisterAchievements();
+			RegisterBigDB();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -112,6 +117,8 @@ namespace Backend {
 			using (var response = context.Response) {
 				// One request per connection: a kept-alive connection reused by the client now and
 				// then failed with "The response ended prematurely".
+				// One connection per request: a kept-alive connection was at times dropped when a garbage
+				// collection ran between requests, and the client's next request then failed.
 				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
