@@ -16,8 +16,21 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		PayVaultPart(client);
+
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>PayVault: credits coins, buys an item and prints coins, items and the last history entry.</summary>
+	static void PayVaultPart(Client client) {
+		var vault = client.PayVault;
+		Wait((ok, fail) => vault.Credit(100, "example credit", ok, fail));
+		Wait((ok, fail) => vault.Buy(true, new[] { new BuyItemInfo("sword").Set("level", 1) }, ok, fail));
+		Console.WriteLine("PayVault coins: " + vault.Coins);
+		foreach (var item in vault.Items) Console.WriteLine("PayVault item: " + item + ", bought " + item.PurchaseDate.ToString("u"));
+		var last = Wait<PayVaultHistoryEntry[]>((ok, fail) => vault.ReadHistory(0, 1, ok, fail))[0];
+		Console.WriteLine("PayVault last history entry: " + last.Type + " " + last.Amount + " coins, items " + string.Join(",", last.ItemKeys) + " at " + last.Timestamp.ToString("u"));
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

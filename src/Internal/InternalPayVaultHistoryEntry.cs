@@ -17,7 +17,10 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public override DateTime Timestamp { get { return identifier792.FromMilliUnixTime(entry.identifier288); } }
 
-		public override string[] ItemKeys { get { return entry.identifier289.ToArray(); } }
+		/// <summary>
+		/// An entry without item keys arrives with no list, which gives an empty array.
+		/// </summary>
+		public override string[] ItemKeys { get { return entry.identifier289 == null ? new string[0] : entry.identifier289.ToArray(); } }
 
 		public override string Reason { get { return entry.identifier290; } }
 

@@ -20,6 +20,9 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// PayVault
+		/// <summary>Item prices in coins: item key -> price; Buy takes only these items.</summary>
+		public Dictionary<string, int> ItemPrices = new Dictionary<string, int> { { "sword", 50 }, { "potion", 10 } };
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -47,6 +50,7 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterPayVault();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -94,6 +98,8 @@ namespace Backend {
 		private void Answer(HttpListenerContext context) {
 			var path = context.Request.Url.AbsolutePath;
 			using (var response = context.Response) {
+				// The listener may drop the connection after an answer; a client reusing it then fails.
+				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
 					return;
