@@ -35,6 +35,9 @@ namespace Backend {
 		/// <summary>BigDB indexes: table -> index name -> the property names it orders by, in order.</summary>
 		public Dictionary<string, Dictionary<string, string[]>> BigDBIndexes = new Dictionary<string, Dictionary<string, string[]>> {
 			{ "Scores", new Dictionary<string, string[]> { { "byLevelScore", new[] { "level", "score" } } } }
+		// PayVault
+		/// <summary>Item prices in coins: item key -> price; Buy takes only these items.</summary>
+		public Dictionary<string, int> ItemPrices = new Dictionary<string, int> { { "sword", 50 }, { "potion", 10 } };
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -68,6 +71,7 @@ namespace Backend {
 			RegisterGameRequests();
 			RegisterAchievements();
 			RegisterBigDB();
+			RegisterPayVault();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -119,6 +123,7 @@ namespace Backend {
 				// then failed with "The response ended prematurely".
 				// One connection per request: a kept-alive connection was at times dropped when a garbage
 				// collection ran between requests, and the client's next request then failed.
+				// The listener may drop the connection after an answer; a client reusing it then fails.
 				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
