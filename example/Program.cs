@@ -16,8 +16,20 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		QuickConnect();
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>Registers a simple user with a captcha whose image it fetched, then signs in as that user.</summary>
+	static void QuickConnect() {
+		var captcha = Wait<SimpleGetCaptchaOutput>((ok, fail) => PlayerIO.QuickConnect.SimpleGetCaptcha(GameId, 100, 40, ok, fail));
+		var answer = new System.Net.Http.HttpClient().GetStringAsync(captcha.CaptchaImageUrl).Result;
+		var username = "example-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+		Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleRegister(GameId, username, "secret", username + "@example.com",
+			captcha.CaptchaKey, answer, null, null, null, ok, e => fail(e)));
+		var user = Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(GameId, username, "secret", null, ok, fail));
+		Console.WriteLine("QuickConnect: registered and signed in as " + user.ConnectUserId);
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

@@ -47,6 +47,7 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterQuickConnect();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -94,6 +95,8 @@ namespace Backend {
 		private void Answer(HttpListenerContext context) {
 			var path = context.Request.Url.AbsolutePath;
 			using (var response = context.Response) {
+				// One request per connection: a reused connection sometimes ended before its reply.
+				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
 					return;
