@@ -26,6 +26,7 @@ public static class Program {
 		Console.WriteLine("BigDB: " + Wait<DatabaseObject>((ok, fail) => client.BigDB.Load("Example", obj.Key, ok, fail)));
 		PayVaultPart(client);
 
+		QuickConnect();
 		client.Logout();
 		Console.WriteLine("Logged out");
 	}
@@ -63,6 +64,15 @@ public static class Program {
 		foreach (var item in vault.Items) Console.WriteLine("PayVault item: " + item + ", bought " + item.PurchaseDate.ToString("u"));
 		var last = Wait<PayVaultHistoryEntry[]>((ok, fail) => vault.ReadHistory(0, 1, ok, fail))[0];
 		Console.WriteLine("PayVault last history entry: " + last.Type + " " + last.Amount + " coins, items " + string.Join(",", last.ItemKeys) + " at " + last.Timestamp.ToString("u"));
+	/// <summary>Registers a simple user with a captcha whose image it fetched, then signs in as that user.</summary>
+	static void QuickConnect() {
+		var captcha = Wait<SimpleGetCaptchaOutput>((ok, fail) => PlayerIO.QuickConnect.SimpleGetCaptcha(GameId, 100, 40, ok, fail));
+		var answer = new System.Net.Http.HttpClient().GetStringAsync(captcha.CaptchaImageUrl).Result;
+		var username = "example-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+		Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleRegister(GameId, username, "secret", username + "@example.com",
+			captcha.CaptchaKey, answer, null, null, null, ok, e => fail(e)));
+		var user = Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(GameId, username, "secret", null, ok, fail));
+		Console.WriteLine("QuickConnect: registered and signed in as " + user.ConnectUserId);
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

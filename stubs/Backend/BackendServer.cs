@@ -72,6 +72,7 @@ namespace Backend {
 			RegisterAchievements();
 			RegisterBigDB();
 			RegisterPayVault();
+			RegisterQuickConnect();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -124,6 +125,7 @@ namespace Backend {
 				// One connection per request: a kept-alive connection was at times dropped when a garbage
 				// collection ran between requests, and the client's next request then failed.
 				// The listener may drop the connection after an answer; a client reusing it then fails.
+				// One request per connection: a reused connection sometimes ended before its reply.
 				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
