@@ -16,8 +16,22 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		ErrorLogNotificationsAndInsight(client);
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>Writes an error, registers and lists a notification endpoint, prints players online and tracks an event.</summary>
+	static void ErrorLogNotificationsAndInsight(Client client) {
+		Wait((ok, fail) => client.ErrorLog.WriteError("Example error", "written by the example", null, null, ok, fail));
+		Console.WriteLine("ErrorLog: wrote an error");
+		Wait((ok, fail) => client.Notifications.RegisterEndpoint("email", client.ConnectUserId + "@example.com", null, true, ok, fail));
+		Wait((ok, fail) => client.Notifications.Refresh(ok, fail));
+		foreach (var endpoint in client.Notifications.MyEndpoints)
+			Console.WriteLine("Notification endpoint: " + endpoint.Type + " " + endpoint.Identifier + (endpoint.Enabled ? " (enabled)" : " (disabled)"));
+		Console.WriteLine("Players online: " + client.PlayerInsight.PlayersOnline);
+		Wait((ok, fail) => client.PlayerInsight.TrackEvent("example-run", 1, ok, fail));
+		Console.WriteLine("PlayerInsight: tracked event example-run");
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

@@ -20,6 +20,7 @@ namespace Backend {
 		private void RegisterSignIn() {
 			On<identifier76.identifier78, identifier76.identifier90>(10, (none, args) => {
 				var session = signIn(args.identifier79, args.identifier81, args.identifier82, false, args.identifier84);
+				session.ConnectionId = args.identifier80;
 				return new identifier76.identifier90 {
 					identifier91 = session.Token, identifier92 = session.UserId, identifier93 = false,
 					identifier94 = GameFSRedirectMap(session.GameId), identifier96 = PlayerInsightState(session)
@@ -38,6 +39,7 @@ namespace Backend {
 				} else {
 					throw new BackendError(ErrorCode.GeneralError, "Authenticate takes userId and auth, or userToken");
 				}
+				session.ConnectionId = args.identifier106;
 				return new identifier76.identifier112 {
 					identifier113 = session.Token, identifier114 = session.UserId, identifier115 = false,
 					identifier116 = GameFSRedirectMap(session.GameId), identifier117 = PlayerInsightState(session),
@@ -74,11 +76,12 @@ namespace Backend {
 			}
 		}
 
-		/// <summary>Players online (live sessions of the game) and the user's segments.</summary>
+		/// <summary>Players online (live sessions of the game; -1 for a connection without the right) and the user's segments.</summary>
 		public identifier76.identifier97 PlayerInsightState(Session session) {
 			lock (this) {
 				int online = 0;
 				foreach (var other in Sessions.Values) if (other.GameId == session.GameId) online++;
+				if (session.ConnectionId == Settings.NoPlayerInsightConnectionId) online = -1;
 				return new identifier76.identifier97 { identifier98 = online, identifier99 = identifier0.Convert(Segments[session.UserId]) };
 			}
 		}

@@ -20,6 +20,8 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// PlayerInsight: a connection id without the right to read players online (they read -1).
+		public string NoPlayerInsightConnectionId = "noinsight";
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -28,6 +30,7 @@ namespace Backend {
 		public string GameId;
 		public string UserId;
 		public bool IsSocialNetworkUser;
+		public string ConnectionId;
 	}
 
 	/// <summary>An error answered to the caller with its ErrorCode.</summary>
@@ -47,6 +50,8 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterNotifications();
+			RegisterPlayerInsight();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -122,6 +127,8 @@ namespace Backend {
 					body.WriteByte(0);
 					Serializer.Serialize(body, new identifier76.identifier100 { identifier101 = (int)error.Code, identifier102 = error.Message });
 				}
+				// A new connection per call: a kept-alive one may be closed here as the client reuses it.
+				response.KeepAlive = false;
 				response.ContentType = "application/octet-stream";
 				var bytes = body.ToArray();
 				response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -1,0 +1,56 @@
+// Stand-in for the game backend: PlayerInsight (Refresh 301, SetSegments 304, TrackInvitedBy 307,
+// TrackEvents 311, TrackExternalPayment 314) and PartnerPay (Trigger 200, SetTag 203), from
+// in-memory state. Players online and segments come from PlayerInsightState (BackendServer.SignIn.cs).
+using System.Collections.Generic;
+using PlayerIOClient.Internal;
+
+namespace Backend {
+	public partial class BackendServer {
+		/// <summary>Tracked events as "userId eventType value".</summary>
+		public readonly List<string> TrackedEvents = new List<string>();
+		/// <summary>Tracked external payments as "userId currency amount".</summary>
+		public readonly List<string> TrackedPayments = new List<string>();
+		/// <summary>Tracked invitations as "userId invitingUserId invitationChannel".</summary>
+		public readonly List<string> TrackedInvitations = new List<string>();
+		/// <summary>Partner tag per user.</summary>
+		public readonly Dictionary<string, string> PartnerTags = new Dictionary<string, string>();
+		/// <summary>Trigger counts per "partner/key"; a user without a tag counts under partner "".</summary>
+		public readonly Dictionary<string, uint> PartnerTriggers = new Dictionary<string, uint>();
+
+		private void RegisterPlayerInsight() {
+			On<identifier76.GetDevinfoAchievementsInputV5, identifier76.GetDevinfoAchievementsOutputV5>(301, (session, args) =>
+				new identifier76.GetDevinfoAchievementsOutputV5 { State = PlayerInsightState(Require(session)) });
+			On<identifier76.GetAchievementStateInput, identifier76.GetAchievementStateOutput>(304, (session, args) => {
+				lock (this) SetSegments(Require(session).UserId, args.Segments);
+				return new identifier76.GetAchievementStateOutput { State = PlayerInsightState(session) };
+			});
+			On<identifier76.AchievementInviteFriendInputV1, identifier76.AchievementInviteFriendOutputV1>(307, (session, args) => {
+				lock (this) TrackedInvitations.Add(Require(session).UserId + " " + args.InvitingUserId + " " + args.InvitationChannel);
+				return new identifier76.AchievementInviteFriendOutputV1();
+			});
+			On<identifier76.ApplyEventsInputV5, identifier76.ApplyEventsOutputV5>(311, (session, args) => {
+				lock (this) foreach (var e in args.Events ?? new List<identifier76.Event>()) TrackedEvents.Add(Require(session).UserId + " " + e.EventType + " " + e.Value);
+				return new identifier76.ApplyEventsOutputV5();
+			});
+			On<identifier76.ApplyCurrencyDeltaInputV3, identifier76.ApplyCurrencyDeltaOutputV3>(314, (session, args) => {
+				lock (this) TrackedPayments.Add(Require(session).UserId + " " + args.Currency + " " + args.Amount);
+				return new identifier76.ApplyCurrencyDeltaOutputV3();
+			});
+			On<identifier76.identifier358, identifier76.identifier360>(203, (session, args) => {
+				lock (this) PartnerTags[Require(session).UserId] = args.identifier359;
+				return new identifier76.identifier360();
+			});
+			On<identifier76.identifier353, identifier76.identifier356>(200, (session, args) => {
+				lock (this) {
+					string partner;
+					PartnerTags.TryGetValue(Require(session).UserId, out partner);
+					var key = (partner ?? "") + "/" + args.identifier354;
+					uint count;
+					PartnerTriggers.TryGetValue(key, out count);
+					PartnerTriggers[key] = count + args.identifier355;
+				}
+				return new identifier76.identifier356();
+			});
+		}
+	}
+}
