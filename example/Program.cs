@@ -27,6 +27,7 @@ public static class Program {
 		PayVaultPart(client);
 
 		QuickConnect();
+		ErrorLogNotificationsAndInsight(client);
 		client.Logout();
 		Console.WriteLine("Logged out");
 	}
@@ -73,6 +74,17 @@ public static class Program {
 			captcha.CaptchaKey, answer, null, null, null, ok, e => fail(e)));
 		var user = Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(GameId, username, "secret", null, ok, fail));
 		Console.WriteLine("QuickConnect: registered and signed in as " + user.ConnectUserId);
+	/// <summary>Writes an error, registers and lists a notification endpoint, prints players online and tracks an event.</summary>
+	static void ErrorLogNotificationsAndInsight(Client client) {
+		Wait((ok, fail) => client.ErrorLog.WriteError("Example error", "written by the example", null, null, ok, fail));
+		Console.WriteLine("ErrorLog: wrote an error");
+		Wait((ok, fail) => client.Notifications.RegisterEndpoint("email", client.ConnectUserId + "@example.com", null, true, ok, fail));
+		Wait((ok, fail) => client.Notifications.Refresh(ok, fail));
+		foreach (var endpoint in client.Notifications.MyEndpoints)
+			Console.WriteLine("Notification endpoint: " + endpoint.Type + " " + endpoint.Identifier + (endpoint.Enabled ? " (enabled)" : " (disabled)"));
+		Console.WriteLine("Players online: " + client.PlayerInsight.PlayersOnline);
+		Wait((ok, fail) => client.PlayerInsight.TrackEvent("example-run", 1, ok, fail));
+		Console.WriteLine("PlayerInsight: tracked event example-run");
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

@@ -38,6 +38,8 @@ namespace Backend {
 		// PayVault
 		/// <summary>Item prices in coins: item key -> price; Buy takes only these items.</summary>
 		public Dictionary<string, int> ItemPrices = new Dictionary<string, int> { { "sword", 50 }, { "potion", 10 } };
+		// PlayerInsight: a connection id without the right to read players online (they read -1).
+		public string NoPlayerInsightConnectionId = "noinsight";
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -46,6 +48,7 @@ namespace Backend {
 		public string GameId;
 		public string UserId;
 		public bool IsSocialNetworkUser;
+		public string ConnectionId;
 	}
 
 	/// <summary>An error answered to the caller with its ErrorCode.</summary>
@@ -73,6 +76,8 @@ namespace Backend {
 			RegisterBigDB();
 			RegisterPayVault();
 			RegisterQuickConnect();
+			RegisterNotifications();
+			RegisterPlayerInsight();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -156,6 +161,8 @@ namespace Backend {
 					body.WriteByte(0);
 					Serializer.Serialize(body, new identifier76.identifier100 { identifier101 = (int)error.Code, identifier102 = error.Message });
 				}
+				// A new connection per call: a kept-alive one may be closed here as the client reuses it.
+				response.KeepAlive = false;
 				response.ContentType = "application/octet-stream";
 				var bytes = body.ToArray();
 				response.OutputStream.Write(bytes, 0, bytes.Length);
