@@ -40,6 +40,8 @@ public static class Program {
 		Console.WriteLine("Yahoo profile: " + me.DisplayName + " (" + me.UserId + ", " + me.CountryCode + ", " + me.AvatarUrl + ", last online " + me.LastOnline + ")");
 		foreach (var friend in social.Yahoo.Relations.Friends) Console.WriteLine("Yahoo friend: " + friend.DisplayName + " (" + friend.UserId + ")");
 		social.Logout();
+	}
+
 	/// <summary>Sends a game request to a second user, who reads it; then adds progress until an achievement completes.</summary>
 	static void GameRequestsAndAchievements(Client client) {
 		var friend = Wait<Client>((ok, fail) => PlayerIO.Connect(GameId, "public", "example-friend", PlayerIO.CalcAuth("example-friend", SharedSecret), null, null, ok, fail));
@@ -56,6 +58,8 @@ public static class Program {
 			Console.WriteLine(collector.Title + ": " + collector.Progress + "/" + collector.ProgressGoal);
 		}
 		friend.Logout();
+	}
+
 	/// <summary>PayVault: credits coins, buys an item and prints coins, items and the last history entry.</summary>
 	static void PayVaultPart(Client client) {
 		var vault = client.PayVault;
@@ -65,6 +69,8 @@ public static class Program {
 		foreach (var item in vault.Items) Console.WriteLine("PayVault item: " + item + ", bought " + item.PurchaseDate.ToString("u"));
 		var last = Wait<PayVaultHistoryEntry[]>((ok, fail) => vault.ReadHistory(0, 1, ok, fail))[0];
 		Console.WriteLine("PayVault last history entry: " + last.Type + " " + last.Amount + " coins, items " + string.Join(",", last.ItemKeys) + " at " + last.Timestamp.ToString("u"));
+	}
+
 	/// <summary>Registers a simple user with a captcha whose image it fetched, then signs in as that user.</summary>
 	static void QuickConnect() {
 		var captcha = Wait<SimpleGetCaptchaOutput>((ok, fail) => PlayerIO.QuickConnect.SimpleGetCaptcha(GameId, 100, 40, ok, fail));
@@ -74,6 +80,8 @@ public static class Program {
 			captcha.CaptchaKey, answer, null, null, null, ok, e => fail(e)));
 		var user = Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(GameId, username, "secret", null, ok, fail));
 		Console.WriteLine("QuickConnect: registered and signed in as " + user.ConnectUserId);
+	}
+
 	/// <summary>Writes an error, registers and lists a notification endpoint, prints players online and tracks an event.</summary>
 	static void ErrorLogNotificationsAndInsight(Client client) {
 		Wait((ok, fail) => client.ErrorLog.WriteError("Example error", "written by the example", null, null, ok, fail));

@@ -31,10 +31,12 @@ namespace Backend {
 		public List<identifier76.Achievement> Achievements = new List<identifier76.Achievement> {
 			new identifier76.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
 			new identifier76.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
+		};
 		// BigDB
 		/// <summary>BigDB indexes: table -> index name -> the property names it orders by, in order.</summary>
 		public Dictionary<string, Dictionary<string, string[]>> BigDBIndexes = new Dictionary<string, Dictionary<string, string[]>> {
 			{ "Scores", new Dictionary<string, string[]> { { "byLevelScore", new[] { "level", "score" } } } }
+		};
 		// PayVault
 		/// <summary>Item prices in coins: item key -> price; Buy takes only these items.</summary>
 		public Dictionary<string, int> ItemPrices = new Dictionary<string, int> { { "sword", 50 }, { "potion", 10 } };
@@ -127,10 +129,6 @@ namespace Backend {
 			using (var response = context.Response) {
 				// One request per connection: a kept-alive connection reused by the client now and
 				// then failed with "The response ended prematurely".
-				// One connection per request: a kept-alive connection was at times dropped when a garbage
-				// collection ran between requests, and the client's next request then failed.
-				// The listener may drop the connection after an answer; a client reusing it then fails.
-				// One request per connection: a reused connection sometimes ended before its reply.
 				response.KeepAlive = false;
 				if (path.StartsWith("/gamefs/")) {
 					serveFile(path.Substring(path.IndexOf('/', "/gamefs/".Length)), response);
@@ -161,8 +159,6 @@ namespace Backend {
 					body.WriteByte(0);
 					Serializer.Serialize(body, new identifier76.identifier100 { identifier101 = (int)error.Code, identifier102 = error.Message });
 				}
-				// A new connection per call: a kept-alive one may be closed here as the client reuses it.
-				response.KeepAlive = false;
 				response.ContentType = "application/octet-stream";
 				var bytes = body.ToArray();
 				response.OutputStream.Write(bytes, 0, bytes.Length);
