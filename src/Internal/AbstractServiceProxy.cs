@@ -9,13 +9,13 @@ namespace PlayerIOClient.Internal {
     /// method id must match the id of the same request on the backend. The sync and async overloads
     /// of one request must share the same id and the same three type arguments.
     /// </summary>
-    public abstract O Call<A,O,E>(Int32 methodId, A args) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
+    public abstract O Call<A,O,E>(Int32 identifier961, A input) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
     /// <summary>
     /// Asynchronous transport. The reply goes to success and failures go to error. The wrappers
     /// below pass null for success when the caller gave none, so an implementation must accept a
     /// null success callback.
     /// </summary>
-    public abstract void Call<A,O,E>(Int32 methodId, A args, Callback<O> success, Callback<E> error) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
+    public abstract void Call<A,O,E>(Int32 identifier961, A input, Callback<O> successCallback, Callback<E> errorCallback) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
     /// <summary>
     /// Call 213 sends the last known version; the reply carries the current version and the
     /// endpoint list.

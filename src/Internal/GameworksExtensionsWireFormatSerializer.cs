@@ -332,7 +332,7 @@ namespace PlayerIOClient.Internal
 		}
 
 		// The generated copies name the wrong-wire-type error under these names.
-		public class identifier974 : InvalidArgument { public identifier974(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class identifier974 : InvalidArgument { public identifier974(int identifier962, string fieldName) : base(identifier962, fieldName) {} }
 		public class WrongWireTypeException : InvalidArgument { public WrongWireTypeException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
 		public class InvalidStateException : InvalidArgument { public InvalidStateException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
 		public class InvalidBufferException : InvalidArgument { public InvalidBufferException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }

@@ -62,7 +62,7 @@ public abstract partial class identifier76 {
             if (wt == identifier958.LengthDelimited) {
               identifier576 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "GameId");
+              throw new identifier973.identifier974(identifier962: 1, fieldName: "GameId");
             }
             break;
           case 2:
@@ -86,14 +86,14 @@ public abstract partial class identifier76 {
               }
               identifier579.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(4, "PlayerInsightSegments");
+              throw new identifier973.identifier974(identifier962: 4, fieldName: "PlayerInsightSegments");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier580 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(5, "ClientAPI");
+              throw new identifier973.identifier974(identifier962: 5, fieldName: "ClientAPI");
             }
             break;
           case 6:
@@ -103,7 +103,7 @@ public abstract partial class identifier76 {
               }
               identifier581.Add(reader.ReadMessage(new identifier76.identifier87()));
             } else {
-              throw new identifier973.identifier974(6, "ClientInfo");
+              throw new identifier973.identifier974(identifier962: 6, fieldName: "ClientInfo");
             }
             break;
           default:
@@ -229,42 +229,42 @@ if (identifier588 != null) {
               // A scalar field seen twice keeps the last value read.
               identifier583 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "Token");
+              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
             }
             break;
           case 2:
             if (wt == identifier958.LengthDelimited) {
               identifier584 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "UserId");
+              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
             }
             break;
           case 3:
             if (wt == identifier958.Varint) {
               identifier585 = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(3, "ShowBranding");
+              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
             }
             break;
           case 4:
             if (wt == identifier958.LengthDelimited) {
               identifier586 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(4, "GameFSRedirectMap");
+              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier587 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(5, "FacebookUserId");
+              throw new identifier973.identifier974(identifier962: 5, fieldName: "FacebookUserId");
             }
             break;
 case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier588 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(6, "PartnerId");
+              throw new identifier973.identifier974(identifier962: 6, fieldName: "PartnerId");
             }
             break;
           case 7:
@@ -273,7 +273,7 @@ case 6:
               // replaces the state rather than merging it.
               identifier589 = reader.ReadMessage(new identifier76.identifier97());
             } else {
-              throw new identifier973.identifier974(7, "PlayerInsightState");
+              throw new identifier973.identifier974(identifier962: 7, fieldName: "PlayerInsightState");
             }
             break;
           default:
@@ -363,14 +363,14 @@ case 6:
         inUse = true;
         // The callback is stored before the call goes out, so it is in place when success runs.
         this.onSuccess = onSuccess;
-        Channel.Call<identifier575, identifier582, PlayerIOError>(418, new identifier575 {
+        Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
           identifier576 = GameId,
           identifier577 = AccessToken,
           identifier578 = PartnerId,
           identifier579 = PlayerInsightSegments,
           identifier580 = ClientAPI,
           identifier581 = identifier0.Convert(ClientInfo)
-        }, success, onError);
+        }, successCallback: success, errorCallback: onError);
       } else {
         throw new System.Exception("Caller already in use");
       }
@@ -455,14 +455,14 @@ case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier593 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "SteamAppId");
+              throw new identifier973.identifier974(identifier962: 2, fieldName: "SteamAppId");
             }
             break;
           case 3:
             if (wt == identifier958.LengthDelimited) {
               identifier594 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(3, "SteamSessionTicket");
+              throw new identifier973.identifier974(identifier962: 3, fieldName: "SteamSessionTicket");
             }
             break;
           case 4:
@@ -591,42 +591,42 @@ case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier599 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "Token");
+              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
             }
             break;
           case 2:
             if (wt == identifier958.LengthDelimited) {
               identifier600 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "UserId");
+              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
             }
             break;
           case 3:
             if (wt == identifier958.Varint) {
               identifier601 = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(3, "ShowBranding");
+              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
             }
             break;
           case 4:
             if (wt == identifier958.LengthDelimited) {
               identifier602 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(4, "GameFSRedirectMap");
+              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier603 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(5, "PartnerId");
+              throw new identifier973.identifier974(identifier962: 5, fieldName: "PartnerId");
             }
             break;
           case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier604 = reader.ReadMessage(new identifier76.identifier97());
             } else {
-              throw new identifier973.identifier974(6, "PlayerInsightState");
+              throw new identifier973.identifier974(identifier962: 6, fieldName: "PlayerInsightState");
             }
             break;
           default:
@@ -701,14 +701,14 @@ case 6:
       if (!inUse) {
         inUse = true;
         this.onSuccess = onSuccess;
-        Channel.Call<identifier591, identifier598, PlayerIOError>(421, new identifier591 {
+        Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
           identifier592 = GameId,
           identifier593 = SteamAppId,
           identifier594 = SteamSessionTicket,
           identifier595 = PlayerInsightSegments,
           identifier596 = ClientAPI,
           identifier597 = identifier0.Convert(ClientInfo)
-        }, success, onError);
+        }, successCallback: success, errorCallback: onError);
       } else {
         throw new System.Exception("Caller already in use");
       }
