@@ -1,6 +1,7 @@
 // The host's part: signs in through PlayerIO against the backend stand-in (reached through
 // http_proxy, see README.md) and uses the services.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using PlayerIOClient;
 
@@ -16,8 +17,28 @@ public static class Program {
 		Console.WriteLine("Signed in as " + client.ConnectUserId);
 		Console.WriteLine("GameFS: " + client.GameFS.GetUrl("/logo.png"));
 
+		Multiplayer(client, userId);
 		client.Logout();
 		Console.WriteLine("Logged out");
+	}
+
+	/// <summary>
+	/// Creates-and-joins a room, joins it as a second user, sends a message across, lists the rooms
+	/// and disconnects.
+	/// </summary>
+	static void Multiplayer(Client client, string userId) {
+		var first = Wait<Connection>((ok, fail) => client.Multiplayer.CreateJoinRoom(userId + "-room", "Chat", true, new Dictionary<string, string> { { "topic", "example" } }, null, ok, fail));
+		var other = Wait<Client>((ok, fail) => PlayerIO.Connect(GameId, "public", userId + "-2", PlayerIO.CalcAuth(userId + "-2", SharedSecret), null, null, ok, fail));
+		var second = Wait<Connection>((ok, fail) => other.Multiplayer.JoinRoom(userId + "-room", null, ok, fail));
+		var received = new ManualResetEvent(false);
+		second.OnMessage += (sender, message) => { Console.WriteLine("Second user received: " + message); received.Set(); };
+		first.Send("chat", "hello", 42);
+		received.WaitOne(5000);
+		foreach (var room in Wait<RoomInfo[]>((ok, fail) => client.Multiplayer.ListRooms("Chat", null, 0, 0, ok, fail)))
+			Console.WriteLine("Room " + room.Id + " (" + room.RoomType + "): " + room.OnlineUsers + " online");
+		second.OnDisconnect += (sender, reason) => Console.WriteLine("Second user disconnected: " + reason);
+		second.Disconnect();
+		first.Disconnect();
 	}
 
 	/// <summary>Runs a callback-style call and waits for it; an error ends the program.</summary>

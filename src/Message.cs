@@ -22,6 +22,29 @@ namespace PlayerIOClient {
 		/// </summary>
 		public int Count { get { return values.Count; } }
 
+		/// <summary>
+		/// The bytes of this message in the binary format, kept by the first send so that sending it
+		/// again, or to other connections, does not serialize it again.
+		/// </summary>
+		internal Segment SerializedCache_Binary;
+
+		/// <summary>
+		/// A run of Count bytes of Array from Start.
+		/// </summary>
+		internal class Segment {
+			public readonly byte[] Array;
+			public readonly int Start;
+			public readonly int Count;
+
+			public Segment(byte[] array) : this(array, 0, array.Length) { }
+
+			public Segment(byte[] array, int start, int count) {
+				Array = array;
+				Start = start;
+				Count = count;
+			}
+		}
+
 		public Message(string type) {
 			if (type == null) throw new ArgumentNullException("type");
 			Type = type;

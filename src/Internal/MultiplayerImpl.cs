@@ -73,10 +73,11 @@ namespace PlayerIOClient.Internal {
 		}
 
 		/// <summary>
-		/// Connects to the first reachable endpoint and joins the room with the join key.
+		/// Connects to the first reachable endpoint, or to the development server when one is set,
+		/// and joins the room with the join key.
 		/// </summary>
 		internal Connection CreateConnection(ServerEndpoint[] endpoints, string joinKey) {
-			throw new NotImplementedException();
+			return new RoomConnection(isDevRoom ? new[] { DevelopmentServer } : endpoints, joinKey);
 		}
 
 		private class CreateRoomCaller : identifier76.identifier133<string> {

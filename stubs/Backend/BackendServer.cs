@@ -20,6 +20,9 @@ namespace Backend {
 		public Dictionary<string, string> GameFSFiles = new Dictionary<string, string> { { "/logo.png", "logo" } };
 		/// <summary>GameFS redirects: path -> stored path.</summary>
 		public Dictionary<string, string> GameFSRedirects = new Dictionary<string, string> { { "/latest.txt", "/v2/latest.txt" } };
+		// Multiplayer
+		/// <summary>When above 0, the room server writes each message it sends in pieces of this many bytes, one at a time.</summary>
+		public int RoomChunkSize = 0;
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -47,6 +50,7 @@ namespace Backend {
 			Settings = settings;
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
+			RegisterMultiplayer();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>
@@ -123,6 +127,9 @@ namespace Backend {
 					Serializer.Serialize(body, new identifier76.identifier100 { identifier101 = (int)error.Code, identifier102 = error.Message });
 				}
 				response.ContentType = "application/octet-stream";
+				// One request per connection: a kept-alive connection that the listener closes while the client
+				// reuses it loses that request ("The response ended prematurely").
+				response.KeepAlive = false;
 				var bytes = body.ToArray();
 				response.OutputStream.Write(bytes, 0, bytes.Length);
 			}
