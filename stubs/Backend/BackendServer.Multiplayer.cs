@@ -1,6 +1,7 @@
 // Stand-in for the game backend: multiplayer rooms (CreateRoom 21, JoinRoom 24, CreateJoinRoom 27,
-// ListRooms 30). The rooms run on the room server stand-in (RoomServer.cs), started with the
-// backend; a join answers a one-time join key for it and its endpoint.
+// ListRooms 30). The rooms run on the room server stand-in (RoomServer.cs), started on first use;
+// a join answers a one-time join key for it and its endpoint. ListRooms shows the online users the
+// room server reports (BackendServer.Cluster.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +12,7 @@ namespace Backend {
 	public class Room {
 		public string Id, RoomType;
 		public bool Visible, IsDevRoom;
+		public int OnlineUsers;
 		public Dictionary<string, string> RoomData;
 	}
 
@@ -23,10 +25,18 @@ namespace Backend {
 	public partial class BackendServer {
 		public readonly Dictionary<string, Room> Rooms = new Dictionary<string, Room>();
 		public readonly Dictionary<string, JoinKey> JoinKeys = new Dictionary<string, JoinKey>();
-		public RoomServer RoomServer;
+		private RoomServer roomServer;
+		private readonly object roomServerLock = new object();
+
+		/// <summary>
+		/// The room server, started on first use: it joins the cluster through the API, so it
+		/// starts once the proxy setting that reaches this backend is in place.
+		/// </summary>
+		public RoomServer RoomServer {
+			get { lock (roomServerLock) return roomServer ?? (roomServer = new RoomServer(this)); }
+		}
 
 		private void RegisterMultiplayer() {
-			RoomServer = new RoomServer(this);
 			On<identifier76.identifier125, identifier76.identifier131>(21, (session, args) => {
 				Require(session);
 				return new identifier76.identifier131 { identifier132 = createRoom(args.identifier126, args.identifier127, args.identifier128, args.identifier129, args.identifier130).Id };
@@ -55,7 +65,7 @@ namespace Backend {
 					&& criteria.All(c => room.RoomData.TryGetValue(c.Key, out var value) && value == c.Value)).ToList();
 				return new identifier76.identifier163 {
 					identifier164 = rooms.Skip(args.identifier161).Take(args.identifier160 > 0 ? args.identifier160 : 100).Select(room => new identifier76.identifier165 {
-						identifier166 = room.Id, identifier167 = room.RoomType, identifier168 = RoomServer.OnlineUsers(room.Id), identifier169 = identifier0.Convert(room.RoomData)
+						identifier166 = room.Id, identifier167 = room.RoomType, identifier168 = room.OnlineUsers, identifier169 = identifier0.Convert(room.RoomData)
 					}).ToList()
 				};
 			});
@@ -80,7 +90,7 @@ namespace Backend {
 		}
 
 		private List<identifier76.identifier141> roomEndpoints() {
-			return new List<identifier76.identifier141> { new identifier76.identifier141 { identifier142 = "127.0.0.1", identifier143 = RoomServer.Port } };
+			return RoomServer.Cluster.identifier629;
 		}
 	}
 }

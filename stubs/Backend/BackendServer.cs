@@ -23,6 +23,15 @@ namespace Backend {
 		// Multiplayer
 		/// <summary>When above 0, the room server writes each message it sends in pieces of this many bytes, one at a time.</summary>
 		public int RoomChunkSize = 0;
+		// Cluster (server-side calls)
+		/// <summary>The key a game server joins the cluster with; DevServerLogin hands out keys for development servers.</summary>
+		public string ClusterAccessKey = "test-cluster-key";
+		public string ClusterName = "test-cluster";
+		/// <summary>GetGameAssemblyUrl: game code id -> the URLs of its game assembly.</summary>
+		public Dictionary<string, List<string>> GameAssemblyUrls = new Dictionary<string, List<string>> { { "test-code", new List<string> { "http://127.0.0.1/assemblies/test-code.dll" } } };
+		/// <summary>DevServerLogin: username -> password.</summary>
+		public Dictionary<string, string> Developers = new Dictionary<string, string> { { "developer", "dev-password" } };
+		public int HeartbeatSeconds = 10;
 	}
 
 	/// <summary>A signed-in user.</summary>
@@ -51,6 +60,7 @@ namespace Backend {
 			// One line per part of the API; each part's handlers and state are in its own file.
 			RegisterSignIn();
 			RegisterMultiplayer();
+			RegisterCluster();
 		}
 
 		/// <summary>Registers the handler for one method number; a null session means not signed in.</summary>

@@ -1,6 +1,9 @@
-// Stand-in for a room server: runs the rooms the backend stand-in creates, built on the library's
-// SocketServer. A connection first presents a join key the backend issued; a bad key is answered
-// with a reason and the connection closed. Then each message goes to the other users of the room.
+// Stand-in for a room server: the game server that runs the rooms the backend stand-in creates,
+// built on the library's SocketServer. It joins the cluster through the API when it starts, reports
+// each room it opens or changes (40, 53) and sends heartbeats with its running rooms. A connection
+// first presents a join key the backend issued; a bad key is answered with a reason and the
+// connection closed. Then each message goes to the other users of the room.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -14,13 +17,22 @@ namespace Backend {
 		private readonly BackendServer backend;
 		private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		private readonly List<RoomUser> users = new List<RoomUser>();
+		private readonly identifier76 channel = PlayerIO.GetChannel();
+		/// <summary>Reports go out one at a time, each with the state at its time, so they arrive in order.</summary>
+		private readonly object reportLock = new object();
 		public readonly int Port;
+		/// <summary>The backend's answer to JoinCluster: the instance id and the endpoints clients reach.</summary>
+		public readonly identifier76.identifier621 Cluster;
 
-		/// <summary>Listens on a free port of this machine.</summary>
+		/// <summary>Listens on a free port of this machine and joins the cluster with it.</summary>
 		public RoomServer(BackendServer backend) {
 			this.backend = backend;
 			listener.Start();
 			Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			Cluster = channel.JoinCluster(backend.Settings.ClusterAccessKey, false, new List<int> { Port }, Environment.MachineName, "1.0", Environment.MachineName,
+				Environment.OSVersion.ToString(), System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString(), (uint)Environment.ProcessorCount,
+				(uint)Environment.ProcessorCount, (uint)IntPtr.Size * 8, 0, 0, 0);
+			channel.token = Cluster.identifier622;
 			new Thread(() => {
 				while (true) {
 					Socket socket;
@@ -28,10 +40,43 @@ namespace Backend {
 					new RoomUser(this).Start(socket);
 				}
 			}) { IsBackground = true }.Start();
+			new Thread(() => {
+				while (true) {
+					report(heartbeat);
+					Thread.Sleep(backend.Settings.HeartbeatSeconds * 1000);
+				}
+			}) { IsBackground = true }.Start();
 		}
 
-		public int OnlineUsers(string roomId) {
-			lock (users) return users.Count(user => user.RoomId == roomId);
+		private void heartbeat() {
+			List<identifier76.RoomsData> rooms;
+			lock (users) rooms = users.GroupBy(user => user.RoomId).Select(room => new identifier76.RoomsData { ExtendedRoomId = room.Key, OnlineCount = room.Count() }).ToList();
+			var usage = new identifier76.GameUsage {
+				ServerToClientBytesSent = (uint)PerfCounters.BytesSent, ServerToClientBytesReceived = (uint)PerfCounters.BytesReceived,
+				ServerToClientMessagesSent = (uint)PerfCounters.MessagesSent, ServerToClientMessagesReceived = (uint)PerfCounters.MessagesReceived
+			};
+			channel.ServerHeartbeat(Cluster.identifier622, 1, 1, 0, 0, (int)(GC.GetTotalMemory(false) >> 20), 0, 0, rooms, new List<identifier76.GameUsage> { usage },
+				0, 0, 0, 0, 0, 0, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		}
+
+		/// <summary>What a room's game code does to change the room: reported with 53.</summary>
+		public void UpdateRoom(string roomId, bool visible, Dictionary<string, string> roomData) {
+			report(() => new identifier76.ExtendedRoomUpdateCaller { Channel = channel, ExtendedRoomId = roomId, Visible = visible ? 1 : -1, RoomData = roomData }.Call());
+		}
+
+		/// <summary>Reports a room's online users, or its close when none are left (40).</summary>
+		private void reportUsers(string roomId) {
+			report(() => {
+				int online;
+				lock (users) online = users.Count(user => user.RoomId == roomId);
+				new identifier76.ExtendedRoomCreateCaller { Channel = channel, ExtendedRoomId = roomId, NewPlayerCount = online, Closed = online == 0 }.Call();
+			});
+		}
+
+		private void report(Action call) {
+			lock (reportLock) {
+				try { call(); } catch (PlayerIOError e) { Console.Error.WriteLine("Room server report failed: " + e.Message); }
+			}
 		}
 
 		internal void Join(RoomUser user, Message message) {
@@ -50,6 +95,7 @@ namespace Backend {
 				user.RoomId = key.RoomId;
 				users.Add(user);
 			}
+			reportUsers(key.RoomId);
 			user.Send(new Message(RoomConnection.JoinedType));
 		}
 
@@ -61,7 +107,9 @@ namespace Backend {
 		}
 
 		internal void Leave(RoomUser user) {
-			lock (users) users.Remove(user);
+			bool left;
+			lock (users) left = users.Remove(user);
+			if (left) reportUsers(user.RoomId);
 		}
 
 		internal int ChunkSize { get { return backend.Settings.RoomChunkSize; } }
@@ -92,7 +140,7 @@ namespace Backend {
 				return;
 			}
 			for (int at = 0; at < count; at += chunk) {
-				base.SendBytes(bytes, start + at, System.Math.Min(chunk, count - at));
+				base.SendBytes(bytes, start + at, Math.Min(chunk, count - at));
 				Thread.Sleep(1);
 			}
 		}
