@@ -11,6 +11,10 @@ public static class Program {
 
 	public static void Main(string[] args) {
 		PlayerIO.UseSecureApiRequests = false;
+		if (Environment.GetEnvironmentVariable("http_proxy") == null) {
+			Console.WriteLine("Set http_proxy to the backend stand-in, e.g. http_proxy=http://127.0.0.1:8181 (see README.md)");
+			return;
+		}
 		string userId = args.Length > 0 ? args[0] : "example-user";
 
 		var client = Wait<Client>((ok, fail) => PlayerIO.Connect(GameId, "public", userId, PlayerIO.CalcAuth(userId, SharedSecret), null, null, ok, fail));
@@ -121,7 +125,7 @@ public static class Program {
 		PlayerIOError error = null;
 		var done = new ManualResetEvent(false);
 		call(r => { result = r; done.Set(); }, e => { error = e; done.Set(); });
-		done.WaitOne();
+		if (!done.WaitOne(30000)) throw new TimeoutException();
 		if (error != null) throw error;
 		return result;
 	}

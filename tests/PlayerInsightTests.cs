@@ -17,7 +17,7 @@ namespace PlayerIOClient.Tests {
 		[Fact]
 		public void PlayersOnlineAndSegmentsFromSignInRefreshAndSetSegments() {
 			var insight = connect("insight-user", "public", "level:5", "team:red").PlayerInsight;
-			Assert.Equal(backend.Server.Sessions.Count, insight.PlayersOnline);
+			Assert.Equal(backend.Server.Sessions.Values.Count(s => s.GameId == backend.Server.Settings.GameId), insight.PlayersOnline);
 			Assert.Equal("5", insight.GetSegment("level"));
 			Assert.Null(insight.GetSegment("missing"));
 

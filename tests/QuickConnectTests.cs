@@ -75,7 +75,7 @@ namespace PlayerIOClient.Tests {
 
 		[Fact]
 		public void SteamConnectSignsInTheSteamUser() {
-			Assert.Equal("steam:ticket1", BackendFixture.Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SteamConnect(game, "480", "ticket1", null, ok, fail)).ConnectUserId);
+			Assert.Equal("steam:ticket1", BackendFixture.Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SteamConnect(game, "app-1", "ticket1", null, ok, fail)).ConnectUserId);
 		}
 	}
 }

@@ -107,10 +107,13 @@ namespace PlayerIOClient.Tests {
 			int asked;
 			lock (backend.Server.Calls) asked = backend.Server.Calls.Count(m => m == 181);
 			var done = new ManualResetEvent(false);
-			yahoo.Payments.ShowBuyCoinsDialog(100, null, r => done.Set(), e => done.Set());
+			PlayerIOError error = null;
+			yahoo.Payments.ShowBuyCoinsDialog(100, null, r => done.Set(), e => { error = e; done.Set(); });
 			for (int i = 0; i < 50 && !done.WaitOne(100); i++) frames(1);
 			Assert.True(done.WaitOne(0));
 			lock (backend.Server.Calls) Assert.Equal(asked + 1, backend.Server.Calls.Count(m => m == 181));
+			// With the payment info the dialog was opened, which this desktop platform has no web view for.
+			Assert.Contains("supported", error.Message);
 		}
 
 		[Fact]

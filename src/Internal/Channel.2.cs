@@ -6,6 +6,25 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier76
     {
+        /// <summary>
+        /// Members carry fixed numbers; give new members new numbers instead of renumbering
+        /// existing ones.
+        /// </summary>
+        public enum ValueObjectType
+        {
+            String = 0,
+            Int = 1,
+            UInt = 2,
+            Long = 3,
+            Bool = 4,
+            Float = 5,
+            Double = 6,
+            ByteArray = 7,
+            DateTime = 8,
+            Array = 9,
+            Obj = 10
+        }
+
         public enum identifier246
         {
             NoLock = 0,

@@ -29,7 +29,8 @@ namespace Backend {
 				return new identifier76.AchievementInviteFriendOutputV1();
 			});
 			On<identifier76.ApplyEventsInputV5, identifier76.ApplyEventsOutputV5>(311, (session, args) => {
-				lock (this) foreach (var e in args.Events ?? new List<identifier76.Event>()) TrackedEvents.Add(Require(session).UserId + " " + e.EventType + " " + e.Value);
+				var userId = Require(session).UserId;
+				lock (this) foreach (var e in args.Events ?? new List<identifier76.Event>()) TrackedEvents.Add(userId + " " + e.EventType + " " + e.Value);
 				return new identifier76.ApplyEventsOutputV5();
 			});
 			On<identifier76.ApplyCurrencyDeltaInputV3, identifier76.ApplyCurrencyDeltaOutputV3>(314, (session, args) => {

@@ -181,7 +181,9 @@ namespace Backend {
 
 		private void serveFile(string path, HttpListenerResponse response) {
 			string content;
-			if (!Settings.GameFSFiles.TryGetValue(path, out content)) {
+			bool found;
+			lock (this) found = Settings.GameFSFiles.TryGetValue(path, out content);
+			if (!found) {
 				response.StatusCode = 404;
 				return;
 			}
