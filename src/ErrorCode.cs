@@ -1,6 +1,6 @@
 namespace PlayerIOClient {
 	/// <summary>
-	/// The kinds of error a PlayerIOError reports; the backend sends the number of its member.
+	/// The kinds of error a PlayerIOError reports; an error reply carries the member's number.
 	/// </summary>
 	public enum ErrorCode {
 		GeneralError = 0,

@@ -40,6 +40,8 @@ namespace PlayerIOClient.Internal {
 					throw TransportError<E>(e.Message);
 				} catch (IOException e) {
 					throw TransportError<E>(e.Message);
+				} catch (ProtocolBufferException e) {
+					throw TransportError<E>(e.Message);
 				}
 			}
 

@@ -344,7 +344,7 @@ case 6:
     /// the two forms would reach different endpoints.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier575, identifier582, PlayerIOError>(418, new identifier575 {
+      return Convert(output: Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
         identifier576 = GameId,
         identifier577 = AccessToken,
         identifier578 = PartnerId,
@@ -448,7 +448,7 @@ case 6:
             if (wt == identifier958.LengthDelimited) {
               identifier592 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "GameId");
+              throw new identifier973.identifier974(identifier962: 1, fieldName: "GameId");
             }
             break;
           case 2:
@@ -475,14 +475,14 @@ case 6:
               }
               identifier595.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(4, "PlayerInsightSegments");
+              throw new identifier973.identifier974(identifier962: 4, fieldName: "PlayerInsightSegments");
             }
             break;
           case 5:
             if (wt == identifier958.LengthDelimited) {
               identifier596 = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(5, "ClientAPI");
+              throw new identifier973.identifier974(identifier962: 5, fieldName: "ClientAPI");
             }
             break;
           case 6:
@@ -493,7 +493,7 @@ case 6:
               }
               identifier597.Add(reader.ReadMessage(new identifier76.identifier87()));
             } else {
-              throw new identifier973.identifier974(6, "ClientInfo");
+              throw new identifier973.identifier974(identifier962: 6, fieldName: "ClientInfo");
             }
             break;
           default:
@@ -687,7 +687,7 @@ case 6:
     /// helper.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier591, identifier598, PlayerIOError>(421, new identifier591 {
+      return Convert(output: Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
         identifier592 = GameId,
         identifier593 = SteamAppId,
         identifier594 = SteamSessionTicket,

@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal
 		public partial class identifier640 : identifier954
 		{
 			/// <summary>
-			/// The per-id size cache used by CalculateSize in the other half (ServerUsage in
+			/// The per-id size cache used by CalculateSize in the other half (identifier640 in
 			/// ProtobufProtocol.cs).
 			/// </summary>
 			private object cachedSizeId;
