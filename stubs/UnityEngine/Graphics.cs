@@ -30,24 +30,21 @@ namespace UnityEngine
         readonly Color[] pixels;
         public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = color; }
-        public Color GetPixel(int x, int y) => pixels[Math.Max(0, Math.Min(height - 1, y)) * width + Math.Max(0, Math.Min(width - 1, x))];
         public void Apply() { }
     }
 
     public static class GUI
     {
         public static int depth { get; set; }
-        /// <summary>Stand-in only: what OnGUI drew in the last frame.</summary>
-        public static readonly List<KeyValuePair<Rect, Texture>> Drawn = new List<KeyValuePair<Rect, Texture>>();
-        public static void DrawTexture(Rect position, Texture image) { lock (Drawn) Drawn.Add(new KeyValuePair<Rect, Texture>(position, image)); }
+        /// <summary>Nothing is rendered outside the engine.</summary>
+        public static void DrawTexture(Rect position, Texture image) { }
     }
 
     public static class Mathf
     {
-        public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
         public static float SmoothStep(float from, float to, float t)
         {
-            t = Clamp01(t);
+            t = t < 0 ? 0 : t > 1 ? 1 : t;
             t = -2f * t * t * t + 3f * t * t;
             return to * t + from * (1f - t);
         }

@@ -25,7 +25,6 @@ namespace UnityEngine
         /// <summary>One frame: Time.time += deltaSeconds; Start (once), Update, coroutines, OnGUI.</summary>
         public static void Step(float deltaSeconds)
         {
-            Time.deltaTime = deltaSeconds;
             Time.time += deltaSeconds;
             MonoBehaviour[] live;
             lock (Gate) live = behaviours.ToArray();
@@ -39,15 +38,7 @@ namespace UnityEngine
             Coroutine[] cs;
             lock (Gate) cs = coroutines.ToArray();
             foreach (var c in cs) if (c.waitFor == null ? Time.time >= c.resumeAt : c.waitFor.done) Advance(c);
-            lock (GUI.Drawn) GUI.Drawn.Clear();
             foreach (var b in live) if (!b.destroyed) Run(b, "OnGUI");
-        }
-
-        /// <summary>Forgets every object and coroutine and sets Time.time back to 0.</summary>
-        public static void Reset()
-        {
-            lock (Gate) { objects.Clear(); behaviours.Clear(); started.Clear(); coroutines.Clear(); Errors.Clear(); }
-            Time.time = Time.deltaTime = 0;
         }
 
         internal static void Add(GameObject go) { lock (Gate) objects.Add(go); }
