@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine: textures, colours, rectangles, immediate-mode GUI, maths and screen.
-using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
