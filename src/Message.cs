@@ -24,7 +24,7 @@ namespace PlayerIOClient {
 
 		/// <summary>
 		/// The bytes of this message in the binary format, kept by the first send so that sending it
-		/// again, or to other connections, does not serialize it again.
+		/// again, or to other connections, does not serialize it again. Adding a value drops them.
 		/// </summary>
 		internal Segment SerializedCache_Binary;
 
@@ -67,13 +67,13 @@ namespace PlayerIOClient {
 		public object this[uint index] { get { return values[(int)index]; } }
 
 		public void Add(string value) { addValue(value); }
-		public void Add(int value) { values.Add(value); }
-		public void Add(uint value) { values.Add(value); }
-		public void Add(long value) { values.Add(value); }
-		public void Add(ulong value) { values.Add(value); }
-		public void Add(bool value) { values.Add(value); }
-		public void Add(float value) { values.Add(value); }
-		public void Add(double value) { values.Add(value); }
+		public void Add(int value) { addValue(value); }
+		public void Add(uint value) { addValue(value); }
+		public void Add(long value) { addValue(value); }
+		public void Add(ulong value) { addValue(value); }
+		public void Add(bool value) { addValue(value); }
+		public void Add(float value) { addValue(value); }
+		public void Add(double value) { addValue(value); }
 		public void Add(byte[] value) { addValue(value); }
 
 		/// <summary>
@@ -94,6 +94,7 @@ namespace PlayerIOClient {
 				throw new ArgumentException("Messages cannot contain values of type " + value.GetType().FullName);
 			}
 			values.Add(value);
+			SerializedCache_Binary = null;
 		}
 
 		public string GetString(uint index) { return get<string>(index); }

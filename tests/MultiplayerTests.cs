@@ -67,6 +67,21 @@ namespace PlayerIOClient.Tests {
 		}
 
 		[Fact]
+		public void AMessageChangedAfterSendingGoesOutAsItNowStands() {
+			var a = CreateJoin(backend.Connect("mp-dan"), "mp-reuse", "Chat");
+			var atB = Inbox(Join(backend.Connect("mp-eve"), "mp-reuse"));
+			var message = new Message("reuse", 1);
+			a.Send(message);
+			var cached = message.SerializedCache_Binary;
+			a.Send(message);
+			Assert.Same(cached, message.SerializedCache_Binary);
+			message.Add(2);
+			a.Send(message);
+			Assert.Equal(new[] { 1, 1, 2 }, new[] { Take(atB).Count, Take(atB).Count, Take(atB).Count });
+			a.Disconnect();
+		}
+
+		[Fact]
 		public void RefusedJoinsFailOrDisconnectWithAReason() {
 			var client = backend.Connect("mp-cid");
 			Assert.Throws<PlayerIOError>(() => Join(client, "mp-no-such-room"));

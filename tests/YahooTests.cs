@@ -117,6 +117,33 @@ namespace PlayerIOClient.Tests {
 		}
 
 		[Fact]
+		public void BuyDialogErrorWithoutAnErrorCallbackIsNotASuccess() {
+			var saved = Application.platform;
+			Application.platform = RuntimePlatform.Android;
+			try {
+				var yahoo = social("yahoo-hal").Yahoo;
+				var results = new List<Dictionary<string, string>>();
+				foreach (var answer in new[] { new Dictionary<string, string> { { "error", "Purchase cancelled by user" } }, new Dictionary<string, string> { { "bought", "5" } } }) {
+					int views;
+					lock (AndroidJavaObject.Store) views = AndroidJavaObject.Calls.Count(c => c.Class == "com.playerio.UWebView" && c.Method == "<init>" && c.Args.Length > 0);
+					yahoo.Payments.ShowBuyCoinsDialog(5, null, r => { lock (results) results.Add(r); });
+					for (int i = 0; i < 50; i++) {
+						lock (AndroidJavaObject.Store) if (AndroidJavaObject.Calls.Count(c => c.Class == "com.playerio.UWebView" && c.Method == "<init>" && c.Args.Length > 0) > views) break;
+						Thread.Sleep(100);
+						frames(1);
+					}
+					page("loaded", new Dictionary<string, string> { { "width", "300" }, { "height", "200" }, { "devicePixelRatio", "1" } });
+					frames(5);
+					page("complete", answer);
+					frames(8);
+				}
+				lock (results) Assert.Equal("5", Assert.Single(results)["bought"]);
+			} finally {
+				Application.platform = saved;
+			}
+		}
+
+		[Fact]
 		public void PlayCodesRoundTripThroughTheDeviceStorageOnAndroid() {
 			var saved = Application.platform;
 			Application.platform = RuntimePlatform.Android;

@@ -30,10 +30,13 @@ namespace PlayerIOClient.Internal
                 identifier58.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
                     // A dialog result with an error key becomes a GeneralError; with no error
-                    // callback nothing at all is reported.
-                    if (result.ContainsKey("error") && errorCallback != null)
-                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
-                    else if(successCallback != null)
+                    // callback it is neither reported nor passed on as success.
+                    if (result.ContainsKey("error"))
+                    {
+                        if (errorCallback != null)
+                            errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                    }
+                    else if (successCallback != null)
                         successCallback(result);
                 });
             }, errorCallback);
@@ -47,8 +50,11 @@ namespace PlayerIOClient.Internal
             {
                 identifier58.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
-                    if (result.ContainsKey("error") && errorCallback != null)
-                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                    if (result.ContainsKey("error"))
+                    {
+                        if (errorCallback != null)
+                            errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                    }
                     else if (successCallback != null)
                         successCallback(result);
                 });
