@@ -316,12 +316,10 @@ namespace PlayerIOClient {
 		}
 
 		/// <summary>
-		/// Unlike the generic enumerator, this yields Core.Values's own entries. A foreach
-		/// over a non-generic IEnumerable reference therefore sees unconverted values, not
-		/// KeyValuePair&lt;string, object&gt;.
+		/// The same converted pairs as the generic enumerator.
 		/// </summary>
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-			return Core.Values.GetEnumerator();
+			return GetEnumerator();
 		}
 
 		/// <summary>

@@ -37,11 +37,10 @@ namespace PlayerIOClient {
 		}
 
 		/// <summary>
-		/// The non-generic enumerator yields Core.Values entries as they are, without the
-		/// GetAsObject conversion that the generic one applies.
+		/// The same converted pairs as the generic enumerator.
 		/// </summary>
 		IEnumerator IEnumerable.GetEnumerator() {
-			return Core.Values.GetEnumerator();
+			return GetEnumerator();
 		}
 
 		// collection

@@ -2,6 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
 using PlayerIOClient.Internal;
 using Xunit;
 
@@ -140,6 +144,68 @@ namespace PlayerIOClient.Tests {
 				Assert.Equal(2.5, Take(atB).GetDouble(0));
 			} finally {
 				backend.Server.Settings.RoomChunkSize = 0;
+			}
+			a.Disconnect();
+		}
+
+		/// <summary>A join reply for userId to the room, from JoinRoom on a channel of its own.</summary>
+		private identifier76.identifier138 joinReply(string userId, string roomId) {
+			var channel = PlayerIO.GetChannel();
+			channel.token = channel.Connect(backend.Server.Settings.GameId, "public", userId,
+				PlayerIO.CalcAuth(userId, backend.Server.Settings.SharedSecret), null, null, null, null).identifier91;
+			return channel.Call<identifier76.identifier134, identifier76.identifier138, PlayerIOError>(24, new identifier76.identifier134 { identifier135 = roomId });
+		}
+
+		private static byte[] serialized(Message message) {
+			using (var stream = new ByteStreamWriter()) {
+				new MessageSerializer().Serialize(message, stream);
+				return stream.GetBytes();
+			}
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task WebsocketClientsOfBothDraftsJoinAndExchangeMessages() {
+			var a = CreateJoin(backend.Connect("mp-hal"), "mp-web", "Chat");
+			var atA = Inbox(a);
+			var join = joinReply("mp-ivy", "mp-web");
+			int port = join.identifier140[0].identifier143;
+			using (var web = new ClientWebSocket())
+			using (var timeout = new CancellationTokenSource(5000)) {
+				web.Options.Proxy = null;
+				await web.ConnectAsync(new Uri("ws://127.0.0.1:" + port + "/"), timeout.Token);
+				await web.SendAsync(serialized(new Message(RoomConnection.JoinType, join.identifier139)), WebSocketMessageType.Binary, true, timeout.Token);
+				var buffer = new byte[1024];
+				var got = await web.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
+				Assert.Equal(serialized(new Message(RoomConnection.JoinedType)), buffer.Take(got.Count));
+				a.Send("to-web", "hi", 7);
+				got = await web.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
+				Assert.Equal(serialized(new Message("to-web", "hi", 7)), buffer.Take(got.Count));
+				await web.SendAsync(serialized(new Message("from-web", "yo")), WebSocketMessageType.Binary, true, timeout.Token);
+				Assert.Equal("yo", Take(atA).GetString(0));
+			}
+
+			// The old draft, with its request arriving in two reads.
+			join = joinReply("mp-jan", "mp-web");
+			using (var tcp = new TcpClient("127.0.0.1", port)) {
+				var stream = tcp.GetStream();
+				stream.ReadTimeout = 5000;
+				var request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: 127.0.0.1\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\n" +
+					"Sec-WebSocket-Key1: 1 2 3\r\nSec-WebSocket-Key2: 4 5\r\n\r\n12345678");
+				stream.Write(request, 0, 20);
+				Thread.Sleep(100);
+				stream.Write(request, 20, request.Length - 20);
+				var reply = new List<byte>();
+				for (int b; !Encoding.ASCII.GetString(reply.ToArray()).EndsWith("\r\n\r\n") && (b = stream.ReadByte()) >= 0;) reply.Add((byte)b);
+				Assert.StartsWith("HTTP/1.1 101 ", Encoding.ASCII.GetString(reply.ToArray()));
+				stream.ReadExactly(new byte[16]);
+				Func<Message, byte[]> frame = message => new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes(Convert.ToBase64String(serialized(message)))).Concat(new byte[] { 255 }).ToArray();
+				stream.Write(frame(new Message(RoomConnection.JoinType, join.identifier139)));
+				var joined = frame(new Message(RoomConnection.JoinedType));
+				var answer = new byte[joined.Length];
+				stream.ReadExactly(answer);
+				Assert.Equal(joined, answer);
+				stream.Write(frame(new Message("from-old", 3)));
+				Assert.Equal(3, Take(atA).GetInt(0));
 			}
 			a.Disconnect();
 		}

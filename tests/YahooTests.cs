@@ -64,7 +64,10 @@ namespace PlayerIOClient.Tests {
 		[Fact]
 		public void RelationDialogOnAndroidGivesThePageResultAndRefusesASecondDialog() {
 			var saved = Application.platform;
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
 			Application.platform = RuntimePlatform.Android;
+			// The page's numbers read the same with a comma as the decimal separator.
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 			try {
 				int errors = Host.Errors.Count;
 				var yahoo = social("yahoo-dan").Yahoo;
@@ -79,8 +82,9 @@ namespace PlayerIOClient.Tests {
 				frames(1);
 				Assert.True(refused);
 
-				page("loaded", new Dictionary<string, string> { { "width", "300" }, { "height", "200" }, { "devicePixelRatio", "1" } });
+				page("loaded", new Dictionary<string, string> { { "width", "300" }, { "height", "200" }, { "devicePixelRatio", "1.5" } });
 				frames(5);
+				lock (AndroidJavaObject.Store) Assert.Equal(300, (int)AndroidJavaObject.Calls.Last(c => c.Method == "UpdateDisplay").Args[3]);
 				lock (backend.Server.Settings) backend.Server.Settings.SocialFriends["yahoo-dan"] = new List<string> { "yahoo-eve" };
 				int from;
 				lock (AndroidJavaObject.Store) from = AndroidJavaObject.Calls.Count;
@@ -98,6 +102,7 @@ namespace PlayerIOClient.Tests {
 				Assert.Equal(errors, Host.Errors.Count);
 			} finally {
 				Application.platform = saved;
+				System.Globalization.CultureInfo.CurrentCulture = culture;
 			}
 		}
 

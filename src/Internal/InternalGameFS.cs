@@ -21,8 +21,10 @@ namespace PlayerIOClient.Internal {
 
 			UrlMap map;
 			// A map registered for this gameId replaces the default address built below.
-			if (urlMaps != null && urlMaps.TryGetValue(gameId, out map))
-				return map.GetUrl(path, secure);
+			lock (typeof(InternalGameFS)) {
+				if (urlMaps != null && urlMaps.TryGetValue(gameId, out map))
+					return map.GetUrl(path, secure);
+			}
 
 			return (secure ? "https" : "http") + "://r.playerio.com/r/" + gameId + path;
 		}

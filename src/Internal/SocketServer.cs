@@ -48,6 +48,11 @@ namespace PlayerIOClient.Internal
                     // For Binary the same object both serializes and deserializes.
                     this.deserializer = serializer;
                     break;
+                case Protocol.WebsocketRfc6544Binary:
+                case Protocol.WebsocketV76Base64:
+                    // WebSocket frames wrap the same binary format.
+                    this.deserializer = new WebsocketDeserializer(newProtocol == Protocol.WebsocketV76Base64);
+                    break;
             }
             // The callback fires only when the protocol was picked from incoming data.
             if (isAutoSelection)
@@ -74,6 +79,15 @@ namespace PlayerIOClient.Internal
                         }
                     }
                     segment = message.SerializedCache_Binary;
+                    break;
+
+                case Protocol.WebsocketRfc6544Binary:
+                case Protocol.WebsocketV76Base64:
+                    using (var stream = new ByteStreamWriter())
+                    {
+                        serializer.Serialize(message, stream);
+                        segment = new Message.Segment(WebsocketDeserializer.Frame(this.Protocol == Protocol.WebsocketV76Base64, stream.GetBytes()));
+                    }
                     break;
 
                 case Protocol.Auto:
@@ -112,8 +126,9 @@ namespace PlayerIOClient.Internal
                     // An empty chunk leaves the protocol at Auto.
                     if (count < 1)
                         break;
-                    // The first byte of the stream names the protocol.
-                    Protocol receivedProtocol = (Protocol)buffer[start];
+                    // The first byte of the stream names the protocol; the bytes after the start of
+                    // an HTTP request belong to that request.
+                    Protocol receivedProtocol = httpRequest != null ? Protocol.Http : (Protocol)buffer[start];
                     switch (receivedProtocol)
                     {
                         case Protocol.Binary:
@@ -141,8 +156,10 @@ namespace PlayerIOClient.Internal
                                     {
                                         using (var stream = new MemoryStream(2048))
                                         {
-                                            using (var writer = new StreamWriter(stream, Encoding.UTF8))
+                                            using (var writer = new StreamWriter(stream, new UTF8Encoding(false)))
                                             {
+                                                // HTTP lines end in CR LF on every host.
+                                                writer.NewLine = "\r\n";
                                                 Dictionary<string, string> headers = httpRequest.Headers;
                                                 writer.WriteLine("HTTP/1.1 101 WebSocket Protocol Handshake");
                                                 writer.WriteLine("Upgrade: websocket");
@@ -213,6 +230,7 @@ namespace PlayerIOClient.Internal
                                         {
                                             using (var writer = new StreamWriter(stream))
                                             {
+                                                writer.NewLine = "\r\n";
                                                 writer.WriteLine("HTTP/1.1 200 OK");
                                                 // These values replace any headers of the same name
                                                 // that the reply already holds.

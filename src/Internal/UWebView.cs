@@ -147,6 +147,7 @@ namespace PlayerIOClient.Internal {
         private Rect rect;
         private bool webViewVisible;
         private bool loadingVisible;
+        private Texture2D viewTexture, loadingTexture;
 
         public identifier944(GameObject parent) : base(parent) {
             root = new GameObject();
@@ -211,13 +212,13 @@ namespace PlayerIOClient.Internal {
             GUI.depth = -999999999;
 
             if (webViewVisible) {
-                // A new texture is created on every GUI call and never destroyed.
-                GUI.DrawTexture(rect, createTexture("bob", Color.green));
+                // Each texture is made on first use and drawn again on every later GUI call.
+                GUI.DrawTexture(rect, viewTexture ?? (viewTexture = createTexture("bob", Color.green)));
             }
             
             if (loadingVisible) {
                 // A 20x20 square centred in the view rectangle.
-                GUI.DrawTexture(new Rect(rect.x + rect.width / 2 - 10, rect.y + rect.height / 2 - 10, 20, 20), createTexture("bob", Color.gray));
+                GUI.DrawTexture(new Rect(rect.x + rect.width / 2 - 10, rect.y + rect.height / 2 - 10, 20, 20), loadingTexture ?? (loadingTexture = createTexture("bob", Color.gray)));
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace PlayerIOClient.Internal {
@@ -84,13 +85,13 @@ namespace PlayerIOClient.Internal {
                                 // Converts page CSS height to pixels, e.g. 200 × 2.0 gives 400.
                                 // Width always stays at the dialog width.
                                 animations.Animate(__PlayerIO_DialogBox_Animations.Anchor.Center, contentWidth: dialogWidth,
-                                                   contentHeight: (int) (int.Parse(inner["height"]) * float.Parse(inner["devicePixelRatio"])));
+                                                   contentHeight: (int) (int.Parse(inner["height"]) * float.Parse(inner["devicePixelRatio"], CultureInfo.InvariantCulture)));
                                 animations.WebViewLoaded = true;
                                 break;
                             }
                             case "resize": {
                                 animations.Animate(__PlayerIO_DialogBox_Animations.Anchor.Center, contentWidth: dialogWidth,
-                                                   contentHeight: (int) (int.Parse(inner["height"]) * float.Parse(inner["devicePixelRatio"])));
+                                                   contentHeight: (int) (int.Parse(inner["height"]) * float.Parse(inner["devicePixelRatio"], CultureInfo.InvariantCulture)));
                                 break;
                             }
                             case "loading": {

@@ -303,7 +303,7 @@ namespace PlayerIOClient.Internal {
   }
 
   internal class ProtobufEnumField : ProtobufField {
-    public ProtobufEnumField(string name, string enumCSharpType, int tag, identifier956 option) : base(name, enumCSharpType, identifier958.Varint, tag, option, true) {
+    public ProtobufEnumField(string name, string enumCSharpType, int tag, identifier956 option) : base(name, enumCSharpType, identifier958.Varint, tag, option, false) {
     }
   }
 
