@@ -101,7 +101,7 @@ namespace PlayerIOClient
 		/// </summary>
 		public bool Completed { get { return Progress >= ProgressGoal; } }
 
-		internal Achievement(identifier76.Achievement achievement)
+		internal Achievement(Channel.Achievement achievement)
 		{
 			Id = achievement.Identifier;
 			Title = achievement.Title;
@@ -109,7 +109,7 @@ namespace PlayerIOClient
 			ImageUrl = achievement.ImageUrl;
 			ProgressGoal = achievement.ProgressGoal;
 			Progress = achievement.Progress;
-			LastUpdated = identifier792.FromMilliUnixTime(achievement.LastUpdated);
+			LastUpdated = UnixTimeConverter.FromMilliUnixTime(achievement.LastUpdated);
 		}
 	}
 }

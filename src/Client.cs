@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal
     /// Factory signature for a client; the arguments are passed in this order by whoever invokes
     /// the handler.
     /// </summary>
-    internal delegate Client CreateClientHandler(string gameId, string gameFSRedirectMap, string token, string connectUserId, bool showBranding, string partnerId, identifier76.identifier97 playerInsightState);
+    internal delegate Client CreateClientHandler(string gameId, string gameFSRedirectMap, string token, string connectUserId, bool showBranding, string partnerId, Channel.PlayerInsightState playerInsightState);
 
     /// <summary>
     /// Builds a Message from its type string and the decoded values in order.

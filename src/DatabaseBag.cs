@@ -12,9 +12,9 @@ namespace PlayerIOClient {
 	/// GetBytes, GetObject and GetArray, which return null. A getter of the wrong type throws.
 	/// </summary>
 	public abstract class DatabaseBag<TSelf, TKey> where TSelf : DatabaseBag<TSelf, TKey> {
-		internal readonly identifier829<TKey> Core;
+		internal readonly CoreObject<TKey> Core;
 
-		internal DatabaseBag(identifier829<TKey> core) {
+		internal DatabaseBag(CoreObject<TKey> core) {
 			Core = core;
 		}
 
@@ -30,7 +30,7 @@ namespace PlayerIOClient {
 		}
 
 		public TSelf Remove(string propertyExpression) {
-			Core.PerformDeepAction(propertyExpression, identifier879.Remove, null);
+			Core.PerformDeepAction(propertyExpression, PropertyAction.Remove, null);
 			return (TSelf)this;
 		}
 
@@ -115,19 +115,19 @@ namespace PlayerIOClient {
 		}
 
 		// value setters
-		public TSelf Set(string propertyExpression, string value) { return Put(propertyExpression, new identifier833.StringValue(value)); }
-		public TSelf Set(string propertyExpression, int value) { return Put(propertyExpression, new identifier833.IntValue(value)); }
-		public TSelf Set(string propertyExpression, uint value) { return Put(propertyExpression, new identifier833.UIntValue(value)); }
-		public TSelf Set(string propertyExpression, long value) { return Put(propertyExpression, new identifier833.LongValue(value)); }
-		public TSelf Set(string propertyExpression, bool value) { return Put(propertyExpression, new identifier833.BoolValue(value)); }
-		public TSelf Set(string propertyExpression, float value) { return Put(propertyExpression, new identifier833.FloatValue(value)); }
-		public TSelf Set(string propertyExpression, double value) { return Put(propertyExpression, new identifier833.DoubleValue(value)); }
-		public TSelf Set(string propertyExpression, byte[] value) { return Put(propertyExpression, new identifier833.ByteArrayValue(value)); }
-		public TSelf Set(string propertyExpression, DateTime value) { return Put(propertyExpression, new identifier833.DateTimeValue(value)); }
-		public TSelf Set(string propertyExpression, DatabaseObject value) { return Put(propertyExpression, new identifier833.DatabaseObjectValue(value)); }
-		public TSelf Set(string propertyExpression, DatabaseArray value) { return Put(propertyExpression, new identifier833.DatabaseArrayValue(value)); }
+		public TSelf Set(string propertyExpression, string value) { return Put(propertyExpression, new CoreValue.StringValue(value)); }
+		public TSelf Set(string propertyExpression, int value) { return Put(propertyExpression, new CoreValue.IntValue(value)); }
+		public TSelf Set(string propertyExpression, uint value) { return Put(propertyExpression, new CoreValue.UIntValue(value)); }
+		public TSelf Set(string propertyExpression, long value) { return Put(propertyExpression, new CoreValue.LongValue(value)); }
+		public TSelf Set(string propertyExpression, bool value) { return Put(propertyExpression, new CoreValue.BoolValue(value)); }
+		public TSelf Set(string propertyExpression, float value) { return Put(propertyExpression, new CoreValue.FloatValue(value)); }
+		public TSelf Set(string propertyExpression, double value) { return Put(propertyExpression, new CoreValue.DoubleValue(value)); }
+		public TSelf Set(string propertyExpression, byte[] value) { return Put(propertyExpression, new CoreValue.ByteArrayValue(value)); }
+		public TSelf Set(string propertyExpression, DateTime value) { return Put(propertyExpression, new CoreValue.DateTimeValue(value)); }
+		public TSelf Set(string propertyExpression, DatabaseObject value) { return Put(propertyExpression, new CoreValue.DatabaseObjectValue(value)); }
+		public TSelf Set(string propertyExpression, DatabaseArray value) { return Put(propertyExpression, new CoreValue.DatabaseArrayValue(value)); }
 
-		TSelf Put(string propertyExpression, identifier833 value) {
+		TSelf Put(string propertyExpression, CoreValue value) {
 			Core.DeepSet(propertyExpression, value);
 			return (TSelf)this;
 		}

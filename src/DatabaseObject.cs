@@ -9,7 +9,7 @@ namespace PlayerIOClient {
 	/// DatabaseObject or DatabaseArray. The getters and setters are in DatabaseBag.
 	/// </summary>
 	public partial class DatabaseObject : DatabaseBag<DatabaseObject, string>, IEnumerable<KeyValuePair<string, object>> {
-		public DatabaseObject() : base(new identifier829<string>()) {
+		public DatabaseObject() : base(new CoreObject<string>()) {
 		}
 
 		public object this[string propertyExpression] { get { return GetValue(propertyExpression); } }

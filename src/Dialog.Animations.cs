@@ -9,7 +9,7 @@ public class __PlayerIO_DialogBox_Animations : MonoBehaviour {
 	
 	private Texture2D content;
 	
-	internal PlayerIOClient.Internal.identifier933 WebView;
+	internal PlayerIOClient.Internal.UWebView WebView;
 	internal bool WebViewLoaded;
 
 	internal enum Anchor { Top, Center }

@@ -71,13 +71,13 @@ namespace PlayerIOClient
 		/// </summary>
 		public Dictionary<string, string> Data { get; private set; }
 
-		internal GameRequest(identifier76.identifier418 request)
+		internal GameRequest(Channel.PendingGameRequest request)
 		{
-			Id = request.identifier419;
-			Type = request.identifier420;
-			SenderUserId = request.identifier421;
-			Created = identifier792.FromMilliUnixTime(request.identifier422);
-			Data = identifier0.Convert(request.identifier423) ?? new Dictionary<string, string>();
+			Id = request.Id;
+			Type = request.Type;
+			SenderUserId = request.SenderUserId;
+			Created = UnixTimeConverter.FromMilliUnixTime(request.Created);
+			Data = Converter.Convert(request.Data) ?? new Dictionary<string, string>();
 		}
 	}
 }

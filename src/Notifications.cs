@@ -75,7 +75,7 @@ namespace PlayerIOClient.Internal
     /// Immutable snapshot built from one server endpoint record; a new instance is created on every
     /// cache rebuild.
     /// </summary>
-    internal class identifier46 : NotificationEndpoint
+    internal class InternalNotificationEndpoint : NotificationEndpoint
     {
         private readonly string type;
         private readonly string identifier;
@@ -102,12 +102,12 @@ namespace PlayerIOClient.Internal
             get { return enabled; }
         }
 
-        public identifier46(identifier76.identifier367 endpoint)
+        public InternalNotificationEndpoint(Channel.Reachable endpoint)
         {
-            type = endpoint.identifier368;
-            identifier = endpoint.identifier369;
-            configuration = identifier0.Convert(endpoint.identifier370);
-            enabled = endpoint.identifier371;
+            type = endpoint.Type;
+            identifier = endpoint.Identifier;
+            configuration = Converter.Convert(endpoint.Configuration);
+            enabled = endpoint.Enabled;
         }
     }
 }

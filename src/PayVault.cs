@@ -263,13 +263,13 @@ namespace PlayerIOClient {
 		/// Holds the item's properties. Count, Properties, both enumerators and every getter read
 		/// through it.
 		/// </summary>
-		internal Internal.identifier829<string> Core;
+		internal Internal.CoreObject<string> Core;
 
 		/// <summary>
 		/// Base Constructor for inheritance to 
 		/// different environment's VaultItems.
 		/// </summary>
-		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.identifier829<string> core) {
+		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.CoreObject<string> core) {
 			// These are the only assignments of the three properties, since their setters are
 			// private.
 			Id = id;
@@ -327,7 +327,7 @@ namespace PlayerIOClient {
 		/// </summary>
 		public bool Contains(string propertyExpression) {
 			// A null result from the Get lookup counts as absent.
-			return Core.PerformDeepAction(propertyExpression, Internal.identifier879.Get, null) != null;
+			return Core.PerformDeepAction(propertyExpression, Internal.PropertyAction.Get, null) != null;
 		}
 
 		/// <summary>
@@ -337,7 +337,7 @@ namespace PlayerIOClient {
 		public bool TryGetValue(string propertyExpression, out object value) {
 			// This is the same lookup as Contains. On a miss, value is set to null so the out
 			// parameter is always assigned.
-			var res = Core.PerformDeepAction(propertyExpression, Internal.identifier879.Get, null);
+			var res = Core.PerformDeepAction(propertyExpression, Internal.PropertyAction.Get, null);
 			if (res != null) {
 				value = res.GetAsObject();
 				return true;
@@ -368,37 +368,37 @@ namespace PlayerIOClient {
 
 		public int GetInt(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetInt(); }
 		public int GetInt(string propertyExpression, int defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetInt() : defaultValue;
 		}
 
 		public uint GetUInt(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetUInt(); }
 		public uint GetUInt(string propertyExpression, uint defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetUInt() : defaultValue;
 		}
 
 		public long GetLong(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetLong(); }
 		public long GetLong(string propertyExpression, long defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetLong() : defaultValue;
 		}
 
 		public bool GetBool(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetBool(); }
 		public bool GetBool(string propertyExpression, bool defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetBool() : defaultValue;
 		}
 
 		public float GetFloat(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetFloat(); }
 		public float GetFloat(string propertyExpression, float defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetFloat() : defaultValue;
 		}
 
 		public double GetDouble(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetDouble(); }
 		public double GetDouble(string propertyExpression, double defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetDouble() : defaultValue;
 		}
 
@@ -407,17 +407,17 @@ namespace PlayerIOClient {
 		/// property is missing.
 		/// </summary>
 		public byte[] GetBytes(string propertyExpression) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetBytes() : null;
 		}
 		public byte[] GetBytes(string propertyExpression, byte[] defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetBytes() : defaultValue;
 		}
 
 		public DateTime GetDateTime(string propertyExpression) { return Core.DeepGet(propertyExpression, true).GetDateTime(); }
 		public DateTime GetDateTime(string propertyExpression, DateTime defaultValue) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetDateTime() : defaultValue;
 		}
 
@@ -426,11 +426,11 @@ namespace PlayerIOClient {
 		/// the same way.
 		/// </summary>
 		public DatabaseObject GetObject(string propertyExpression) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetObject() : null;
 		}
 		public DatabaseArray GetArray(string propertyExpression) {
-			Internal.identifier833 res = Core.DeepGet(propertyExpression, false);
+			Internal.CoreValue res = Core.DeepGet(propertyExpression, false);
 			return res != null ? res.GetArray() : null;
 		}
 	}

@@ -10,7 +10,7 @@ using PlayerIOClient.Internal;
 /// <summary>
 /// Checks once per run whether the game was installed from a play link. On iOS the native side is
 /// asked through the receiver path and answers by calling PlayLinkInstallCheckComplete by name
-/// (hence the global class and method names) with an identifier930-encoded dictionary; a
+/// (hence the global class and method names) with an StringDictionaryEncoding-encoded dictionary; a
 /// "playCode" entry is added to the stored play codes, so the next authentication sends it. The
 /// check counts as done without a play code if no answer comes within TimeoutSeconds. Elsewhere
 /// there are no play links and the check is done at once.
@@ -63,7 +63,7 @@ public class __PlayerIO_PlayLinkInstallCheck : MonoBehaviour {
 		}
 
 		GameObject receiver = new GameObject("PlayLinkInstallCheck-" + Guid.NewGuid().ToString().Replace("-", ""));
-		receiver.transform.parent = identifier932.Get().transform;
+		receiver.transform.parent = DialogHost.Get().transform;
 		receiver.AddComponent<__PlayerIO_PlayLinkInstallCheck>();
 
 		// The same full scene path form as the web view receivers, e.g. "/PlayerIO/PlayLinkInstallCheck-…".
@@ -91,7 +91,7 @@ public class __PlayerIO_PlayLinkInstallCheck : MonoBehaviour {
 	/// play link.
 	/// </summary>
 	public void PlayLinkInstallCheckComplete(string message) {
-		finish(identifier930.DecodeStringDictionary(message));
+		finish(StringDictionaryEncoding.DecodeStringDictionary(message));
 	}
 
 	private void finish(Dictionary<string, string> result) {

@@ -7,14 +7,14 @@ using PlayerIOClient.Internal;
 /// receiver path.
 /// </summary>
 public class __PlayerIO_UWebView_CallbackReceiver : MonoBehaviour {
-	internal identifier933 Owner;
+	internal UWebView Owner;
 	
 	public void UWebViewLoaded(string message) {
-		Owner.TriggerEvent(identifier933.identifier937.PageLoaded, message);
+		Owner.TriggerEvent(UWebView.WebViewEventType.PageLoaded, message);
 	}
 	
 	public void UWebViewMessage(string message) {
-		Owner.TriggerEvent(identifier933.identifier937.MessageFromPage, message);
+		Owner.TriggerEvent(UWebView.WebViewEventType.MessageFromPage, message);
 	}
 
 	/// <summary>

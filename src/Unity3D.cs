@@ -14,7 +14,7 @@ namespace PlayerIOClient {
 	public class BuyItemInfo : IEnumerable<KeyValuePair<string, object>> {
 		public string ItemKey { get; private set; }
 
-		internal identifier829<string> Core = new BuyItemInfoCore();
+		internal CoreObject<string> Core = new BuyItemInfoCore();
 
 		public BuyItemInfo(string itemKey) {
 			ItemKey = itemKey;
@@ -53,19 +53,19 @@ namespace PlayerIOClient {
 		}
 
 		public BuyItemInfo Remove(string propertyExpression) {
-			Core.PerformDeepAction(propertyExpression, identifier879.Remove, null);
+			Core.PerformDeepAction(propertyExpression, PropertyAction.Remove, null);
 			return this;
 		}
 
 		public bool Contains(string propertyExpression) {
-			var val = Core.PerformDeepAction(propertyExpression, identifier879.Get, null);
+			var val = Core.PerformDeepAction(propertyExpression, PropertyAction.Get, null);
 			// ReferenceEquals compares references, so an equality operator defined on the value
 			// type cannot affect the null test.
 			return !ReferenceEquals(val, null);
 		}
 
 		public bool TryGetValue(string propertyExpression, out object value) {
-			var val = Core.PerformDeepAction(propertyExpression, identifier879.Get, null);
+			var val = Core.PerformDeepAction(propertyExpression, PropertyAction.Get, null);
 			if (!ReferenceEquals(val, null)) {
 				value = val.GetAsObject();
 				return true;
@@ -451,8 +451,8 @@ namespace PlayerIOClient {
 					// Clients from Connect never get isSocialNetworkUser, so Yahoo is unavailable.
 					// Unlike Authenticate, no play codes are sent or stored and no dialogs are
 					// shown.
-					var client = new ClientImpl(channel, gameId, result.identifier94, result.identifier91, result.identifier92,
-						result.identifier93, false, result.identifier96);
+					var client = new ClientImpl(channel, gameId, result.GameFSRedirectMap, result.Token, result.UserId,
+						result.ShowBranding, false, result.PlayerInsightState);
 					if (successCallback != null)
 						successCallback(client);
 				}, errorCallback);
@@ -526,7 +526,7 @@ namespace PlayerIOClient {
 								case RuntimePlatform.IPhonePlayer:
 								case RuntimePlatform.Android:
 									bool skipStoredCredentials = authenticationArguments.ContainsKey("skipStoredCredentials") && authenticationArguments["skipStoredCredentials"] == "true";
-									if (!skipStoredCredentials && YahooCookieHandler.identifier934) {
+									if (!skipStoredCredentials && YahooCookieHandler.IsSupported) {
 										using (YahooCookieHandler yahoo = YahooCookieHandler.Create(null)) {
 											Dictionary<string, string> yahooCookies = yahoo.GetCookies("playerio.yahoo.com");
 											string yCookie = yahooCookies.ContainsKey("Y") ? yahooCookies["Y"] : null;
@@ -586,12 +586,12 @@ namespace PlayerIOClient {
 						PlayerInsightImpl.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(),
 						PlayCodeImpl.GetPlayCodes(),
 						result => {
-							var client = new ClientImpl(channel, gameId, result.identifier116, result.identifier113, result.identifier114,
-								result.identifier115, result.identifier119, result.identifier117);
+							var client = new ClientImpl(channel, gameId, result.GameFSRedirectMap, result.Token, result.UserId,
+								result.ShowBranding, result.IsSocialNetworkUser, result.PlayerInsightState);
 							// Play codes are sent with each authentication and replaced by the
 							// ones the server returns.
-							PlayCodeImpl.SetPlayCodes(result.identifier120);
-							authSuccess(client, channel, result.identifier118, successCallback);
+							PlayCodeImpl.SetPlayCodes(result.NewPlayCodes);
+							authSuccess(client, channel, result.StartDialogs, successCallback);
 						},
 						errorCallback
 					);
@@ -604,7 +604,7 @@ namespace PlayerIOClient {
 		/// callback fires, and successCallback runs only after the list is empty. The dialog's
 		/// result is ignored. The list is consumed in place.
 		/// </summary>
-		private static void authSuccess(Client client, Channel channel, List<Channel.identifier121> dialogs, Callback<Client> successCallback) {
+		private static void authSuccess(Client client, Channel channel, List<Channel.StartDialog> dialogs, Callback<Client> successCallback) {
 			if (dialogs == null || dialogs.Count == 0) {
 				if (successCallback != null) successCallback(client);
 			} else {
@@ -612,11 +612,11 @@ namespace PlayerIOClient {
 				Dictionary<string, string> options = new Dictionary<string, string>();
 
 				// A null values list gives empty options. A repeated key keeps its last value.
-				if(dialog.identifier123 != null)
-					foreach(Channel.identifier87 entry in dialog.identifier123)
-						options[entry.identifier88] = entry.identifier89;
+				if(dialog.Arguments != null)
+					foreach(Channel.KeyValuePair entry in dialog.Arguments)
+						options[entry.Key] = entry.Value;
 
-				YahooImpl.ShowDialog(dialog.identifier122, options, channel, result => {
+				YahooImpl.ShowDialog(dialog.Name, options, channel, result => {
 					dialogs.RemoveAt(0);
 					authSuccess(client, channel, dialogs, successCallback);
 				});
@@ -652,13 +652,13 @@ namespace PlayerIOClient {
 			private string gameId;
 			private bool showBranding;
 			private bool isSocialNetworkUser;
-			private Channel.identifier97 playerInsightState;
+			private Channel.PlayerInsightState playerInsightState;
 
 			public override string ConnectUserId { get { return this.connectUserId; } }
 			public override bool ShowBranding { get { return this.showBranding; } }
 
 			internal ClientImpl(Channel channel, string gameId, string gameFSRedirectMap, string token, string connectUserId, 
-					bool showBranding, bool isSocialNetworkUser, Channel.identifier97 playerInsightState) {
+					bool showBranding, bool isSocialNetworkUser, Channel.PlayerInsightState playerInsightState) {
 				// The GameFS redirect map is registered per gameId. A newer client for the same
 				// game replaces the map used by earlier clients.
 				GameFSImpl.SetMap(gameId, gameFSRedirectMap);
@@ -693,7 +693,7 @@ namespace PlayerIOClient {
 			public override void Logout() {
 				// The stored cookies exist only where the web view does (iOS and Android);
 				// elsewhere Create throws, so it is guarded as in Authenticate.
-				if (YahooCookieHandler.identifier934) {
+				if (YahooCookieHandler.IsSupported) {
 					using (YahooCookieHandler yahoo = YahooCookieHandler.Create(null)) {
 						yahoo.RemoveAllCookies();
 					}

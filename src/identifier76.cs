@@ -5,16 +5,16 @@ namespace PlayerIOClient
 {
 	namespace Internal
 	{
-		public abstract partial class identifier76
+		public abstract partial class Channel
 		{
-			public abstract partial class identifier307<T>
+			public abstract partial class PayVaultRefreshCaller<T>
 			{
 				public T Call()
 				{
 					// Blocking call with method id 163; it sends LastVersion and hands the reply
 					// to Convert, and errors surface from Channel.Call rather than through a
 					// callback.
-					return Convert(Channel.Call<identifier294, identifier296, PlayerIOError>(163, new identifier294(){identifier295 = LastVersion}));
+					return Convert(Channel.Call<PayVaultRefreshArguments, PayVaultRefreshSuccess, PlayerIOError>(163, new PayVaultRefreshArguments(){LastVersion = LastVersion}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -29,7 +29,7 @@ namespace PlayerIOClient
 						
 						// Only onSuccess is stored; onError goes straight to the channel, so
 						// errors bypass Convert.
-						Channel.Call<identifier294, identifier296, PlayerIOError>(163, new identifier294(){identifier295 = LastVersion}, success, onError);
+						Channel.Call<PayVaultRefreshArguments, PayVaultRefreshSuccess, PlayerIOError>(163, new PayVaultRefreshArguments(){LastVersion = LastVersion}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
@@ -39,7 +39,7 @@ namespace PlayerIOClient
 				/// Convert runs before the callback, so an exception in Convert means onSuccess is
 				/// never invoked.
 				/// </summary>
-				void success(identifier296 output)
+				void success(PayVaultRefreshSuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -51,53 +51,53 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Request message for method 166: a repeated list of id strings as field 1.
 			/// </summary>
-			public class identifier308 : identifier954
+			public class PayVaultConsumeArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
 				private List<string> ids;
-				public List<string> identifier309
+				public List<string> Ids
 				{
 					get { return ids; }
 					set { ids = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
 					// Each id is written as its own field 1 entry; null ids are dropped, so the
 					// receiver may get fewer entries than the list holds, and an empty or null
 					// list writes nothing at all.
-					if (identifier309 != null && identifier309.Count > 0)
-						foreach(string id in identifier309)
+					if (Ids != null && Ids.Count > 0)
+						foreach(string id in Ids)
 							if(id != null)
 							{
-								writer.WriteTag(1, identifier958.LengthDelimited);
+								writer.WriteTag(1, WireFormat.LengthDelimited);
 								writer.WriteString(id);
 							}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:														
-								if(fieldType == identifier958.LengthDelimited)
+								if(fieldType == WireFormat.LengthDelimited)
 								{
 									// A repeated field arrives as separate entries, so the list is
 									// created lazily on the first one and appended to afterwards;
 									// with no entries the property stays null rather than empty.
-									if(identifier309 == null)
-										identifier309 = new List<string>();
+									if(Ids == null)
+										Ids = new List<string>();
 										
-									identifier309.Add(reader.ReadString());
+									Ids.Add(reader.ReadString());
 								}
 								else
-									throw new identifier973.identifier974(1, "Ids");
+									throw new ProtocolBufferException.InvalidArgument(1, "Ids");
 								break;
 							default:
 								// Unknown field numbers are skipped, not rejected, so messages
@@ -118,10 +118,10 @@ namespace PlayerIOClient
 					// Must skip exactly the entries Serialize skips (null or empty list, null
 					// ids), or the length prefix written by the parent will disagree with the
 					// bytes written.
-					if (identifier309 != null && identifier309.Count > 0)
-						foreach(string id in identifier309)
+					if (Ids != null && Ids.Count > 0)
+						foreach(string id in Ids)
  							if(id != null)
-								size += identifier979.GetTagSize(1) + identifier979.GetStringSize(id);
+								size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(id);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -132,40 +132,40 @@ namespace PlayerIOClient
 			/// Reply message holding the vault contents as a nested message in field 1; a null
 			/// value writes nothing and decodes back as null.
 			/// </summary>
-			public class identifier310 : identifier954
+			public class PayVaultConsumeSuccess : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private identifier298 vaultContents;
-				public identifier298 identifier311
+				private VaultContents vaultContents;
+				public VaultContents VaultContents
 				{
 					get { return vaultContents; }
 					set { vaultContents = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier311 != null)
+					if (VaultContents != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteMessage(identifier311, sizeCacheId);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteMessage(VaultContents, sizeCacheId);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
-									identifier311 = reader.ReadMessage<identifier298>(new identifier298());
+								if(fieldType == WireFormat.LengthDelimited)
+									VaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
 								else
-									throw new identifier973.identifier974(1, "VaultContents");
+									throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -178,8 +178,8 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier311 != null)
-						size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier311, sizeCacheId);
+					if (VaultContents != null)
+						size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -190,9 +190,9 @@ namespace PlayerIOClient
 			/// Caller for method 166; Ids is read when the request is built, so changes after
 			/// CallAsync starts have no effect on that call.
 			/// </summary>
-			public abstract class identifier312<T>
+			public abstract class PayVaultConsumeCaller<T>
 			{
-				public identifier76 Channel;
+				public Channel Channel;
 				
 				bool inUse;
 				
@@ -200,11 +200,11 @@ namespace PlayerIOClient
 
 				public  List<string> Ids;
 				
-				public abstract T Convert (identifier310 output);
+				public abstract T Convert (PayVaultConsumeSuccess output);
 				
 				public T Call()
 				{
-					return Convert(Channel.Call<identifier308, identifier310, PlayerIOError>(166, new identifier308(){identifier309 = Ids}));
+					return Convert(Channel.Call<PayVaultConsumeArguments, PayVaultConsumeSuccess, PlayerIOError>(166, new PayVaultConsumeArguments(){Ids = Ids}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -214,13 +214,13 @@ namespace PlayerIOClient
 						
 						this.onSuccess = onSuccess;
 						
-						Channel.Call<identifier308, identifier310, PlayerIOError>(166, new identifier308(){identifier309 = Ids}, success, onError);
+						Channel.Call<PayVaultConsumeArguments, PayVaultConsumeSuccess, PlayerIOError>(166, new PayVaultConsumeArguments(){Ids = Ids}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
 				}
 				
-				void success(identifier310 output)
+				void success(PayVaultConsumeSuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -231,61 +231,61 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Request for method 169, carrying an amount and a reason string.
 			/// </summary>
-			public class identifier313 : identifier954
+			public class PayVaultCreditArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
 				private uint amount;
-				public uint identifier314
+				public uint Amount
 				{
 					get { return amount; }
 					set { amount = value; }
 				}
 				
 				private string reason;
-				public string identifier315
+				public string Reason
 				{
 					get { return reason; }
 					set { reason = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
 					// Zero is the default and is omitted from the wire, so an Amount of 0 sends no
 					// field 1 and decodes as 0 on the other end.
-					if(identifier314 != 0)
+					if(Amount != 0)
 					{
-						writer.WriteTag(1, identifier958.Varint);
-						writer.WriteUInt32(identifier314);
+						writer.WriteTag(1, WireFormat.Varint);
+						writer.WriteUInt32(Amount);
 					}
 					
-					if(identifier315 != null)
+					if(Reason != null)
 					{
-						writer.WriteTag(2, identifier958.LengthDelimited);
-						writer.WriteString(identifier315);
+						writer.WriteTag(2, WireFormat.LengthDelimited);
+						writer.WriteString(Reason);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:														
-								if(fieldType == identifier958.Varint)
-									identifier314 = reader.ReadUInt32();
+								if(fieldType == WireFormat.Varint)
+									Amount = reader.ReadUInt32();
 								else
-									throw new identifier973.identifier974(1, "Amount");
+									throw new ProtocolBufferException.InvalidArgument(1, "Amount");
 								break;
 							case 2:														
-								if(fieldType == identifier958.LengthDelimited)
-									identifier315 = reader.ReadString();
+								if(fieldType == WireFormat.LengthDelimited)
+									Reason = reader.ReadString();
 								else
-									throw new identifier973.identifier974(2, "Reason");
+									throw new ProtocolBufferException.InvalidArgument(2, "Reason");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -298,13 +298,13 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier314 != 0)
-						size += 1 + identifier979.GetUInt32Size(identifier314);
+					if (Amount != 0)
+						size += 1 + CodedOutputStreamComputeSize.GetUInt32Size(Amount);
 					
 					// A null reason is omitted, but an empty string is still written as tag plus a
 					// zero length.
-					if (identifier315 != null)
-						size += 1 + identifier979.GetStringSize(identifier315);
+					if (Reason != null)
+						size += 1 + CodedOutputStreamComputeSize.GetStringSize(Reason);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -314,40 +314,40 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Reply for method 169, with the updated vault contents in field 1.
 			/// </summary>
-			public class identifier316 : identifier954
+			public class PayVaultCreditSuccess : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private identifier298 vaultContents;
-				public identifier298 identifier317
+				private VaultContents vaultContents;
+				public VaultContents VaultContents
 				{
 					get { return vaultContents; }
 					set { vaultContents = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier317 != null)
+					if (VaultContents != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteMessage(identifier317, sizeCacheId);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteMessage(VaultContents, sizeCacheId);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
-									identifier317 = reader.ReadMessage<identifier298>(new identifier298());
+								if(fieldType == WireFormat.LengthDelimited)
+									VaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
 								else
-									throw new identifier973.identifier974(1, "VaultContents");
+									throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -360,8 +360,8 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier317 != null)
-						size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier317, sizeCacheId);
+					if (VaultContents != null)
+						size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -371,9 +371,9 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Caller for method 169, sending Amount and Reason.
 			/// </summary>
-			public abstract class identifier318<T>
+			public abstract class PayVaultCreditCaller<T>
 			{
-				public identifier76 Channel;
+				public Channel Channel;
 				
 				bool inUse;
 				
@@ -382,11 +382,11 @@ namespace PlayerIOClient
 				public  uint Amount;
 				public  string Reason;
 				
-				public abstract T Convert (identifier316 output);
+				public abstract T Convert (PayVaultCreditSuccess output);
 				
 				public T Call()
 				{
-					return Convert(Channel.Call<identifier313, identifier316, PlayerIOError>(169, new identifier313(){identifier314 = Amount, identifier315 = Reason}));
+					return Convert(Channel.Call<PayVaultCreditArguments, PayVaultCreditSuccess, PlayerIOError>(169, new PayVaultCreditArguments(){Amount = Amount, Reason = Reason}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -396,13 +396,13 @@ namespace PlayerIOClient
 						
 						this.onSuccess = onSuccess;
 						
-						Channel.Call<identifier313, identifier316, PlayerIOError>(169, new identifier313(){identifier314 = Amount, identifier315 = Reason}, success, onError);
+						Channel.Call<PayVaultCreditArguments, PayVaultCreditSuccess, PlayerIOError>(169, new PayVaultCreditArguments(){Amount = Amount, Reason = Reason}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
 				}
 				
-				void success(identifier316 output)
+				void success(PayVaultCreditSuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -414,59 +414,59 @@ namespace PlayerIOClient
 			/// Request for method 172; same layout as the method 169 request: amount in field 1,
 			/// reason in field 2.
 			/// </summary>
-			public class identifier319 : identifier954
+			public class PayVaultDebitArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
 				private uint amount;
-				public uint identifier320
+				public uint Amount
 				{
 					get { return amount; }
 					set { amount = value; }
 				}
 				
 				private string reason;
-				public string identifier321
+				public string Reason
 				{
 					get { return reason; }
 					set { reason = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if(identifier320 != 0)
+					if(Amount != 0)
 					{
-						writer.WriteTag(1, identifier958.Varint);
-						writer.WriteUInt32(identifier320);
+						writer.WriteTag(1, WireFormat.Varint);
+						writer.WriteUInt32(Amount);
 					}
 					
-					if(identifier321 != null)
+					if(Reason != null)
 					{
-						writer.WriteTag(2, identifier958.LengthDelimited);
-						writer.WriteString(identifier321);
+						writer.WriteTag(2, WireFormat.LengthDelimited);
+						writer.WriteString(Reason);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:														
-								if(fieldType == identifier958.Varint)
-									identifier320 = reader.ReadUInt32();
+								if(fieldType == WireFormat.Varint)
+									Amount = reader.ReadUInt32();
 								else
-									throw new identifier973.identifier974(1, "Amount");
+									throw new ProtocolBufferException.InvalidArgument(1, "Amount");
 								break;
 							case 2:														
-								if(fieldType == identifier958.LengthDelimited)
-									identifier321 = reader.ReadString();
+								if(fieldType == WireFormat.LengthDelimited)
+									Reason = reader.ReadString();
 								else
-									throw new identifier973.identifier974(2, "Reason");
+									throw new ProtocolBufferException.InvalidArgument(2, "Reason");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -479,11 +479,11 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier320 != 0)
-						size += 1 + identifier979.GetUInt32Size(identifier320);
+					if (Amount != 0)
+						size += 1 + CodedOutputStreamComputeSize.GetUInt32Size(Amount);
 					
-					if (identifier321 != null)
-						size += 1 + identifier979.GetStringSize(identifier321);
+					if (Reason != null)
+						size += 1 + CodedOutputStreamComputeSize.GetStringSize(Reason);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -493,40 +493,40 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Reply for method 172, with the updated vault contents in field 1.
 			/// </summary>
-			public class identifier322 : identifier954
+			public class PayVaultDebitSuccess : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private identifier298 vaultContents;
-				public identifier298 identifier323
+				private VaultContents vaultContents;
+				public VaultContents VaultContents
 				{
 					get { return vaultContents; }
 					set { vaultContents = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier323 != null)
+					if (VaultContents != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteMessage(identifier323, sizeCacheId);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteMessage(VaultContents, sizeCacheId);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
-									identifier323 = reader.ReadMessage<identifier298>(new identifier298());
+								if(fieldType == WireFormat.LengthDelimited)
+									VaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
 								else
-									throw new identifier973.identifier974(1, "VaultContents");
+									throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -539,8 +539,8 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier323 != null)
-						size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier323, sizeCacheId);
+					if (VaultContents != null)
+						size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -550,9 +550,9 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Caller for method 172, sending Amount and Reason.
 			/// </summary>
-			public abstract class identifier324<T>
+			public abstract class PayVaultDebitCaller<T>
 			{
-				public identifier76 Channel;
+				public Channel Channel;
 				
 				bool inUse;
 				
@@ -561,11 +561,11 @@ namespace PlayerIOClient
 				public  uint Amount;
 				public  string Reason;
 				
-				public abstract T Convert (identifier322 output);
+				public abstract T Convert (PayVaultDebitSuccess output);
 				
 				public T Call()
 				{
-					return Convert(Channel.Call<identifier319, identifier322, PlayerIOError>(172, new identifier319(){identifier320 = Amount, identifier321 = Reason}));
+					return Convert(Channel.Call<PayVaultDebitArguments, PayVaultDebitSuccess, PlayerIOError>(172, new PayVaultDebitArguments(){Amount = Amount, Reason = Reason}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -575,13 +575,13 @@ namespace PlayerIOClient
 						
 						this.onSuccess = onSuccess;
 						
-						Channel.Call<identifier319, identifier322, PlayerIOError>(172, new identifier319(){identifier320 = Amount, identifier321 = Reason}, success, onError);
+						Channel.Call<PayVaultDebitArguments, PayVaultDebitSuccess, PlayerIOError>(172, new PayVaultDebitArguments(){Amount = Amount, Reason = Reason}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
 				}
 				
-				void success(identifier322 output)
+				void success(PayVaultDebitSuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -592,68 +592,68 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Request for method 175: repeated items in field 1 and a flag in field 2.
 			/// </summary>
-			public class identifier325 : identifier954
+			public class PayVaultBuyArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private List<identifier328> items;
-				public List<identifier328> identifier326
+				private List<BuyItem> items;
+				public List<BuyItem> Items
 				{
 					get { return items; }
 					set { items = value; }
 				}
 				
 				private bool storeItems;
-				public bool identifier327
+				public bool StoreItems
 				{
 					get { return storeItems; }
 					set { storeItems = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier326 != null && identifier326.Count > 0)
-						foreach(identifier328 item in identifier326)
+					if (Items != null && Items.Count > 0)
+						foreach(BuyItem item in Items)
 							if(item != null)
 							{
-								writer.WriteTag(1, identifier958.LengthDelimited);
+								writer.WriteTag(1, WireFormat.LengthDelimited);
 								writer.WriteMessage(item, sizeCacheId);
 							}
 					
 					// False is the default and is not written, so only a true flag reaches the
 					// wire.
-					if(identifier327)
+					if(StoreItems)
 					{
-						writer.WriteTag(2, identifier958.Varint);
-						writer.WriteBool(identifier327);
+						writer.WriteTag(2, WireFormat.Varint);
+						writer.WriteBool(StoreItems);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
+								if(fieldType == WireFormat.LengthDelimited)
 								{
-									if(identifier326 == null)
-										identifier326 = new List<identifier328>();
+									if(Items == null)
+										Items = new List<BuyItem>();
 										
-									identifier326.Add(reader.ReadMessage<identifier328>(new identifier328()));
+									Items.Add(reader.ReadMessage<BuyItem>(new BuyItem()));
 								}
 								else
-									throw new identifier973.identifier974(1, "Items");
+									throw new ProtocolBufferException.InvalidArgument(1, "Items");
 								break;
 							case 2:														
-								if(fieldType == identifier958.Varint)
-									identifier327 = reader.ReadBool();
+								if(fieldType == WireFormat.Varint)
+									StoreItems = reader.ReadBool();
 								else
-									throw new identifier973.identifier974(2, "StoreItems");
+									throw new ProtocolBufferException.InvalidArgument(2, "StoreItems");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -666,14 +666,14 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier326 != null && identifier326.Count > 0)
-						foreach(identifier328 item in identifier326)
+					if (Items != null && Items.Count > 0)
+						foreach(BuyItem item in Items)
  							if(item != null)
-								size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(item, sizeCacheId);
+								size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(item, sizeCacheId);
 					
 					// Must match Serialize: the flag adds tag plus one byte only when true.
-					if (identifier327)
-						size += identifier979.GetTagSize(2) + identifier979.GetBoolSize(identifier327);
+					if (StoreItems)
+						size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetBoolSize(StoreItems);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -683,66 +683,66 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Item entry: a key string in field 1 and repeated payload entries in field 2.
 			/// </summary>
-			public class identifier328 : identifier954
+			public class BuyItem : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
 				private string itemKey;
-				public string identifier329
+				public string ItemKey
 				{
 					get { return itemKey; }
 					set { itemKey = value; }
 				}
 				
-				private List<identifier198> payload;
-				public List<identifier198> identifier330
+				private List<ObjectProperty> payload;
+				public List<ObjectProperty> Payload
 				{
 					get { return payload; }
 					set { payload = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if(identifier329 != null)
+					if(ItemKey != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteString(identifier329);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteString(ItemKey);
 					}
 					
-					if (identifier330 != null && identifier330.Count > 0)
-						foreach(identifier198 entry in identifier330)
+					if (Payload != null && Payload.Count > 0)
+						foreach(ObjectProperty entry in Payload)
 							if(entry != null)
 							{
-								writer.WriteTag(2, identifier958.LengthDelimited);
+								writer.WriteTag(2, WireFormat.LengthDelimited);
 								writer.WriteMessage(entry, sizeCacheId);
 							}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:														
-								if(fieldType == identifier958.LengthDelimited)
-									identifier329 = reader.ReadString();
+								if(fieldType == WireFormat.LengthDelimited)
+									ItemKey = reader.ReadString();
 								else
-									throw new identifier973.identifier974(1, "ItemKey");
+									throw new ProtocolBufferException.InvalidArgument(1, "ItemKey");
 								break;
 							case 2:							
-								if(fieldType == identifier958.LengthDelimited)
+								if(fieldType == WireFormat.LengthDelimited)
 								{
-									if(identifier330 == null)
-										identifier330 = new List<identifier198>();
+									if(Payload == null)
+										Payload = new List<ObjectProperty>();
 										
-									identifier330.Add(reader.ReadMessage<identifier198>(new identifier198()));
+									Payload.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 								}
 								else
-									throw new identifier973.identifier974(2, "Payload");
+									throw new ProtocolBufferException.InvalidArgument(2, "Payload");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -757,13 +757,13 @@ namespace PlayerIOClient
 					
 					// Uses a fixed one-byte tag, which matches GetTagSize for field numbers 1 and
 					// 2.
-					if (identifier329 != null)
-						size += 1 + identifier979.GetStringSize(identifier329);
+					if (ItemKey != null)
+						size += 1 + CodedOutputStreamComputeSize.GetStringSize(ItemKey);
 					
-					if (identifier330 != null && identifier330.Count > 0)
-						foreach(identifier198 entry in identifier330)
+					if (Payload != null && Payload.Count > 0)
+						foreach(ObjectProperty entry in Payload)
  							if(entry != null)
-								size += 1 + identifier979.GetMessageSize(entry, sizeCacheId);
+								size += 1 + CodedOutputStreamComputeSize.GetMessageSize(entry, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -773,40 +773,40 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Reply for method 175, with the updated vault contents in field 1.
 			/// </summary>
-			public class identifier331 : identifier954
+			public class PayVaultBuySuccess : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private identifier298 vaultContents;
-				public identifier298 identifier332
+				private VaultContents vaultContents;
+				public VaultContents VaultContents
 				{
 					get { return vaultContents; }
 					set { vaultContents = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier332 != null)
+					if (VaultContents != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteMessage(identifier332, sizeCacheId);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteMessage(VaultContents, sizeCacheId);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
-									identifier332 = reader.ReadMessage<identifier298>(new identifier298());
+								if(fieldType == WireFormat.LengthDelimited)
+									VaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
 								else
-									throw new identifier973.identifier974(1, "VaultContents");
+									throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -819,8 +819,8 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier332 != null)
-						size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier332, sizeCacheId);
+					if (VaultContents != null)
+						size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -830,22 +830,22 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Caller for method 175, sending Items and StoreItems.
 			/// </summary>
-			public abstract class identifier333<T>
+			public abstract class PayVaultBuyCaller<T>
 			{
-				public identifier76 Channel;
+				public Channel Channel;
 				
 				bool inUse;
 				
 				Callback<T> onSuccess;
 
-				public  List<identifier328> Items;
+				public  List<BuyItem> Items;
 				public  bool StoreItems;
 				
-				public abstract T Convert (identifier331 output);
+				public abstract T Convert (PayVaultBuySuccess output);
 				
 				public T Call()
 				{
-					return Convert(Channel.Call<identifier325, identifier331, PlayerIOError>(175, new identifier325(){identifier326 = Items, identifier327 = StoreItems}));
+					return Convert(Channel.Call<PayVaultBuyArguments, PayVaultBuySuccess, PlayerIOError>(175, new PayVaultBuyArguments(){Items = Items, StoreItems = StoreItems}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -855,13 +855,13 @@ namespace PlayerIOClient
 						
 						this.onSuccess = onSuccess;
 						
-						Channel.Call<identifier325, identifier331, PlayerIOError>(175, new identifier325(){identifier326 = Items, identifier327 = StoreItems}, success, onError);
+						Channel.Call<PayVaultBuyArguments, PayVaultBuySuccess, PlayerIOError>(175, new PayVaultBuyArguments(){Items = Items, StoreItems = StoreItems}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
 				}
 				
-				void success(identifier331 output)
+				void success(PayVaultBuySuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -872,47 +872,47 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Request for method 178, carrying only a repeated list of items in field 1.
 			/// </summary>
-			public class identifier334 : identifier954
+			public class PayVaultGiveArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private List<identifier328> items;
-				public List<identifier328> identifier335
+				private List<BuyItem> items;
+				public List<BuyItem> Items
 				{
 					get { return items; }
 					set { items = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier335 != null && identifier335.Count > 0)
-						foreach(identifier328 item in identifier335)
+					if (Items != null && Items.Count > 0)
+						foreach(BuyItem item in Items)
 							if(item != null)
 							{
-								writer.WriteTag(1, identifier958.LengthDelimited);
+								writer.WriteTag(1, WireFormat.LengthDelimited);
 								writer.WriteMessage(item, sizeCacheId);
 							}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
+								if(fieldType == WireFormat.LengthDelimited)
 								{
-									if(identifier335 == null)
-										identifier335 = new List<identifier328>();
+									if(Items == null)
+										Items = new List<BuyItem>();
 										
-									identifier335.Add(reader.ReadMessage<identifier328>(new identifier328()));
+									Items.Add(reader.ReadMessage<BuyItem>(new BuyItem()));
 								}
 								else
-									throw new identifier973.identifier974(1, "Items");
+									throw new ProtocolBufferException.InvalidArgument(1, "Items");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -925,10 +925,10 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier335 != null && identifier335.Count > 0)
-						foreach(identifier328 item in identifier335)
+					if (Items != null && Items.Count > 0)
+						foreach(BuyItem item in Items)
  							if(item != null)
-								size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(item, sizeCacheId);
+								size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(item, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -938,40 +938,40 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Reply for method 178, with the updated vault contents in field 1.
 			/// </summary>
-			public class identifier336 : identifier954
+			public class PayVaultGiveSuccess : IMessageLite
 			{
 				
 				private object cachedSizeId;
 				private int cachedSize;
 				
-				private identifier298 vaultContents;
-				public identifier298 identifier337
+				private VaultContents vaultContents;
+				public VaultContents VaultContents
 				{
 					get { return vaultContents; }
 					set { vaultContents = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if (identifier337 != null)
+					if (VaultContents != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteMessage(identifier337, sizeCacheId);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteMessage(VaultContents, sizeCacheId);
 					}
 				}
 				
-				public void Deserialize(identifier978 reader)
+				public void Deserialize(CodedInputStream reader)
 				{					
-					int fieldKey; identifier958 fieldType;
+					int fieldKey; WireFormat fieldType;
 					
 					while (reader.ReadHeader(out fieldKey, out fieldType))
 						switch(fieldKey)
 						{
 							case 1:							
-								if(fieldType == identifier958.LengthDelimited)
-									identifier337 = reader.ReadMessage<identifier298>(new identifier298());
+								if(fieldType == WireFormat.LengthDelimited)
+									VaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
 								else
-									throw new identifier973.identifier974(1, "VaultContents");
+									throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 								break;
 							default:
 								reader.Skip(fieldKey, fieldType);
@@ -984,8 +984,8 @@ namespace PlayerIOClient
 					if (cachedSizeId == sizeCacheId) return cachedSize;
 					int size = 0;
 					
-					if (identifier337 != null)
-						size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier337, sizeCacheId);
+					if (VaultContents != null)
+						size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 					
 					cachedSizeId = sizeCacheId;
 					cachedSize = size;
@@ -995,21 +995,21 @@ namespace PlayerIOClient
 			/// <summary>
 			/// Caller for method 178, sending Items.
 			/// </summary>
-			public abstract class identifier338<T>
+			public abstract class PayVaultGiveCaller<T>
 			{
-				public identifier76 Channel;
+				public Channel Channel;
 				
 				bool inUse;
 				
 				Callback<T> onSuccess;
 
-				public  List<identifier328> Items;
+				public  List<BuyItem> Items;
 				
-				public abstract T Convert (identifier336 output);
+				public abstract T Convert (PayVaultGiveSuccess output);
 				
 				public T Call()
 				{
-					return Convert(Channel.Call<identifier334, identifier336, PlayerIOError>(178, new identifier334(){identifier335 = Items}));
+					return Convert(Channel.Call<PayVaultGiveArguments, PayVaultGiveSuccess, PlayerIOError>(178, new PayVaultGiveArguments(){Items = Items}));
 				}
 				
 				public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -1019,13 +1019,13 @@ namespace PlayerIOClient
 						
 						this.onSuccess = onSuccess;
 						
-						Channel.Call<identifier334, identifier336, PlayerIOError>(178, new identifier334(){identifier335 = Items}, success, onError);
+						Channel.Call<PayVaultGiveArguments, PayVaultGiveSuccess, PlayerIOError>(178, new PayVaultGiveArguments(){Items = Items}, success, onError);
 					}
 					else
 						throw new Exception("Caller already in use");
 				}
 				
-				void success(identifier336 output)
+				void success(PayVaultGiveSuccess output)
 				{					
 					T result = Convert(output);
 					
@@ -1033,7 +1033,7 @@ namespace PlayerIOClient
 						onSuccess(result);
 				}
 			}
-			public partial class identifier339 : identifier954
+			public partial class PayVaultPaymentInfoArguments : IMessageLite
 			{
 				
 				private object cachedSizeId;
@@ -1044,49 +1044,49 @@ namespace PlayerIOClient
 				/// in field 3; fields are written in ascending number order.
 				/// </summary>
 				private string key;
-				public string identifier340
+				public string Provider
 				{
 					get { return key; }
 					set { key = value; }
 				}
 				
-				private List<identifier87> arguments;
-				public List<identifier87> identifier341
+				private List<KeyValuePair> arguments;
+				public List<KeyValuePair> PurchaseArguments
 				{
 					get { return arguments; }
 					set { arguments = value; }
 				}
 				
-				private List<identifier328> items;
-				public List<identifier328> identifier342
+				private List<BuyItem> items;
+				public List<BuyItem> Items
 				{
 					get { return items; }
 					set { items = value; }
 				}
 				
-				public void Serialize(identifier980 writer, object sizeCacheId)
+				public void Serialize(CodedOutputStream writer, object sizeCacheId)
 				{
-					if(identifier340 != null)
+					if(Provider != null)
 					{
-						writer.WriteTag(1, identifier958.LengthDelimited);
-						writer.WriteString(identifier340);
+						writer.WriteTag(1, WireFormat.LengthDelimited);
+						writer.WriteString(Provider);
 					}
 					
 					// Null arguments are skipped, so argument positions on the receiving side can
 					// shift if the list contains nulls.
-					if (identifier341 != null && identifier341.Count > 0)
-						foreach(identifier87 argument in identifier341)
+					if (PurchaseArguments != null && PurchaseArguments.Count > 0)
+						foreach(KeyValuePair argument in PurchaseArguments)
 							if(argument != null)
 							{
-								writer.WriteTag(2, identifier958.LengthDelimited);
+								writer.WriteTag(2, WireFormat.LengthDelimited);
 								writer.WriteMessage(argument, sizeCacheId);
 							}
 					
-					if (identifier342 != null && identifier342.Count > 0)
-						foreach(identifier328 item in identifier342)
+					if (Items != null && Items.Count > 0)
+						foreach(BuyItem item in Items)
 							if(item != null)
 							{
-								writer.WriteTag(3, identifier958.LengthDelimited);
+								writer.WriteTag(3, WireFormat.LengthDelimited);
 								writer.WriteMessage(item, sizeCacheId);
 							}
 				}

@@ -26,14 +26,14 @@ namespace PlayerIOClient.Tests {
 			}
 		}
 
-		private static identifier76.identifier621 Join(identifier76 channel, identifier76.identifier606 a) {
-			return channel.JoinCluster(a.identifier607, a.identifier608, a.identifier609, a.identifier610, a.identifier611, a.identifier612, a.identifier613,
-				a.identifier614, a.identifier615, a.identifier616, a.identifier617, a.identifier618, a.identifier619, a.identifier620);
+		private static Channel.JoinClusterSuccess Join(Channel channel, Channel.JoinClusterArguments a) {
+			return channel.JoinCluster(a.ClusterAccessKey, a.IsDevelopmentServer, a.Ports, a.MachineName, a.Version, a.MachineId, a.Os,
+				a.Cpu, a.CpuCores, a.CpuLogicalCores, a.CpuAddressWidth, a.CpuMaxClockSpeed, a.RamMegabytes, a.RamSpeed);
 		}
 
-		private identifier76.identifier606 Server(string machineId, params int[] ports) {
-			return new identifier76.identifier606 { identifier607 = backend.Server.Settings.ClusterAccessKey, identifier609 = ports.ToList(), identifier610 = "name", identifier611 = "2.0",
-				identifier612 = machineId, identifier613 = "os", identifier614 = "cpu", identifier615 = 4, identifier616 = 8, identifier617 = 64, identifier618 = 3000, identifier619 = 16000, identifier620 = 2400 };
+		private Channel.JoinClusterArguments Server(string machineId, params int[] ports) {
+			return new Channel.JoinClusterArguments { ClusterAccessKey = backend.Server.Settings.ClusterAccessKey, Ports = ports.ToList(), MachineName = "name", Version = "2.0",
+				MachineId = machineId, Os = "os", Cpu = "cpu", CpuCores = 4, CpuLogicalCores = 8, CpuAddressWidth = 64, CpuMaxClockSpeed = 3000, RamMegabytes = 16000, RamSpeed = 2400 };
 		}
 
 		[Fact]
@@ -41,37 +41,37 @@ namespace PlayerIOClient.Tests {
 			var channel = PlayerIO.GetChannel();
 			var request = Server("machine-j", 5001, 5002);
 			var reply = Join(channel, request);
-			var joined = backend.Server.JoinedServers[reply.identifier622];
+			var joined = backend.Server.JoinedServers[reply.InstanceId];
 			AssertSameFields(request, joined.Request);
 			AssertSameFields(joined.Reply, reply);
-			Assert.Equal(new[] { 5001, 5002 }, reply.identifier629.Select(endpoint => endpoint.identifier143));
+			Assert.Equal(new[] { 5001, 5002 }, reply.ValidEndpoints.Select(endpoint => endpoint.Port));
 
-			channel.token = reply.identifier622;
+			channel.token = reply.InstanceId;
 			Assert.Equal(new[] { 5001, 5002 }, channel.GetServerInfo("machine-j"));
 			Assert.Equal(backend.Server.Settings.GameAssemblyUrls["test-code"], BackendFixture.Wait<List<string>>((ok, fail) =>
-				channel.GetGameAssemblyUrl(request.identifier607, "test-code", "machine-j", ok, fail)));
+				channel.GetGameAssemblyUrl(request.ClusterAccessKey, "test-code", "machine-j", ok, fail)));
 
-			request.identifier607 = "wrong-key";
+			request.ClusterAccessKey = "wrong-key";
 			Assert.Equal(ErrorCode.AccessDenied, Assert.Throws<PlayerIOError>(() => Join(channel, request)).ErrorCode);
 		}
 
 		[Fact]
 		public void AHeartbeatWithRoomsAndResourcesReachesTheBackendFieldForField() {
 			var channel = PlayerIO.GetChannel();
-			var id = Join(channel, Server("machine-h", 5003)).identifier622;
+			var id = Join(channel, Server("machine-h", 5003)).InstanceId;
 			channel.token = id;
-			var usage = new identifier76.GameUsage { GameId = 1, CodeTicks = 1L << 40 };
+			var usage = new Channel.GameUsage { GameId = 1, CodeTicks = 1L << 40 };
 			uint n = 100;
-			foreach (var counter in typeof(identifier76.GameUsage).GetProperties().Where(p => p.PropertyType == typeof(uint) && p.Name != "GameId")) counter.SetValue(usage, n++);
-			var room = new identifier76.RoomsData { ExtendedRoomId = "hb-room", OnlineCount = 2, RoomData = identifier0.Convert(new Dictionary<string, string> { { "k", "v" } }),
+			foreach (var counter in typeof(Channel.GameUsage).GetProperties().Where(p => p.PropertyType == typeof(uint) && p.Name != "GameId")) counter.SetValue(usage, n++);
+			var room = new Channel.RoomsData { ExtendedRoomId = "hb-room", OnlineCount = 2, RoomData = Converter.Convert(new Dictionary<string, string> { { "k", "v" } }),
 				OnlineUserIds = new List<uint> { 7, uint.MaxValue }, OnlinePlayerTokens = new List<string> { "t1", "t2" } };
-			var e = new identifier76.identifier640 { ServerId = id, AppDomains = 2, ServerTypes = 3, MachineCPU = 4, ProcessCPU = 5, MemoryUsage = 6, AvaliableMemory = 7, FreeMemory = -8,
-				RunningRooms = new List<identifier76.RoomsData> { room }, UsedResources = new List<identifier76.GameUsage> { usage, new identifier76.GameUsage { GameId = 2 } },
+			var e = new Channel.ServerHeartbeatArguments { ServerId = id, AppDomains = 2, ServerTypes = 3, MachineCPU = 4, ProcessCPU = 5, MemoryUsage = 6, AvaliableMemory = 7, FreeMemory = -8,
+				RunningRooms = new List<Channel.RoomsData> { room }, UsedResources = new List<Channel.GameUsage> { usage, new Channel.GameUsage { GameId = 2 } },
 				APIRequests = 9, APIRequestsError = 10, APIRequestsFailed = 11, APIRequestsExecuting = 12, APIRequestsQueued = 13, APIRequestsTime = 14, ServerUnixTimeUtc = 1700000000123 };
 			var reply = channel.ServerHeartbeat(e.ServerId, e.AppDomains, e.ServerTypes, e.MachineCPU, e.ProcessCPU, e.MemoryUsage, e.AvaliableMemory, e.FreeMemory, e.RunningRooms, e.UsedResources,
 				e.APIRequests, e.APIRequestsError, e.APIRequestsFailed, e.APIRequestsExecuting, e.APIRequestsQueued, e.APIRequestsTime, e.ServerUnixTimeUtc);
 			AssertSameFields(e, backend.Server.Heartbeats[id]);
-			Assert.Equal(backend.Server.JoinedServers[id].Reply.identifier634, reply.identifier683);
+			Assert.Equal(backend.Server.JoinedServers[id].Reply.APIEndpoints, reply.APIEndpoints);
 
 			channel.token = null;
 			Assert.Throws<PlayerIOError>(() => channel.ServerHeartbeat(id, 0, 0, 0, 0, 0, 0, 0, null, null, 0, 0, 0, 0, 0, 0, 0));
@@ -82,13 +82,13 @@ namespace PlayerIOClient.Tests {
 			var channel = PlayerIO.GetChannel();
 			Assert.Equal(ErrorCode.AccessDenied, Assert.Throws<PlayerIOError>(() => channel.DevServerLogin("developer", "wrong")).ErrorCode);
 			var login = channel.DevServerLogin("developer", "dev-password");
-			Assert.Equal("developer", login.identifier697);
+			Assert.Equal("developer", login.Username);
 
 			var request = Server("machine-d", 5004);
-			request.identifier607 = login.identifier696;
+			request.ClusterAccessKey = login.ClusterAccessKey;
 			Assert.Throws<PlayerIOError>(() => Join(channel, request));
-			request.identifier608 = true;
-			Assert.Equal("development", Join(channel, request).identifier623);
+			request.IsDevelopmentServer = true;
+			Assert.Equal("development", Join(channel, request).JoinedClusterName);
 
 			Assert.StartsWith("online", BackendFixture.Wait<string>((ok, fail) => channel.WebserviceOnlineTest(ok, fail)));
 		}

@@ -5,7 +5,7 @@ using Xunit;
 namespace PlayerIOClient.Tests {
 	public class MessageTests {
 		/// <summary>Records each call and answers it with Reply as written to the wire and read back as O.</summary>
-		class RecordingChannel : identifier76 {
+		class RecordingChannel : Channel {
 			public int MethodId;
 			public IMessageLite Args;
 			public IMessageLite Reply;
@@ -20,24 +20,24 @@ namespace PlayerIOClient.Tests {
 			}
 		}
 
-		static identifier76.identifier367 endpoint(string type, bool enabled) {
-			return new identifier76.identifier367 { identifier368 = type, identifier369 = type + "-id", identifier370 = identifier0.Convert(new Dictionary<string, string> { { "k", "v" } }), identifier371 = enabled };
+		static Channel.Reachable endpoint(string type, bool enabled) {
+			return new Channel.Reachable { Type = type, Identifier = type + "-id", Configuration = Converter.Convert(new Dictionary<string, string> { { "k", "v" } }), Enabled = enabled };
 		}
 
 		[Fact]
 		public void MergedRegisterEndpointsRequestReadsBackEveryField() {
-			var written = new identifier76.GetHostsForIdInput { LastVersion = "v1", Endpoints = new List<identifier76.identifier367> { endpoint("email", true), endpoint("push", false) } };
-			var read = Serializer.Deserialize<identifier76.GetHostsForIdInput>(Serializer.Serialize(written));
+			var written = new Channel.GetHostsForIdInput { LastVersion = "v1", Endpoints = new List<Channel.Reachable> { endpoint("email", true), endpoint("push", false) } };
+			var read = Serializer.Deserialize<Channel.GetHostsForIdInput>(Serializer.Serialize(written));
 			Assert.Equal("v1", read.LastVersion);
 			Assert.Equal(2, read.Endpoints.Count);
-			Assert.Equal(new object[] { "email", "email-id", "k", "v", true }, new object[] { read.Endpoints[0].identifier368, read.Endpoints[0].identifier369, read.Endpoints[0].identifier370[0].identifier88, read.Endpoints[0].identifier370[0].identifier89, read.Endpoints[0].identifier371 });
-			Assert.False(read.Endpoints[1].identifier371);
+			Assert.Equal(new object[] { "email", "email-id", "k", "v", true }, new object[] { read.Endpoints[0].Type, read.Endpoints[0].Identifier, read.Endpoints[0].Configuration[0].Key, read.Endpoints[0].Configuration[0].Value, read.Endpoints[0].Enabled });
+			Assert.False(read.Endpoints[1].Enabled);
 		}
 
 		[Fact]
 		public void ImplReadsTheRefreshReplyAndWrappersSendTheirMethodAndRequest() {
-			var channel = new RecordingChannel { Reply = new identifier76.identifier364 { identifier365 = "v7", identifier366 = new List<identifier76.identifier367> { endpoint("email", true) } } };
-			var notifications = new identifier39(channel);
+			var channel = new RecordingChannel { Reply = new Channel.NotificationsRefreshSuccess { Version = "v7", Endpoints = new List<Channel.Reachable> { endpoint("email", true) } } };
+			var notifications = new NotificationsImpl(channel);
 			notifications.Refresh(null, null);
 			Assert.Equal(213, channel.MethodId);
 			var mine = Assert.Single(notifications.MyEndpoints);
@@ -46,12 +46,12 @@ namespace PlayerIOClient.Tests {
 			channel.Reply = null;
 			notifications.ToggleEndpoints(notifications.MyEndpoints, true, null, null);
 			Assert.Equal(222, channel.MethodId);
-			var toggle = Assert.IsType<identifier76.UpdateEndpointsInput>(channel.Args);
+			var toggle = Assert.IsType<Channel.UpdateEndpointsInput>(channel.Args);
 			Assert.Equal(new object[] { "v7", "email", "email-id", true }, new object[] { toggle.LastVersion, toggle.Endpoints[0].Type, toggle.Endpoints[0].Identifier, toggle.Enabled });
 
-			new identifier54(channel, new identifier76.identifier97()).TrackEvent("jump", 2, null, null);
+			new PlayerInsightImpl(channel, new Channel.PlayerInsightState()).TrackEvent("jump", 2, null, null);
 			Assert.Equal(311, channel.MethodId);
-			var sent = Assert.Single(Assert.IsType<identifier76.ApplyEventsInputV5>(channel.Args).Events);
+			var sent = Assert.Single(Assert.IsType<Channel.ApplyEventsInputV5>(channel.Args).Events);
 			Assert.Equal(new object[] { "jump", 2 }, new object[] { sent.EventType, sent.Value });
 		}
 	}

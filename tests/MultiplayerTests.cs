@@ -149,11 +149,11 @@ namespace PlayerIOClient.Tests {
 		}
 
 		/// <summary>A join reply for userId to the room, from JoinRoom on a channel of its own.</summary>
-		private identifier76.identifier138 joinReply(string userId, string roomId) {
+		private Channel.MultiplayerJoinRoomSuccess joinReply(string userId, string roomId) {
 			var channel = PlayerIO.GetChannel();
 			channel.token = channel.Connect(backend.Server.Settings.GameId, "public", userId,
-				PlayerIO.CalcAuth(userId, backend.Server.Settings.SharedSecret), null, null, null, null).identifier91;
-			return channel.Call<identifier76.identifier134, identifier76.identifier138, PlayerIOError>(24, new identifier76.identifier134 { identifier135 = roomId });
+				PlayerIO.CalcAuth(userId, backend.Server.Settings.SharedSecret), null, null, null, null).Token;
+			return channel.Call<Channel.MultiplayerJoinRoomArguments, Channel.MultiplayerJoinRoomSuccess, PlayerIOError>(24, new Channel.MultiplayerJoinRoomArguments { RoomId = roomId });
 		}
 
 		private static byte[] serialized(Message message) {
@@ -168,12 +168,12 @@ namespace PlayerIOClient.Tests {
 			var a = CreateJoin(backend.Connect("mp-hal"), "mp-web", "Chat");
 			var atA = Inbox(a);
 			var join = joinReply("mp-ivy", "mp-web");
-			int port = join.identifier140[0].identifier143;
+			int port = join.Endpoints[0].Port;
 			using (var web = new ClientWebSocket())
 			using (var timeout = new CancellationTokenSource(5000)) {
 				web.Options.Proxy = null;
 				await web.ConnectAsync(new Uri("ws://127.0.0.1:" + port + "/"), timeout.Token);
-				await web.SendAsync(serialized(new Message(RoomConnection.JoinType, join.identifier139)), WebSocketMessageType.Binary, true, timeout.Token);
+				await web.SendAsync(serialized(new Message(RoomConnection.JoinType, join.JoinKey)), WebSocketMessageType.Binary, true, timeout.Token);
 				var buffer = new byte[1024];
 				var got = await web.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
 				Assert.Equal(serialized(new Message(RoomConnection.JoinedType)), buffer.Take(got.Count));
@@ -199,7 +199,7 @@ namespace PlayerIOClient.Tests {
 				Assert.StartsWith("HTTP/1.1 101 ", Encoding.ASCII.GetString(reply.ToArray()));
 				stream.ReadExactly(new byte[16]);
 				Func<Message, byte[]> frame = message => new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes(Convert.ToBase64String(serialized(message)))).Concat(new byte[] { 255 }).ToArray();
-				stream.Write(frame(new Message(RoomConnection.JoinType, join.identifier139)));
+				stream.Write(frame(new Message(RoomConnection.JoinType, join.JoinKey)));
 				var joined = frame(new Message(RoomConnection.JoinedType));
 				var answer = new byte[joined.Length];
 				stream.ReadExactly(answer);

@@ -15,7 +15,7 @@ namespace PlayerIOClient.Tests {
 			BackendFixture.Wait((ok, fail) => client.ErrorLog.WriteError("errorlog-boom", "details", "stack", new Dictionary<string, string> { { "level", "3" } }, ok, fail));
 			var entry = backend.Server.ErrorLog.Single(e => e.Error == "errorlog-boom");
 			Assert.Equal(new[] { "Unity3D Client", "details", "stack" }, new[] { entry.Source, entry.Details, entry.Stacktrace });
-			Assert.Equal("level=3", string.Join(",", entry.ExtraData.Select(kv => kv.identifier88 + "=" + kv.identifier89)));
+			Assert.Equal("level=3", string.Join(",", entry.ExtraData.Select(kv => kv.Key + "=" + kv.Value)));
 		}
 
 		[Fact]

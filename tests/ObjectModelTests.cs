@@ -30,9 +30,9 @@ namespace PlayerIOClient.Tests {
 		[Fact]
 		public void ABagSetThroughExpressionsSurvivesTheWireWithEveryType() {
 			var obj = Sample();
-			var bytes = Serializer.Serialize(new identifier76.identifier194 { Properties = identifier814.GetProperties(obj) });
+			var bytes = Serializer.Serialize(new Channel.NewBigDBObject { Properties = CorePropertyConverter.GetProperties(obj) });
 			var back = new DatabaseObject();
-			identifier814.SetProperties(back.Core, Serializer.Deserialize<identifier76.identifier194>(bytes).Properties);
+			CorePropertyConverter.SetProperties(back.Core, Serializer.Deserialize<Channel.NewBigDBObject>(bytes).Properties);
 			AssertSame(obj, back);
 			Assert.Equal(Enum.GetValues(typeof(DataType)).Length, obj.Core.Values.Values.Select(v => v.DataType).Distinct().Count());
 		}

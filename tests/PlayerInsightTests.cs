@@ -52,14 +52,14 @@ namespace PlayerIOClient.Tests {
 		public void PartnerPayOnASignedInChannel() {
 			var channel = PlayerIO.GetChannel();
 			channel.token = channel.Connect(backend.Server.Settings.GameId, "public", "partner-user",
-				PlayerIO.CalcAuth("partner-user", backend.Server.Settings.SharedSecret), null, null, null, null).identifier91;
-			var partnerPay = new identifier51(channel, null);
+				PlayerIO.CalcAuth("partner-user", backend.Server.Settings.SharedSecret), null, null, null, null).Token;
+			var partnerPay = new PartnerPayImpl(channel, null);
 			BackendFixture.Wait((ok, fail) => partnerPay.SetTag("partner-a", ok, fail));
 			Assert.Equal("partner-a", partnerPay.CurrentPartner);
 			BackendFixture.Wait((ok, fail) => partnerPay.Trigger("level", 3, ok, fail));
 			Assert.Equal(3u, backend.Server.PartnerTriggers["partner-a/level"]);
 
-			var signedOut = new identifier51(PlayerIO.GetChannel(), "partner-a");
+			var signedOut = new PartnerPayImpl(PlayerIO.GetChannel(), "partner-a");
 			Assert.Throws<PlayerIOError>(() => BackendFixture.Wait((ok, fail) => signedOut.SetTag("partner-b", ok, fail)));
 			Assert.Equal("partner-a", signedOut.CurrentPartner);
 		}

@@ -55,8 +55,8 @@ namespace PlayerIOClient.Tests {
 			lock (AndroidJavaObject.Store) path = (string)AndroidJavaObject.Calls.Last(c => c.Class == "com.playerio.UWebView" && c.Method == "<init>" && c.Args.Length > 0).Args[0];
 			var name = path.Substring(path.LastIndexOf('/') + 1);
 			var receiver = Host.GameObjects().Single(o => o.name == name).GetComponent<__PlayerIO_UWebView_CallbackReceiver>();
-			receiver.UWebViewLoaded(PlayerIOClient.Internal.identifier930.EncodeStringDictionary(new Dictionary<string, string> {
-				{ "type", type }, { "arguments", PlayerIOClient.Internal.identifier930.EncodeStringDictionary(arguments) } }));
+			receiver.UWebViewLoaded(PlayerIOClient.Internal.StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string, string> {
+				{ "type", type }, { "arguments", PlayerIOClient.Internal.StringDictionaryEncoding.EncodeStringDictionary(arguments) } }));
 		}
 
 		private static void frames(int count) { for (int i = 0; i < count; i++) Host.Step(0.1f); }

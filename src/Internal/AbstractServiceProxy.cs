@@ -2,32 +2,32 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 namespace PlayerIOClient.Internal {
-  public abstract partial class identifier76 {
+  public abstract partial class Channel {
     /// <summary>
     /// Synchronous transport. The first type argument is the request message, the second is the
     /// reply message returned, and the third is the error type the transport raises. Each wrapper's
     /// method id must match the id of the same request on the backend. The sync and async overloads
     /// of one request must share the same id and the same three type arguments.
     /// </summary>
-    public abstract O Call<A,O,E>(Int32 identifier961, A input) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
+    public abstract O Call<A,O,E>(Int32 methodId, A input) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
     /// <summary>
     /// Asynchronous transport. The reply goes to success and failures go to error. The wrappers
     /// below pass null for success when the caller gave none, so an implementation must accept a
     /// null success callback.
     /// </summary>
-    public abstract void Call<A,O,E>(Int32 identifier961, A input, Callback<O> successCallback, Callback<E> errorCallback) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
+    public abstract void Call<A,O,E>(Int32 methodId, A input, Callback<O> successCallback, Callback<E> errorCallback) where A: ServiceMessage,new() where O: ServiceMessage,new() where E: Exception;
     /// <summary>
     /// Call 213 sends the last known version; the reply carries the current version and the
     /// endpoint list.
     /// </summary>
-    public identifier364 NotificationsRefresh(System.String lastVersion) {
-      return Call<identifier362,identifier364,PlayerIOError>(213,new identifier362 { identifier363 = lastVersion });
+    public NotificationsRefreshSuccess NotificationsRefresh(System.String lastVersion) {
+      return Call<NotificationsRefreshArguments,NotificationsRefreshSuccess,PlayerIOError>(213,new NotificationsRefreshArguments { LastVersion = lastVersion });
       }
-    public void NotificationsRefresh(System.String lastVersion, Callback<identifier364>onSuccess, Callback<PlayerIOError>onError) {
-      Call<identifier362,identifier364,PlayerIOError>(213,new identifier362 { identifier363 = lastVersion }, 
-        onSuccess != null ? new Callback<identifier364>(r => onSuccess(r)) : null, onError);
+    public void NotificationsRefresh(System.String lastVersion, Callback<NotificationsRefreshSuccess>onSuccess, Callback<PlayerIOError>onError) {
+      Call<NotificationsRefreshArguments,NotificationsRefreshSuccess,PlayerIOError>(213,new NotificationsRefreshArguments { LastVersion = lastVersion }, 
+        onSuccess != null ? new Callback<NotificationsRefreshSuccess>(r => onSuccess(r)) : null, onError);
       }
-    public void NotificationsRegisterEndpoints(System.String lastVersion, System.Collections.Generic.List<identifier367> endpoints, Callback<NotificationsRegisterEndpointsSuccess>onSuccess, Callback<PlayerIOError>onError) {
+    public void NotificationsRegisterEndpoints(System.String lastVersion, System.Collections.Generic.List<Reachable> endpoints, Callback<NotificationsRegisterEndpointsSuccess>onSuccess, Callback<PlayerIOError>onError) {
       // The lambda adapts the caller's callback to the Callback<O> type that Call expects. A null
       // onSuccess stays null instead of being wrapped, so no delegate is built that would call a
       // null target. onError is passed through unchanged because its type already matches E.
@@ -79,40 +79,40 @@ namespace PlayerIOClient.Internal {
     /// </summary>
     public void GameRequestsSend(System.String requestType, Dictionary<string, string> requestData, List<string> requestRecipients) {
       // The result is discarded, the same as in the other void sync wrappers.
-      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { identifier407 = requestType, identifier408 = Converter.Convert(requestData), identifier409 = requestRecipients });
+      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients });
       }
     public void GameRequestsSend(System.String requestType, Dictionary<string, string> requestData, List<string> requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) {
-      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { identifier407 = requestType, identifier408 = Converter.Convert(requestData), identifier409 = requestRecipients }, 
+      Call<GameRequestsSendArguments,GameRequestsSendSuccess,PlayerIOError>(241,new GameRequestsSendArguments { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients }, 
         onSuccess != null ? new Callback<GameRequestsSendSuccess>(r => onSuccess()) : null, onError);
       }
     /// <summary>
     /// The playCodes list is passed into the message as given.
     /// </summary>
     public GameRequestsRefreshSuccess GameRequestsRefresh(System.Collections.Generic.List<string> playCodes) {
-      return Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { identifier413 = playCodes });
+      return Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { PlayCodes = playCodes });
       }
     public void GameRequestsRefresh(System.Collections.Generic.List<string> playCodes, Callback<GameRequestsRefreshSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { identifier413 = playCodes }, 
+      Call<GameRequestsRefreshArguments,GameRequestsRefreshSuccess,PlayerIOError>(244,new GameRequestsRefreshArguments { PlayCodes = playCodes }, 
         onSuccess != null ? new Callback<GameRequestsRefreshSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// The requestIds list is passed into the message as given.
     /// </summary>
     public GameRequestsDeleteSuccess GameRequestsDelete(System.Collections.Generic.List<string> requestIds) {
-      return Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { identifier426 = requestIds });
+      return Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { RequestIds = requestIds });
       }
     public void GameRequestsDelete(System.Collections.Generic.List<string> requestIds, Callback<GameRequestsDeleteSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { identifier426 = requestIds }, 
+      Call<GameRequestsDeleteArguments,GameRequestsDeleteSuccess,PlayerIOError>(247,new GameRequestsDeleteArguments { RequestIds = requestIds }, 
         onSuccess != null ? new Callback<GameRequestsDeleteSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// lastVersion is passed as given.
     /// </summary>
     public AchievementsRefreshSuccess AchievementsRefresh(System.String lastVersion) {
-      return Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { identifier432 = lastVersion });
+      return Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { LastVersion = lastVersion });
       }
     public void AchievementsRefresh(System.String lastVersion, Callback<AchievementsRefreshSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { identifier432 = lastVersion }, 
+      Call<AchievementsRefreshArguments,AchievementsRefreshSuccess,PlayerIOError>(271,new AchievementsRefreshArguments { LastVersion = lastVersion }, 
         onSuccess != null ? new Callback<AchievementsRefreshSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -177,30 +177,30 @@ namespace PlayerIOClient.Internal {
     /// given; null items ask for coins only. The reply's provider arguments are converted back
     /// into a dictionary.
     /// </summary>
-    public Dictionary<string, string> PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<identifier328> items) {
-      identifier343 ret = Call<identifier339,identifier343,PlayerIOError>(181,new identifier339 { identifier340 = provider, identifier341 = Converter.Convert(purchaseArguments), identifier342 = items });
-      return Converter.Convert(ret.identifier344);
+    public Dictionary<string, string> PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<BuyItem> items) {
+      PayVaultPaymentInfoSuccess ret = Call<PayVaultPaymentInfoArguments,PayVaultPaymentInfoSuccess,PlayerIOError>(181,new PayVaultPaymentInfoArguments { Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items });
+      return Converter.Convert(ret.ProviderArguments);
       }
-    public void PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<identifier328> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) {
-      Call<identifier339,identifier343,PlayerIOError>(181,new identifier339 { identifier340 = provider, identifier341 = Converter.Convert(purchaseArguments), identifier342 = items }, 
-        onSuccess != null ? new Callback<identifier343>(r => onSuccess(Converter.Convert(r.identifier344))) : null, onError);
+    public void PayVaultPaymentInfo(System.String provider, Dictionary<string, string> purchaseArguments, System.Collections.Generic.List<BuyItem> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) {
+      Call<PayVaultPaymentInfoArguments,PayVaultPaymentInfoSuccess,PlayerIOError>(181,new PayVaultPaymentInfoArguments { Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items }, 
+        onSuccess != null ? new Callback<PayVaultPaymentInfoSuccess>(r => onSuccess(Converter.Convert(r.ProviderArguments))) : null, onError);
       }
     /// <summary>
     /// key and count are forwarded unchanged, and the empty reply is discarded.
     /// </summary>
     public void PartnerPayTrigger(System.String key, System.UInt32 count) {
-      Call<identifier353,identifier356,PlayerIOError>(200,new identifier353 { identifier354 = key, identifier355 = count });
+      Call<PartnerPayTriggerArguments,PartnerPayTriggerSuccess,PlayerIOError>(200,new PartnerPayTriggerArguments { Key = key, Count = count });
       }
     public void PartnerPayTrigger(System.String key, System.UInt32 count, Callback onSuccess, Callback<PlayerIOError> onError) {
-      Call<identifier353,identifier356,PlayerIOError>(200,new identifier353 { identifier354 = key, identifier355 = count }, 
-        onSuccess != null ? new Callback<identifier356>(r => onSuccess()) : null, onError);
+      Call<PartnerPayTriggerArguments,PartnerPayTriggerSuccess,PlayerIOError>(200,new PartnerPayTriggerArguments { Key = key, Count = count }, 
+        onSuccess != null ? new Callback<PartnerPayTriggerSuccess>(r => onSuccess()) : null, onError);
       }
     public void PartnerPaySetTag(System.String partnerId) {
-      Call<identifier358,identifier360,PlayerIOError>(203,new identifier358 { identifier359 = partnerId });
+      Call<PartnerPaySetTagArguments,PartnerPaySetTagSuccess,PlayerIOError>(203,new PartnerPaySetTagArguments { PartnerId = partnerId });
       }
     public void PartnerPaySetTag(System.String partnerId, Callback onSuccess, Callback<PlayerIOError> onError) {
-      Call<identifier358,identifier360,PlayerIOError>(203,new identifier358 { identifier359 = partnerId }, 
-        onSuccess != null ? new Callback<identifier360>(r => onSuccess()) : null, onError);
+      Call<PartnerPaySetTagArguments,PartnerPaySetTagSuccess,PlayerIOError>(203,new PartnerPaySetTagArguments { PartnerId = partnerId }, 
+        onSuccess != null ? new Callback<PartnerPaySetTagSuccess>(r => onSuccess()) : null, onError);
       }
     /// <summary>
     /// The request carries no arguments. The reply is reduced to its State segments.
@@ -280,12 +280,12 @@ namespace PlayerIOClient.Internal {
       // PlayerIOError, so registration failures surface as that type in both overloads. If the
       // third type argument changes here, the onError parameter type of the async overload must
       // change with it.
-      return Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { identifier522 = gameId, identifier523 = username, identifier524 = password, identifier525 = email, identifier526 = captchaKey, identifier527 = captchaValue, identifier528 = Converter.Convert(extraData), identifier529 = partnerId, identifier530 = playerInsightSegments, identifier531 = clientAPI, identifier532 = Converter.Convert(clientInfo) });
+      return Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
       }
     public void SimpleRegister(System.String gameId, System.String username, System.String password, System.String email, System.String captchaKey, System.String captchaValue, Dictionary<string, string> extraData, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleRegisterSuccess>onSuccess, Callback<PlayerIORegistrationError>onError) {
       // onError is typed to PlayerIORegistrationError so that it matches the E argument passed to
       // Call. Passing a PlayerIOError callback would not compile against this instantiation.
-      Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { identifier522 = gameId, identifier523 = username, identifier524 = password, identifier525 = email, identifier526 = captchaKey, identifier527 = captchaValue, identifier528 = Converter.Convert(extraData), identifier529 = partnerId, identifier530 = playerInsightSegments, identifier531 = clientAPI, identifier532 = Converter.Convert(clientInfo) }, 
+      Call<SimpleRegisterArguments,SimpleRegisterSuccess,PlayerIORegistrationError>(403,new SimpleRegisterArguments { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<SimpleRegisterSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -325,20 +325,20 @@ namespace PlayerIOClient.Internal {
     /// accessToken and partnerId are copied into the message unchanged.
     /// </summary>
     public FacebookOAuthConnectSuccess FacebookOAuthConnect(System.String gameId, System.String accessToken, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo) {
-      return Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { identifier576 = gameId, identifier577 = accessToken, identifier578 = partnerId, identifier579 = playerInsightSegments, identifier580 = clientAPI, identifier581 = Converter.Convert(clientInfo) });
+      return Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
       }
     public void FacebookOAuthConnect(System.String gameId, System.String accessToken, System.String partnerId, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<FacebookOAuthConnectSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { identifier576 = gameId, identifier577 = accessToken, identifier578 = partnerId, identifier579 = playerInsightSegments, identifier580 = clientAPI, identifier581 = Converter.Convert(clientInfo) }, 
+      Call<FacebookOAuthConnectArguments,FacebookOAuthConnectSuccess,PlayerIOError>(418,new FacebookOAuthConnectArguments { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<FacebookOAuthConnectSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
     /// steamAppId is a string here, not a number.
     /// </summary>
     public SteamConnectSuccess SteamConnect(System.String gameId, System.String steamAppId, System.String steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo) {
-      return Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { identifier592 = gameId, identifier593 = steamAppId, identifier594 = steamSessionTicket, identifier595 = playerInsightSegments, identifier596 = clientAPI, identifier597 = Converter.Convert(clientInfo) });
+      return Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
       }
     public void SteamConnect(System.String gameId, System.String steamAppId, System.String steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, System.String clientAPI, Dictionary<string, string> clientInfo, Callback<SteamConnectSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { identifier592 = gameId, identifier593 = steamAppId, identifier594 = steamSessionTicket, identifier595 = playerInsightSegments, identifier596 = clientAPI, identifier597 = Converter.Convert(clientInfo) }, 
+      Call<SteamConnectArguments,SteamConnectSuccess,PlayerIOError>(421,new SteamConnectArguments { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, 
         onSuccess != null ? new Callback<SteamConnectSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -347,14 +347,14 @@ namespace PlayerIOClient.Internal {
     /// arguments in the wrong order would still compile.
     /// </summary>
     public JoinClusterSuccess JoinCluster(System.String clusterAccessKey, System.Boolean isDevelopmentServer, System.Collections.Generic.List<System.Int32> ports, System.String machineName, System.String version, System.String machineId, System.String os, System.String cpu, System.UInt32 cpuCores, System.UInt32 cpuLogicalCores, System.UInt32 cpuAddressWidth, System.UInt32 cpuMaxClockSpeed, System.UInt32 ramMegabytes, System.UInt32 ramSpeed) {
-      return Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { identifier607 = clusterAccessKey, identifier608 = isDevelopmentServer, identifier609 = ports, identifier610 = machineName, identifier611 = version, identifier612 = machineId, identifier613 = os, identifier614 = cpu, identifier615 = cpuCores, identifier616 = cpuLogicalCores, identifier617 = cpuAddressWidth, identifier618 = cpuMaxClockSpeed, identifier619 = ramMegabytes, identifier620 = ramSpeed });
+      return Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed });
       }
     /// <summary>
     /// The argument list must stay identical to the sync overload so that both build the same
     /// message.
     /// </summary>
     public void JoinCluster(System.String clusterAccessKey, System.Boolean isDevelopmentServer, System.Collections.Generic.List<System.Int32> ports, System.String machineName, System.String version, System.String machineId, System.String os, System.String cpu, System.UInt32 cpuCores, System.UInt32 cpuLogicalCores, System.UInt32 cpuAddressWidth, System.UInt32 cpuMaxClockSpeed, System.UInt32 ramMegabytes, System.UInt32 ramSpeed, Callback<JoinClusterSuccess>onSuccess, Callback<PlayerIOError>onError) {
-      Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { identifier607 = clusterAccessKey, identifier608 = isDevelopmentServer, identifier609 = ports, identifier610 = machineName, identifier611 = version, identifier612 = machineId, identifier613 = os, identifier614 = cpu, identifier615 = cpuCores, identifier616 = cpuLogicalCores, identifier617 = cpuAddressWidth, identifier618 = cpuMaxClockSpeed, identifier619 = ramMegabytes, identifier620 = ramSpeed }, 
+      Call<JoinClusterArguments,JoinClusterSuccess,PlayerIOError>(504,new JoinClusterArguments { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed }, 
         onSuccess != null ? new Callback<JoinClusterSuccess>(r => onSuccess(r)) : null, onError);
       }
     /// <summary>
@@ -376,14 +376,14 @@ namespace PlayerIOClient.Internal {
     /// Only GameAssemblySources is returned, a list of strings taken from the reply.
     /// </summary>
     public System.Collections.Generic.List<System.String> GetGameAssemblyUrl(System.String clusterAccessKey, System.String gameCodeId, System.String machineId) {
-      GetGameAssemblyUrlSuccess ret = Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { identifier686 = clusterAccessKey, identifier687 = gameCodeId, identifier688 = machineId});
+      GetGameAssemblyUrlSuccess ret = Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId});
       // This reads the field without checking whether ret is null.
-      return ret.identifier690;
+      return ret.FileUrls;
       }
     public void GetGameAssemblyUrl(System.String clusterAccessKey, System.String gameCodeId, System.String machineId, Callback<System.Collections.Generic.List<System.String>> onSuccess, Callback<PlayerIOError>onError) {
-      // The callback receives r.identifier690 (the assembly sources), matching the sync return type.
-      Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { identifier686 = clusterAccessKey, identifier687 = gameCodeId, identifier688 = machineId}, 
-        onSuccess != null ? new Callback<GetGameAssemblyUrlSuccess>(r => onSuccess(r.identifier690)) : null, onError);
+      // The callback receives r.FileUrls (the assembly sources), matching the sync return type.
+      Call<GetGameAssemblyUrlArguments,GetGameAssemblyUrlSuccess,PlayerIOError>(513,new GetGameAssemblyUrlArguments { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId}, 
+        onSuccess != null ? new Callback<GetGameAssemblyUrlSuccess>(r => onSuccess(r.FileUrls)) : null, onError);
       }
     }
 }

@@ -9,13 +9,13 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	internal class AchievementsImpl : Achievements
 	{
-		private identifier76 channel;
+		private Channel channel;
 		private string version;
 		private Achievement[] myAchievements;
 
 		public override event AchievementCompletedEventHandler OnCompleted;
 
-		public AchievementsImpl(identifier76 channel)
+		public AchievementsImpl(Channel channel)
 		{
 			this.channel = channel;
 		}
@@ -43,10 +43,10 @@ namespace PlayerIOClient.Internal
 		{
 			channel.AchievementsRefresh(version, output =>
 			{
-				if (myAchievements == null || version != output.identifier434)
+				if (myAchievements == null || version != output.Version)
 				{
-					version = output.identifier434;
-					myAchievements = convert(output.identifier435);
+					version = output.Version;
+					myAchievements = convert(output.Achievements);
 				}
 				if (successCallback != null) { successCallback(); }
 			}, errorCallback);
@@ -95,7 +95,7 @@ namespace PlayerIOClient.Internal
 		/// Puts the changed achievement in place of the held one with the same id (or adds it),
 		/// raises OnCompleted when this change completed it, then reports it to the caller.
 		/// </summary>
-		private void changed(identifier76.Achievement message, bool completedNow, Callback<Achievement> successCallback)
+		private void changed(Channel.Achievement message, bool completedNow, Callback<Achievement> successCallback)
 		{
 			Achievement achievement = message == null ? null : new Achievement(message);
 			if (achievement != null && myAchievements != null)
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal
 			if (successCallback != null) { successCallback(achievement); }
 		}
 
-		private static Achievement[] convert(List<identifier76.Achievement> achievements)
+		private static Achievement[] convert(List<Channel.Achievement> achievements)
 		{
 			var list = new List<Achievement>();
 			if (achievements != null)

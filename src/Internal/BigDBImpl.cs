@@ -18,9 +18,9 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		internal const string PlayerObjectsTable = "PlayerObjects";
 
-		private readonly identifier76 channel;
+		private readonly Channel channel;
 
-		public BigDBImpl(identifier76 channel)
+		public BigDBImpl(Channel channel)
 		{
 			this.channel = channel;
 		}
@@ -30,15 +30,15 @@ namespace PlayerIOClient.Internal
 			new CreateCaller<DatabaseObject>
 			{
 				Channel = channel,
-				Objects = new List<identifier76.identifier194> { new identifier76.identifier194 { Table = table, Key = key, Properties = identifier814.GetProperties(obj) } },
+				Objects = new List<Channel.NewBigDBObject> { new Channel.NewBigDBObject { Table = table, Key = key, Properties = CorePropertyConverter.GetProperties(obj) } },
 				LoadExisting = false,
-				convert = output => ToObjects(table, output.identifier218).FirstOrDefault()
+				convert = output => ToObjects(table, output.Objects).FirstOrDefault()
 			}.CallAsync(successCallback, errorCallback);
 		}
 
 		public override void LoadMyPlayerObject(Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			new PlayerObjectCaller { Channel = channel, convert = output => ToObject(PlayerObjectsTable, output.identifier278) }.CallAsync(successCallback, errorCallback);
+			new PlayerObjectCaller { Channel = channel, convert = output => ToObject(PlayerObjectsTable, output.PlayerObject) }.CallAsync(successCallback, errorCallback);
 		}
 
 		public override void Load(string table, string key, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
@@ -60,8 +60,8 @@ namespace PlayerIOClient.Internal
 			new LoadCaller<DatabaseObject[]>
 			{
 				Channel = channel,
-				ObjectIds = new List<identifier76.identifier228> { new identifier76.identifier228 { identifier229 = table, identifier230 = keys.ToList() } },
-				convert = output => InOrder(table, keys, output.identifier232)
+				ObjectIds = new List<Channel.BigDBObjectId> { new Channel.BigDBObjectId { Table = table, Keys = keys.ToList() } },
+				convert = output => InOrder(table, keys, output.Objects)
 			}.CallAsync(successCallback, errorCallback);
 		}
 
@@ -70,9 +70,9 @@ namespace PlayerIOClient.Internal
 			new CreateCaller<DatabaseObject[]>
 			{
 				Channel = channel,
-				Objects = keys.Select(key => new identifier76.identifier194 { Table = table, Key = key }).ToList(),
+				Objects = keys.Select(key => new Channel.NewBigDBObject { Table = table, Key = key }).ToList(),
 				LoadExisting = true,
-				convert = output => InOrder(table, keys, output.identifier218)
+				convert = output => InOrder(table, keys, output.Objects)
 			}.CallAsync(successCallback, errorCallback);
 		}
 
@@ -83,9 +83,9 @@ namespace PlayerIOClient.Internal
 				Channel = channel,
 				Table = table,
 				Index = index,
-				IndexValue = identifier814.GetValues(indexValue, null),
+				IndexValue = CorePropertyConverter.GetValues(indexValue, null),
 				Limit = 1,
-				convert = output => ToObjects(table, output.identifier258).FirstOrDefault()
+				convert = output => ToObjects(table, output.Objects).FirstOrDefault()
 			}.CallAsync(successCallback, errorCallback);
 		}
 
@@ -100,10 +100,10 @@ namespace PlayerIOClient.Internal
 				Channel = channel,
 				Table = table,
 				Index = index,
-				StartIndexValue = identifier814.GetValues(indexPath, start),
-				StopIndexValue = identifier814.GetValues(indexPath, stop),
+				StartIndexValue = CorePropertyConverter.GetValues(indexPath, start),
+				StopIndexValue = CorePropertyConverter.GetValues(indexPath, stop),
 				Limit = limit,
-				convert = output => ToObjects(table, output.identifier267).ToArray()
+				convert = output => ToObjects(table, output.Objects).ToArray()
 			}.CallAsync(successCallback, errorCallback);
 		}
 
@@ -116,7 +116,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		protected override void DoSaveChanges(bool useOptimisticLocks, bool fullOverwrite, bool createIfMissing, DatabaseObject[] objects, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			var changesets = new List<identifier76.identifier238>();
+			var changesets = new List<Channel.BigDBChangeset>();
 			var saved = new List<Dictionary<string, byte[]>>();
 			foreach (var obj in objects)
 			{
@@ -124,35 +124,35 @@ namespace PlayerIOClient.Internal
 				{
 					throw new PlayerIOError(ErrorCode.GeneralError, "Only objects from BigDB can be saved; create new ones with CreateObject");
 				}
-				var properties = identifier814.GetProperties(obj);
+				var properties = CorePropertyConverter.GetProperties(obj);
 				var now = Snapshot(properties);
 				byte[] before;
 				var changes = fullOverwrite ? properties : properties
 					.Where(p => !obj.SavedProperties.TryGetValue(p.Name, out before) || !before.SequenceEqual(now[p.Name]))
-					.Concat(obj.SavedProperties.Keys.Where(name => !now.ContainsKey(name)).Select(name => new identifier76.identifier198 { Name = name }))
+					.Concat(obj.SavedProperties.Keys.Where(name => !now.ContainsKey(name)).Select(name => new Channel.ObjectProperty { Name = name }))
 					.ToList();
-				changesets.Add(new identifier76.identifier238
+				changesets.Add(new Channel.BigDBChangeset
 				{
-					identifier239 = obj.Table,
-					identifier240 = obj.Key,
-					identifier241 = useOptimisticLocks && !string.IsNullOrEmpty(obj.Version) ? obj.Version : null,
-					identifier242 = changes,
-					identifier243 = fullOverwrite
+					Table = obj.Table,
+					Key = obj.Key,
+					OnlyIfVersion = useOptimisticLocks && !string.IsNullOrEmpty(obj.Version) ? obj.Version : null,
+					Changes = changes,
+					FullOverwrite = fullOverwrite
 				});
 				saved.Add(now);
 			}
 			new SaveCaller
 			{
 				Channel = channel,
-				LockType = !useOptimisticLocks ? identifier76.identifier246.NoLock : objects.Length > 1 ? identifier76.identifier246.LockAll : identifier76.identifier246.LockIndividual,
+				LockType = !useOptimisticLocks ? Channel.LockType.NoLock : objects.Length > 1 ? Channel.LockType.LockAll : Channel.LockType.LockIndividual,
 				Changesets = changesets,
 				CreateIfMissing = createIfMissing,
 			}.CallAsync(output => {
 				for (int i = 0; i < objects.Length; i++)
 				{
-					if (output.identifier245 != null && i < output.identifier245.Count)
+					if (output.Versions != null && i < output.Versions.Count)
 					{
-						objects[i].Version = output.identifier245[i];
+						objects[i].Version = output.Versions[i];
 					}
 					objects[i].ExistsInDatabase = true;
 					objects[i].SavedProperties = saved[i];
@@ -166,22 +166,22 @@ namespace PlayerIOClient.Internal
 
 		public override void DeleteKeys(string table, string[] keys, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			new identifier76.identifier251
+			new Channel.BigDBDeleteObjectsCaller
 			{
 				Channel = channel,
-				ObjectIds = new List<identifier76.identifier228> { new identifier76.identifier228 { identifier229 = table, identifier230 = keys.ToList() } }
+				ObjectIds = new List<Channel.BigDBObjectId> { new Channel.BigDBObjectId { Table = table, Keys = keys.ToList() } }
 			}.CallAsync(successCallback, errorCallback);
 		}
 
 		public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			new identifier76.identifier275
+			new Channel.BigDBDeleteIndexRangeCaller
 			{
 				Channel = channel,
 				Table = table,
 				Index = index,
-				StartIndexValue = identifier814.GetValues(indexPath, start),
-				StopIndexValue = identifier814.GetValues(indexPath, stop)
+				StartIndexValue = CorePropertyConverter.GetValues(indexPath, start),
+				StopIndexValue = CorePropertyConverter.GetValues(indexPath, stop)
 			}.CallAsync(successCallback, errorCallback);
 		}
 
@@ -190,81 +190,81 @@ namespace PlayerIOClient.Internal
 			return callback == null ? (Callback<DatabaseObject[]>)null : objects => callback(objects[0]);
 		}
 
-		static Dictionary<string, byte[]> Snapshot(List<identifier76.identifier198> properties)
+		static Dictionary<string, byte[]> Snapshot(List<Channel.ObjectProperty> properties)
 		{
 			return properties.ToDictionary(p => p.Name, p => Serializer.Serialize(p.Value));
 		}
 
-		DatabaseObject[] InOrder(string table, string[] keys, List<identifier76.identifier219> stored)
+		DatabaseObject[] InOrder(string table, string[] keys, List<Channel.BigDBObject> stored)
 		{
-			var byKey = new Dictionary<string, identifier76.identifier219>();
-			foreach (var s in stored ?? new List<identifier76.identifier219>())
+			var byKey = new Dictionary<string, Channel.BigDBObject>();
+			foreach (var s in stored ?? new List<Channel.BigDBObject>())
 			{
-				if (s != null && s.identifier220 != null && !byKey.ContainsKey(s.identifier220))
+				if (s != null && s.Key != null && !byKey.ContainsKey(s.Key))
 				{
-					byKey.Add(s.identifier220, s);
+					byKey.Add(s.Key, s);
 				}
 			}
-			identifier76.identifier219 found;
+			Channel.BigDBObject found;
 			return keys.Select(key => key != null && byKey.TryGetValue(key, out found) ? ToObject(table, found) : null).ToArray();
 		}
 
-		IEnumerable<DatabaseObject> ToObjects(string table, List<identifier76.identifier219> stored)
+		IEnumerable<DatabaseObject> ToObjects(string table, List<Channel.BigDBObject> stored)
 		{
-			return (stored ?? new List<identifier76.identifier219>()).Where(s => s != null).Select(s => ToObject(table, s)).ToList();
+			return (stored ?? new List<Channel.BigDBObject>()).Where(s => s != null).Select(s => ToObject(table, s)).ToList();
 		}
 
-		DatabaseObject ToObject(string table, identifier76.identifier219 stored)
+		DatabaseObject ToObject(string table, Channel.BigDBObject stored)
 		{
 			if (stored == null)
 			{
 				return null;
 			}
 			var obj = new DatabaseObject();
-			identifier814.SetProperties(obj.Core, stored.identifier222);
+			CorePropertyConverter.SetProperties(obj.Core, stored.Properties);
 			obj.Owner = this;
 			obj.Table = table;
-			obj.Key = stored.identifier220;
-			obj.Version = stored.identifier221;
-			obj.ExistsInDatabase = !string.IsNullOrEmpty(stored.identifier221);
-			obj.SavedProperties = Snapshot(identifier814.GetProperties(obj));
+			obj.Key = stored.Key;
+			obj.Version = stored.Version;
+			obj.ExistsInDatabase = !string.IsNullOrEmpty(stored.Version);
+			obj.SavedProperties = Snapshot(CorePropertyConverter.GetProperties(obj));
 			return obj;
 		}
 
 		// The generated callers leave Convert to a subclass; these hand it to a function.
-		class CreateCaller<T> : identifier76.identifier225<T>
+		class CreateCaller<T> : Channel.BigDBCreateObjectsCaller<T>
 		{
-			public Func<identifier76.identifier217, T> convert;
-			public override T Convert(identifier76.identifier217 output) { return convert(output); }
+			public Func<Channel.BigDBCreateObjectsSuccess, T> convert;
+			public override T Convert(Channel.BigDBCreateObjectsSuccess output) { return convert(output); }
 		}
 
-		class LoadCaller<T> : identifier76.identifier233<T>
+		class LoadCaller<T> : Channel.BigDBLoadObjectsCaller<T>
 		{
-			public Func<identifier76.identifier231, T> convert;
-			public override T Convert(identifier76.identifier231 output) { return convert(output); }
+			public Func<Channel.BigDBLoadObjectsSuccess, T> convert;
+			public override T Convert(Channel.BigDBLoadObjectsSuccess output) { return convert(output); }
 		}
 
-		class SaveCaller : identifier76.identifier247<identifier76.identifier244>
+		class SaveCaller : Channel.BigDBSaveObjectChangesCaller<Channel.BigDBSaveObjectChangesSuccess>
 		{
-			public override identifier76.identifier244 Convert(identifier76.identifier244 output) { return output; }
+			public override Channel.BigDBSaveObjectChangesSuccess Convert(Channel.BigDBSaveObjectChangesSuccess output) { return output; }
 		}
 
-		class MatchCaller<T> : identifier76.identifier259<T>
+		class MatchCaller<T> : Channel.BigDBLoadMatchingObjectsCaller<T>
 		{
-			public Func<identifier76.identifier257, T> convert;
-			public override T Convert(identifier76.identifier257 output) { return convert(output); }
+			public Func<Channel.BigDBLoadMatchingObjectsSuccess, T> convert;
+			public override T Convert(Channel.BigDBLoadMatchingObjectsSuccess output) { return convert(output); }
 		}
 
-		class RangeCaller<T> : identifier76.identifier268<T>
+		class RangeCaller<T> : Channel.BigDBLoadIndexRangeCaller<T>
 		{
-			public Func<identifier76.identifier266, T> convert;
-			public override T Convert(identifier76.identifier266 output) { return convert(output); }
+			public Func<Channel.BigDBLoadIndexRangeSuccess, T> convert;
+			public override T Convert(Channel.BigDBLoadIndexRangeSuccess output) { return convert(output); }
 		}
 
-		class PlayerObjectCaller : identifier76.identifier279<DatabaseObject>
+		class PlayerObjectCaller : Channel.BigDBLoadMyPlayerObjectCaller<DatabaseObject>
 		{
-			public Func<identifier76.identifier277, DatabaseObject> convert;
-			public override DatabaseObject Convert(identifier76.identifier277 output) { return convert(output); }
+			public Func<Channel.BigDBLoadMyPlayerObjectSuccess, DatabaseObject> convert;
+			public override DatabaseObject Convert(Channel.BigDBLoadMyPlayerObjectSuccess output) { return convert(output); }
 		}
 	}
 }

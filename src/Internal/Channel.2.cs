@@ -4,7 +4,7 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier76
+    public abstract partial class Channel
     {
         /// <summary>
         /// Members carry fixed numbers; give new members new numbers instead of renumbering
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
             Obj = 10
         }
 
-        public enum identifier246
+        public enum LockType
         {
             NoLock = 0,
             LockIndividual = 1,
@@ -34,10 +34,10 @@ namespace PlayerIOClient.Internal
 
         private sealed partial class ListSuccessHandler
         {
-            public void OnReturn(identifier722 returnValue)
+            public void OnReturn(SocialLoadProfilesSuccess returnValue)
             {
-                // Passes only identifier723 on to onSuccess.
-                this.onSuccess(returnValue.identifier723);
+                // Passes only Profiles on to onSuccess.
+                this.onSuccess(returnValue.Profiles);
             }
         }
     }

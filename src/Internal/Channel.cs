@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
 		public partial class Achievement : IMessage
 		{
@@ -175,7 +175,7 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public T Call()
 			{
-				return Convert(Channel.Call<RefreshAchievementsInput, RefreshAchievementsOutput, PlayerIOError>(271, new RefreshAchievementsInput {identifier432 = LastVersion}));
+				return Convert(Channel.Call<RefreshAchievementsInput, RefreshAchievementsOutput, PlayerIOError>(271, new RefreshAchievementsInput {LastVersion = LastVersion}));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -186,7 +186,7 @@ namespace PlayerIOClient.Internal
 					// The success callback is kept on the instance because the channel calls back
 					// into success, not into the caller's delegate directly.
 					this.onSuccess = onSuccess;
-					Channel.Call<RefreshAchievementsInput, RefreshAchievementsOutput, PlayerIOError>(271, new RefreshAchievementsInput {identifier432 = LastVersion}, success, onError);
+					Channel.Call<RefreshAchievementsInput, RefreshAchievementsOutput, PlayerIOError>(271, new RefreshAchievementsInput {LastVersion = LastVersion}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}

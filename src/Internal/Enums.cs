@@ -3,7 +3,7 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
-    internal enum identifier879
+    internal enum PropertyAction
     {
         Get = 0,
         Set = 1,

@@ -8,10 +8,10 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class ErrorLogImpl : ErrorLog
     {
-        private identifier76 channel;
+        private Channel channel;
         private string source;
 
-        public ErrorLogImpl(identifier76 channel, string source)
+        public ErrorLogImpl(Channel channel, string source)
         {
             this.channel = channel;
             this.source = source;
@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
         public override void WriteError(string error, string details, string stacktrace, Dictionary<string, string> extraData, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
             // A fresh caller per entry, since a caller allows only one asynchronous call.
-            new identifier76.ExceptionCaller
+            new Channel.ExceptionCaller
             {
                 Channel = channel,
                 Source = source,

@@ -8,11 +8,11 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	internal class GameRequestsImpl : GameRequests
 	{
-		private identifier76 channel;
+		private Channel channel;
 		private GameRequest[] waitingRequests;
 		private bool moreRequestsWaiting;
 
-		public GameRequestsImpl(identifier76 channel)
+		public GameRequestsImpl(Channel channel)
 		{
 			this.channel = channel;
 		}
@@ -48,8 +48,8 @@ namespace PlayerIOClient.Internal
 		{
 			channel.GameRequestsRefresh(PlayCodeStorage.GetPlayCodes(), output =>
 			{
-				PlayCodeStorage.SetPlayCodes(output.identifier417);
-				refreshed(output.identifier415, output.identifier416);
+				PlayCodeStorage.SetPlayCodes(output.NewPlayCodes);
+				refreshed(output.Requests, output.MoreRequestsWaiting);
 				if (successCallback != null) { successCallback(); }
 			}, errorCallback);
 		}
@@ -69,12 +69,12 @@ namespace PlayerIOClient.Internal
 			}
 			channel.GameRequestsDelete(ids, output =>
 			{
-				refreshed(output.identifier428, output.identifier429);
+				refreshed(output.Requests, output.MoreRequestsWaiting);
 				if (successCallback != null) { successCallback(); }
 			}, errorCallback);
 		}
 
-		private void refreshed(List<identifier76.identifier418> requests, bool moreRequestsWaiting)
+		private void refreshed(List<Channel.PendingGameRequest> requests, bool moreRequestsWaiting)
 		{
 			var list = new List<GameRequest>();
 			if (requests != null)

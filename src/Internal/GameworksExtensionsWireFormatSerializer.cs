@@ -326,17 +326,16 @@ namespace PlayerIOClient.Internal
 
 		public class InvalidArgument : ProtocolBufferException 
 		{
-			public InvalidArgument(int fieldNumber, string messageType) : base(
+			public InvalidArgument(int fieldNumber, string fieldName) : base(
 				"Unable to read message; Tag "+fieldNumber+" was of wrong wiretype. " +
-					"Are you sure you can deserialize the stream as a " + messageType + "?") {}
+					"Are you sure you can deserialize the stream as a " + fieldName + "?") {}
 		}
 
 		// The generated copies name the wrong-wire-type error under these names.
-		public class identifier974 : InvalidArgument { public identifier974(int identifier962, string fieldName) : base(identifier962, fieldName) {} }
-		public class WrongWireTypeException : InvalidArgument { public WrongWireTypeException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
-		public class InvalidStateException : InvalidArgument { public InvalidStateException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
-		public class InvalidBufferException : InvalidArgument { public InvalidBufferException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
-		public class FastDeserializationException : InvalidArgument { public FastDeserializationException(int fieldNumber, string messageType) : base(fieldNumber, messageType) {} }
+		public class WrongWireTypeException : InvalidArgument { public WrongWireTypeException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) {} }
+		public class InvalidStateException : InvalidArgument { public InvalidStateException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) {} }
+		public class InvalidBufferException : InvalidArgument { public InvalidBufferException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) {} }
+		public class FastDeserializationException : InvalidArgument { public FastDeserializationException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) {} }
 
 		public class InvalidProtocolBufferException : ProtocolBufferException
 		{

@@ -4,7 +4,7 @@ using System.Net;
 using System.Threading;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier76 {
+	public abstract partial class Channel {
 		/// <summary>
 		/// The API token of the signed-in session. A concrete channel sends it with each request
 		/// once it is set; wrappers such as LogoutChannel forward it to the channel they wrap.
@@ -16,7 +16,7 @@ namespace PlayerIOClient.Internal {
 		/// the player token in the `playertoken` header. The reply's first byte is 1 for success,
 		/// followed by the reply message, or 0 for an error, followed by the error message.
 		/// </summary>
-		public class HttpChannel : identifier76 {
+		public class HttpChannel : Channel {
 			private readonly string url;
 
 			public HttpChannel(string url) {

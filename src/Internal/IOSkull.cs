@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 #region IOS+Achievements.cs
 namespace PlayerIOClient.Internal {
 	using Message = IMessageLite;
-	public abstract partial class identifier76
+	public abstract partial class Channel
     {
         /// <summary>
         /// Reply to method 286: the achievement and whether this call is the one that completed it.
@@ -812,7 +812,7 @@ namespace PlayerIOClient.Internal {
         }
     	
 	
-		public partial class identifier506 : Message {
+		public partial class SimpleConnectArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string gameId;

@@ -6,29 +6,29 @@ namespace PlayerIOClient.Internal {
 	/// on the first property read.
 	/// </summary>
 	class InternalPayVaultHistoryEntry : PayVaultHistoryEntry {
-		private Channel.identifier285 entry;
+		private Channel.VaultHistoryEntry entry;
 
-		public override string Type { get { return entry.identifier287; } }
+		public override string Type { get { return entry.Type; } }
 
-		public override int Amount { get { return entry.identifier286; } }
+		public override int Amount { get { return entry.Amount; } }
 
 		/// <summary>
 		/// Converted again on every read.
 		/// </summary>
-		public override DateTime Timestamp { get { return identifier792.FromMilliUnixTime(entry.identifier288); } }
+		public override DateTime Timestamp { get { return UnixTimeConverter.FromMilliUnixTime(entry.Timestamp); } }
 
 		/// <summary>
 		/// An entry without item keys arrives with no list, which gives an empty array.
 		/// </summary>
-		public override string[] ItemKeys { get { return entry.identifier289 == null ? new string[0] : entry.identifier289.ToArray(); } }
+		public override string[] ItemKeys { get { return entry.ItemKeys == null ? new string[0] : entry.ItemKeys.ToArray(); } }
 
-		public override string Reason { get { return entry.identifier290; } }
+		public override string Reason { get { return entry.Reason; } }
 
-		public override string ProviderTransactionId { get { return entry.identifier291; } }
+		public override string ProviderTransactionId { get { return entry.ProviderTransactionId; } }
 
-		public override string ProviderPrice { get { return entry.identifier292; } }
+		public override string ProviderPrice { get { return entry.ProviderPrice; } }
 
-		public InternalPayVaultHistoryEntry(Channel.identifier285 entry) {
+		public InternalPayVaultHistoryEntry(Channel.VaultHistoryEntry entry) {
 			this.entry = entry;
 		}
 

@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal {
 	/// Adds nothing to VaultItem and only makes the abstract type constructible.
 	/// </summary>
 	class InternalVaultItem : VaultItem {
-		public InternalVaultItem(string id, string itemKey, DateTime purchaseDate, identifier829<string> core)
+		public InternalVaultItem(string id, string itemKey, DateTime purchaseDate, CoreObject<string> core)
 			: base(id, itemKey, purchaseDate, core) {
 		}
 	}

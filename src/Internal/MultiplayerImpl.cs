@@ -7,9 +7,9 @@ namespace PlayerIOClient.Internal {
 	/// 30. A join reply gives the endpoints and join key from which the room connection is made.
 	/// </summary>
 	internal class MultiplayerImpl : Multiplayer {
-		private identifier76 channel;
+		private Channel channel;
 
-		public MultiplayerImpl(identifier76 channel) {
+		public MultiplayerImpl(Channel channel) {
 			this.channel = channel;
 		}
 
@@ -32,14 +32,14 @@ namespace PlayerIOClient.Internal {
 				Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
 			new JoinRoomCaller {
 				Channel = channel, RoomId = roomId, JoinData = joinData, IsDevRoom = isDevRoom
-			}.CallAsync(output => connect(output.identifier140, output.identifier139, successCallback, errorCallback), errorCallback);
+			}.CallAsync(output => connect(output.Endpoints, output.JoinKey, successCallback, errorCallback), errorCallback);
 		}
 
 		public override void CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData,
 				Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
 			new CreateJoinRoomCaller {
 				Channel = channel, RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = roomData, JoinData = joinData, IsDevRoom = isDevRoom
-			}.CallAsync(output => connect(output.identifier155, output.identifier154, successCallback, errorCallback), errorCallback);
+			}.CallAsync(output => connect(output.Endpoints, output.JoinKey, successCallback, errorCallback), errorCallback);
 		}
 
 		public override void ListRooms(string roomType, Dictionary<string, string> searchCriteria, int resultLimit, int resultOffset,
@@ -53,12 +53,12 @@ namespace PlayerIOClient.Internal {
 		/// Opens the room connection from a join reply. A PlayerIOError while connecting goes to
 		/// the error callback.
 		/// </summary>
-		private void connect(List<identifier76.identifier141> endpoints, string joinKey,
+		private void connect(List<Channel.Endpoint> endpoints, string joinKey,
 				Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback) {
 			var serverEndpoints = new List<ServerEndpoint>();
 			if (endpoints != null) {
 				foreach (var endpoint in endpoints) {
-					serverEndpoints.Add(new ServerEndpoint(endpoint.identifier142, endpoint.identifier143));
+					serverEndpoints.Add(new ServerEndpoint(endpoint.Address, endpoint.Port));
 				}
 			}
 
@@ -80,20 +80,20 @@ namespace PlayerIOClient.Internal {
 			return new RoomConnection(isDevRoom ? new[] { DevelopmentServer } : endpoints, joinKey);
 		}
 
-		private class CreateRoomCaller : identifier76.identifier133<string> {
-			public override string Convert(identifier76.identifier131 output) {
-				return output.identifier132;
+		private class CreateRoomCaller : Channel.MultiplayerCreateRoomCaller<string> {
+			public override string Convert(Channel.MultiplayerCreateRoomSuccess output) {
+				return output.RoomId;
 			}
 		}
 
-		private class JoinRoomCaller : identifier76.identifier144<identifier76.identifier138> {
-			public override identifier76.identifier138 Convert(identifier76.identifier138 output) {
+		private class JoinRoomCaller : Channel.MultiplayerJoinRoomCaller<Channel.MultiplayerJoinRoomSuccess> {
+			public override Channel.MultiplayerJoinRoomSuccess Convert(Channel.MultiplayerJoinRoomSuccess output) {
 				return output;
 			}
 		}
 
-		private class CreateJoinRoomCaller : identifier76.identifier156<identifier76.identifier152> {
-			public override identifier76.identifier152 Convert(identifier76.identifier152 output) {
+		private class CreateJoinRoomCaller : Channel.MultiplayerCreateJoinRoomCaller<Channel.MultiplayerCreateJoinRoomSuccess> {
+			public override Channel.MultiplayerCreateJoinRoomSuccess Convert(Channel.MultiplayerCreateJoinRoomSuccess output) {
 				return output;
 			}
 		}
@@ -101,12 +101,12 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// A reply without rooms gives an empty array.
 		/// </summary>
-		private class ListRoomsCaller : identifier76.identifier170<RoomInfo[]> {
-			public override RoomInfo[] Convert(identifier76.identifier163 output) {
+		private class ListRoomsCaller : Channel.MultiplayerListRoomsCaller<RoomInfo[]> {
+			public override RoomInfo[] Convert(Channel.AvailableRoomsOutput output) {
 				var rooms = new List<RoomInfo>();
-				if (output.identifier164 != null) {
-					foreach (var room in output.identifier164) {
-						rooms.Add(new RoomInfo(room.identifier166, room.identifier167, room.identifier168, identifier0.Convert(room.identifier169)));
+				if (output.Rooms != null) {
+					foreach (var room in output.Rooms) {
+						rooms.Add(new RoomInfo(room.Id, room.RoomType, room.OnlineUsers, Converter.Convert(room.RoomData)));
 					}
 				}
 				return rooms.ToArray();

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-  public abstract partial class identifier76
+  public abstract partial class Channel
   {
-    public abstract partial class identifier170<T>
+    public abstract partial class MultiplayerListRoomsCaller<T>
     {
       /// <summary>
       /// Starts one asynchronous room listing. The reply goes through success, which converts it to
@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
 
         this.inUse = true;
         this.onSuccess = onSuccess;
-        this.Channel.Call<AvailableRoomsInput, AvailableRoomsOutput, PlayerIOError>(30, new AvailableRoomsInput() { identifier158 = this.RoomType, identifier159 = Utils.Convert(this.SearchCriteria), identifier160 = this.ResultLimit, identifier161 = this.ResultOffset, identifier162 = this.OnlyDevRooms }, new Callback<AvailableRoomsOutput>(this.success), onError);
+        this.Channel.Call<AvailableRoomsInput, AvailableRoomsOutput, PlayerIOError>(30, new AvailableRoomsInput() { RoomType = this.RoomType, SearchCriteria = Utils.Convert(this.SearchCriteria), ResultLimit = this.ResultLimit, ResultOffset = this.ResultOffset, OnlyDevRooms = this.OnlyDevRooms }, new Callback<AvailableRoomsOutput>(this.success), onError);
       }
 
       private void success(AvailableRoomsOutput output)
@@ -690,14 +690,14 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// A batch of stored objects, each written as a nested message under tag 1.
     /// </summary>
-    public class identifier191 : IMessage
+    public class BigDBCreateObjectsArguments : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
-      private List<identifier194> objectsField;
+      private List<NewBigDBObject> objectsField;
       private bool loadExistingField;
 
-      public List<identifier194> Objects
+      public List<NewBigDBObject> Objects
       {
         get
         {
@@ -727,7 +727,7 @@ namespace PlayerIOClient.Internal
         // dropped.
         if (this.Objects != null && this.Objects.Count > 0)
         {
-          foreach (identifier194 @object in this.Objects)
+          foreach (NewBigDBObject @object in this.Objects)
           {
             if (@object != null)
             {
@@ -758,8 +758,8 @@ namespace PlayerIOClient.Internal
               // Each tag-1 entry appends one object in wire order. The list stays null when no
               // entries arrive.
               if (this.Objects == null)
-                this.Objects = new List<identifier194>();
-              this.Objects.Add(reader.ReadMessage<identifier194>(new identifier194()));
+                this.Objects = new List<NewBigDBObject>();
+              this.Objects.Add(reader.ReadMessage<NewBigDBObject>(new NewBigDBObject()));
               break;
             case 2:
               if (wireType != WireType.Varint)
@@ -780,7 +780,7 @@ namespace PlayerIOClient.Internal
         int num = 0;
         if (this.Objects != null && this.Objects.Count > 0)
         {
-          foreach (identifier194 message in this.Objects)
+          foreach (NewBigDBObject message in this.Objects)
           {
             if (message != null)
               num = num + HelperWriter.GetTagSize(1) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
@@ -797,13 +797,13 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// One stored object to create or load: its table, its key and its properties.
     /// </summary>
-    public class identifier194 : IMessage
+    public class NewBigDBObject : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
       private string tableField;
       private string keyField;
-      private List<identifier198> propertiesField;
+      private List<ObjectProperty> propertiesField;
 
       public string Table
       {
@@ -829,7 +829,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public List<identifier198> Properties
+      public List<ObjectProperty> Properties
       {
         get
         {
@@ -857,7 +857,7 @@ namespace PlayerIOClient.Internal
         // new field above it.
         if (this.Properties == null || this.Properties.Count <= 0)
           return;
-        foreach (identifier198 property in this.Properties)
+        foreach (ObjectProperty property in this.Properties)
         {
           if (property != null)
           {
@@ -891,8 +891,8 @@ namespace PlayerIOClient.Internal
               // Each tag-3 entry appends one property in wire order, so duplicate names are kept
               // as separate entries.
               if (this.Properties == null)
-                this.Properties = new List<identifier198>();
-              this.Properties.Add(reader.ReadMessage<identifier198>(new identifier198()));
+                this.Properties = new List<ObjectProperty>();
+              this.Properties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
               break;
             default:
               reader.Skip(num, wireType);
@@ -912,7 +912,7 @@ namespace PlayerIOClient.Internal
           num = num + HelperWriter.GetTagSize(2) + HelperWriter.GetStringSize(this.Key);
         if (this.Properties != null && this.Properties.Count > 0)
         {
-          foreach (identifier198 message in this.Properties)
+          foreach (ObjectProperty message in this.Properties)
           {
             if (message != null)
               num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
@@ -928,12 +928,12 @@ namespace PlayerIOClient.Internal
     /// One named value inside an Object. The name and the nested value are each optional on the
     /// wire.
     /// </summary>
-    public class identifier198 : IMessage
+    public class ObjectProperty : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
       private string nameField;
-      private identifier201 valueField;
+      private ValueObject valueField;
 
       public string Name
       {
@@ -947,7 +947,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public identifier201 Value
+      public ValueObject Value
       {
         get
         {
@@ -991,7 +991,7 @@ namespace PlayerIOClient.Internal
                 throw new ReaderErrors.InvalidStateException(2, "Value");
               // A second tag 2 replaces the value with a freshly read one instead of merging into
               // the earlier one.
-              this.Value = reader.ReadMessage<identifier201>(new identifier201());
+              this.Value = reader.ReadMessage<ValueObject>(new ValueObject());
               break;
             default:
               reader.Skip(num, wireType);
@@ -1015,7 +1015,7 @@ namespace PlayerIOClient.Internal
       }
     }
 
-    public partial class identifier201 : IMessage
+    public partial class ValueObject : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -1029,10 +1029,10 @@ namespace PlayerIOClient.Internal
       private double doubleValueField;
       private byte[] byteArrayValueField;
       private long dateTimeValueField;
-      private List<identifier214> arrayValueField;
-      private List<identifier198> objectValueField;
+      private List<ArrayProperty> arrayValueField;
+      private List<ObjectProperty> objectValueField;
 
-      public DataType identifier202
+      public DataType ValueType
       {
         get
         {
@@ -1044,7 +1044,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public string identifier203
+      public string StringValue
       {
         get
         {
@@ -1056,7 +1056,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public int identifier204
+      public int IntValue
       {
         get
         {
@@ -1068,7 +1068,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public uint identifier205
+      public uint UIntValue
       {
         get
         {
@@ -1080,7 +1080,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public long identifier206
+      public long LongValue
       {
         get
         {
@@ -1092,7 +1092,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public bool identifier207
+      public bool BoolValue
       {
         get
         {
@@ -1104,7 +1104,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public float identifier208
+      public float FloatValue
       {
         get
         {
@@ -1116,7 +1116,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public double identifier209
+      public double DoubleValue
       {
         get
         {
@@ -1132,7 +1132,7 @@ namespace PlayerIOClient.Internal
       /// The getter returns the stored array itself, so changes a caller makes to it show up in
       /// this value.
       /// </summary>
-      public byte[] identifier210
+      public byte[] ByteArrayValue
       {
         get
         {

@@ -10,12 +10,12 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	internal class PayVaultImpl : PayVault
 	{
-		private identifier76 channel;
+		private Channel channel;
 		private string version;
 		private int coins;
 		private VaultItem[] items;
 
-		public PayVaultImpl(identifier76 channel)
+		public PayVaultImpl(Channel channel)
 		{
 			this.channel = channel;
 		}
@@ -131,8 +131,8 @@ namespace PlayerIOClient.Internal
 		{
 			new UseBuyInfoCaller { Channel = channel, Provider = provider, ProviderArguments = providerArguments }.CallAsync(output =>
 			{
-				refreshed(output.identifier351);
-				if (successCallback != null) { successCallback(identifier0.Convert(output.identifier350)); }
+				refreshed(output.VaultContents);
+				if (successCallback != null) { successCallback(Converter.Convert(output.ProviderResults)); }
 			}, errorCallback);
 		}
 
@@ -140,21 +140,21 @@ namespace PlayerIOClient.Internal
 		/// Replaces the held vault with the given contents. Null contents, or contents with the
 		/// version already held, leave it as it is.
 		/// </summary>
-		private void refreshed(identifier76.identifier298 contents)
+		private void refreshed(Channel.VaultContents contents)
 		{
 			if (contents == null) { return; }
-			if (items == null || contents.identifier299 == null || contents.identifier299 != version)
+			if (items == null || contents.Version == null || contents.Version != version)
 			{
 				var list = new List<VaultItem>();
-				if (contents.identifier301 != null)
+				if (contents.Items != null)
 				{
-					foreach (var item in contents.identifier301)
+					foreach (var item in contents.Items)
 					{
-						list.Add(new InternalVaultItem(item.identifier303, item.identifier304, identifier792.FromMilliUnixTime(item.identifier305), identifier814.GetCore(item.identifier306)));
+						list.Add(new InternalVaultItem(item.Id, item.ItemKey, UnixTimeConverter.FromMilliUnixTime(item.PurchaseDate), CorePropertyConverter.GetCore(item.Properties)));
 					}
 				}
-				version = contents.identifier299;
-				coins = contents.identifier300;
+				version = contents.Version;
+				coins = contents.Coins;
 				items = list.ToArray();
 			}
 		}
@@ -163,14 +163,14 @@ namespace PlayerIOClient.Internal
 		/// Each item becomes its ItemKey together with its properties; a null array gives an empty
 		/// list.
 		/// </summary>
-		private static List<identifier76.identifier328> convert(BuyItemInfo[] items)
+		private static List<Channel.BuyItem> convert(BuyItemInfo[] items)
 		{
-			var list = new List<identifier76.identifier328>();
+			var list = new List<Channel.BuyItem>();
 			if (items != null)
 			{
 				foreach (var item in items)
 				{
-					list.Add(new identifier76.identifier328 { identifier329 = item.ItemKey, identifier330 = identifier814.GetProperties(item) });
+					list.Add(new Channel.BuyItem { ItemKey = item.ItemKey, Payload = CorePropertyConverter.GetProperties(item) });
 				}
 			}
 			return list;
@@ -183,52 +183,52 @@ namespace PlayerIOClient.Internal
 
 		// One caller per request, since each caller accepts a single asynchronous call. Each
 		// returns the vault contents of its reply.
-		private class RefreshCaller : identifier76.identifier307<identifier76.identifier298>
+		private class RefreshCaller : Channel.PayVaultRefreshCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier296 output) { return output.identifier297; }
+			public override Channel.VaultContents Convert(Channel.PayVaultRefreshSuccess output) { return output.VaultContents; }
 		}
 
-		private class ConsumeCaller : identifier76.identifier312<identifier76.identifier298>
+		private class ConsumeCaller : Channel.PayVaultConsumeCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier310 output) { return output.identifier311; }
+			public override Channel.VaultContents Convert(Channel.PayVaultConsumeSuccess output) { return output.VaultContents; }
 		}
 
-		private class CreditCaller : identifier76.identifier318<identifier76.identifier298>
+		private class CreditCaller : Channel.PayVaultCreditCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier316 output) { return output.identifier317; }
+			public override Channel.VaultContents Convert(Channel.PayVaultCreditSuccess output) { return output.VaultContents; }
 		}
 
-		private class DebitCaller : identifier76.identifier324<identifier76.identifier298>
+		private class DebitCaller : Channel.PayVaultDebitCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier322 output) { return output.identifier323; }
+			public override Channel.VaultContents Convert(Channel.PayVaultDebitSuccess output) { return output.VaultContents; }
 		}
 
-		private class BuyCaller : identifier76.identifier333<identifier76.identifier298>
+		private class BuyCaller : Channel.PayVaultBuyCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier331 output) { return output.identifier332; }
+			public override Channel.VaultContents Convert(Channel.PayVaultBuySuccess output) { return output.VaultContents; }
 		}
 
-		private class GiveCaller : identifier76.identifier338<identifier76.identifier298>
+		private class GiveCaller : Channel.PayVaultGiveCaller<Channel.VaultContents>
 		{
-			public override identifier76.identifier298 Convert(identifier76.identifier336 output) { return output.identifier337; }
+			public override Channel.VaultContents Convert(Channel.PayVaultGiveSuccess output) { return output.VaultContents; }
 		}
 
-		private class UseBuyInfoCaller : identifier76.identifier352<identifier76.identifier349>
+		private class UseBuyInfoCaller : Channel.PayVaultUsePaymentInfoCaller<Channel.PayVaultUsePaymentInfoSuccess>
 		{
-			public override identifier76.identifier349 Convert(identifier76.identifier349 output) { return output; }
+			public override Channel.PayVaultUsePaymentInfoSuccess Convert(Channel.PayVaultUsePaymentInfoSuccess output) { return output; }
 		}
 
 		/// <summary>
 		/// A reply without entries gives an empty array.
 		/// </summary>
-		private class HistoryCaller : identifier76.identifier293<PayVaultHistoryEntry[]>
+		private class HistoryCaller : Channel.PayVaultReadHistoryCaller<PayVaultHistoryEntry[]>
 		{
-			public override PayVaultHistoryEntry[] Convert(identifier76.identifier283 output)
+			public override PayVaultHistoryEntry[] Convert(Channel.PayVaultReadHistorySuccess output)
 			{
 				var list = new List<PayVaultHistoryEntry>();
-				if (output.identifier284 != null)
+				if (output.Entries != null)
 				{
-					foreach (var entry in output.identifier284)
+					foreach (var entry in output.Entries)
 					{
 						list.Add(new InternalPayVaultHistoryEntry(entry));
 					}

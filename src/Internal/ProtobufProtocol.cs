@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier76
+    public abstract partial class Channel
     {
-        public partial class identifier640 : IFastSerializable
+        public partial class ServerHeartbeatArguments : IFastSerializable
         {
             /// <summary>
             /// Writes each set field as a tag followed by its value, in this order. A zero number
@@ -1054,20 +1054,20 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class identifier681 : IFastSerializable
+        public partial class ServerHeartbeatSuccess : IFastSerializable
         {
             private object cachedSizeId;
             private int cachedSize;
             private string _State;
             private List<string> _APIEndpoints;
 
-            public string identifier682
+            public string State
             {
                 get { return _State; }
                 set { _State = value; }
             }
 
-            public List<string> identifier683
+            public List<string> APIEndpoints
             {
                 get { return _APIEndpoints; }
                 set { _APIEndpoints = value; }
@@ -1079,15 +1079,15 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(FastSerializer writer, object sizeCacheId)
             {
-                if (this.identifier682 != null)
+                if (this.State != null)
                 {
                     writer.WriteTag(1, FastWireType.LengthDelimited);
-                    writer.WriteString(identifier682);
+                    writer.WriteString(State);
                 }
 
-                if (this.identifier683 != null && this.identifier683.Count > 0)
+                if (this.APIEndpoints != null && this.APIEndpoints.Count > 0)
                 {
-                    foreach (string elem in identifier683)
+                    foreach (string elem in APIEndpoints)
                     {
                         // Null entries are left out, so the count read back can be lower than
                         // the count written.

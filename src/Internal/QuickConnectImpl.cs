@@ -6,10 +6,10 @@ namespace PlayerIOClient.Internal {
 	/// a Client through the handler given at construction.
 	/// </summary>
 	internal class QuickConnectImpl : QuickConnect {
-		private identifier76 channel;
+		private Channel channel;
 		private CreateClientHandler createClient;
 
-		public QuickConnectImpl(identifier76 channel, CreateClientHandler createClient) {
+		public QuickConnectImpl(Channel channel, CreateClientHandler createClient) {
 			this.channel = channel;
 			this.createClient = createClient;
 		}
@@ -18,8 +18,8 @@ namespace PlayerIOClient.Internal {
 				Callback<Client> successCallback, Callback<PlayerIOError> errorCallback) {
 			channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightImpl.GetSegments(playerInsightSegments),
 				PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), result => {
-					signedIn(createClient(gameId, result.identifier517, result.identifier514, result.identifier515, result.identifier516,
-						result.identifier518, result.identifier519), successCallback);
+					signedIn(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding,
+						result.PartnerId, result.PlayerInsightState), successCallback);
 				}, errorCallback);
 		}
 
@@ -28,8 +28,8 @@ namespace PlayerIOClient.Internal {
 				Callback<Client> successCallback, Callback<PlayerIORegistrationError> errorCallback) {
 			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId,
 				PlayerInsightImpl.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), result => {
-					signedIn(createClient(gameId, result.identifier537, result.identifier534, result.identifier535, result.identifier536,
-						result.identifier538, result.identifier539), successCallback);
+					signedIn(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding,
+						result.PartnerId, result.PlayerInsightState), successCallback);
 				}, errorCallback);
 		}
 
@@ -42,8 +42,8 @@ namespace PlayerIOClient.Internal {
 				Callback<Client> successCallback, Callback<PlayerIOError> errorCallback) {
 			channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightImpl.GetSegments(playerInsightSegments),
 				PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), result => {
-					signedIn(createClient(gameId, result.identifier517, result.identifier514, result.identifier515, result.identifier516,
-						result.identifier518, result.identifier519), successCallback);
+					signedIn(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding,
+						result.PartnerId, result.PlayerInsightState), successCallback);
 				}, errorCallback);
 		}
 
@@ -61,8 +61,8 @@ namespace PlayerIOClient.Internal {
 				Callback<Client> successCallback, Callback<PlayerIOError> errorCallback) {
 			channel.FacebookOAuthConnect(gameId, accessToken, partnerId, PlayerInsightImpl.GetSegments(playerInsightSegments),
 				PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), result => {
-					signedIn(createClient(gameId, result.identifier586, result.identifier583, result.identifier584, result.identifier585,
-						result.identifier588, result.identifier589), successCallback);
+					signedIn(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding,
+						result.PartnerId, result.PlayerInsightState), successCallback);
 				}, errorCallback);
 		}
 
@@ -70,8 +70,8 @@ namespace PlayerIOClient.Internal {
 				Callback<Client> successCallback, Callback<PlayerIOError> errorCallback) {
 			channel.SteamConnect(gameId, steamAppId, steamSessionTicket, PlayerInsightImpl.GetSegments(playerInsightSegments),
 				PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), result => {
-					signedIn(createClient(gameId, result.identifier602, result.identifier599, result.identifier600, result.identifier601,
-						result.identifier603, result.identifier604), successCallback);
+					signedIn(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding,
+						result.PartnerId, result.PlayerInsightState), successCallback);
 				}, errorCallback);
 		}
 

@@ -2,44 +2,44 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 namespace PlayerIOClient.Internal {
-public abstract partial class identifier76 {
+public abstract partial class Channel {
   /// <summary>
   /// Request for method 406: GameId and UsernameOrEmail on fields 1 and 2.
   /// </summary>
-  public class SimpleRecoverPasswordArguments : identifier954 {
+  public class SimpleRecoverPasswordArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
     public string GameId { get; set; }
     public string UsernameOrEmail { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
       if (GameId != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
+        writer.WriteTag(1, WireFormat.LengthDelimited);
         writer.WriteString(GameId);
       }
       if (UsernameOrEmail != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
+        writer.WriteTag(2, WireFormat.LengthDelimited);
         writer.WriteString(UsernameOrEmail);
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         switch (pos) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               GameId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "GameId");
+              throw new ProtocolBufferException.InvalidArgument(1, "GameId");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               UsernameOrEmail = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "UsernameOrEmail");
+              throw new ProtocolBufferException.InvalidArgument(2, "UsernameOrEmail");
             }
             break;
           default:
@@ -54,10 +54,10 @@ public abstract partial class identifier76 {
         return cachedSize;
       int size = 0;
       if (GameId != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(GameId);
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
       }
       if (UsernameOrEmail != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(UsernameOrEmail);
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(UsernameOrEmail);
       }
       cachedSizeId = sizeCacheId;
       cachedSize = size;
@@ -68,13 +68,13 @@ public abstract partial class identifier76 {
   /// <summary>
   /// Reply to method 406. It has no fields; every field read is skipped.
   /// </summary>
-  public class SimpleRecoverPasswordSuccess : identifier954 {
-    public void Serialize(identifier980 writer, object sizeCacheId) {
+  public class SimpleRecoverPasswordSuccess : IMessageLite {
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         reader.Skip(pos, wt);
       }
@@ -88,9 +88,9 @@ public abstract partial class identifier76 {
   /// <summary>
   /// Request for the Kongregate sign-in (method 412): GameId, UserId, GameAuthToken,
   /// PlayerInsightSegments, ClientAPI and ClientInfo on fields 1 to 6. The reply has the layout of
-  /// identifier513.
+  /// SimpleConnectSuccess.
   /// </summary>
-  public class KongregateConnectArguments : identifier954 {
+  public class KongregateConnectArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
     public string GameId { get; set; }
@@ -98,94 +98,94 @@ public abstract partial class identifier76 {
     public string GameAuthToken { get; set; }
     public List<string> PlayerInsightSegments { get; set; }
     public string ClientAPI { get; set; }
-    public List<identifier76.identifier87> ClientInfo { get; set; }
+    public List<Channel.KeyValuePair> ClientInfo { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
       if (GameId != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
+        writer.WriteTag(1, WireFormat.LengthDelimited);
         writer.WriteString(GameId);
       }
       if (UserId != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
+        writer.WriteTag(2, WireFormat.LengthDelimited);
         writer.WriteString(UserId);
       }
       if (GameAuthToken != null) {
-        writer.WriteTag(3, identifier958.LengthDelimited);
+        writer.WriteTag(3, WireFormat.LengthDelimited);
         writer.WriteString(GameAuthToken);
       }
       if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
         foreach (var element in PlayerInsightSegments) {
           if (element != null) {
-            writer.WriteTag(4, identifier958.LengthDelimited);
+            writer.WriteTag(4, WireFormat.LengthDelimited);
             writer.WriteString(element);
           }
         }
       }
       if (ClientAPI != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
+        writer.WriteTag(5, WireFormat.LengthDelimited);
         writer.WriteString(ClientAPI);
       }
       if (ClientInfo != null && ClientInfo.Count > 0) {
         foreach (var element in ClientInfo) {
           if (element != null) {
-            writer.WriteTag(6, identifier958.LengthDelimited);
+            writer.WriteTag(6, WireFormat.LengthDelimited);
             writer.WriteMessage(element, sizeCacheId);
           }
         }
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         switch (pos) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               GameId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "GameId");
+              throw new ProtocolBufferException.InvalidArgument(1, "GameId");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               UserId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "UserId");
+              throw new ProtocolBufferException.InvalidArgument(2, "UserId");
             }
             break;
           case 3:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               GameAuthToken = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(3, "GameAuthToken");
+              throw new ProtocolBufferException.InvalidArgument(3, "GameAuthToken");
             }
             break;
           case 4:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               if (PlayerInsightSegments == null) {
                 PlayerInsightSegments = new List<string>();
               }
               PlayerInsightSegments.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(4, "PlayerInsightSegments");
+              throw new ProtocolBufferException.InvalidArgument(4, "PlayerInsightSegments");
             }
             break;
           case 5:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               ClientAPI = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(5, "ClientAPI");
+              throw new ProtocolBufferException.InvalidArgument(5, "ClientAPI");
             }
             break;
           case 6:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               if (ClientInfo == null) {
-                ClientInfo = new List<identifier76.identifier87>();
+                ClientInfo = new List<Channel.KeyValuePair>();
               }
-              ClientInfo.Add(reader.ReadMessage(new identifier76.identifier87()));
+              ClientInfo.Add(reader.ReadMessage(new Channel.KeyValuePair()));
             } else {
-              throw new identifier973.identifier974(6, "ClientInfo");
+              throw new ProtocolBufferException.InvalidArgument(6, "ClientInfo");
             }
             break;
           default:
@@ -200,28 +200,28 @@ public abstract partial class identifier76 {
         return cachedSize;
       int size = 0;
       if (GameId != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(GameId);
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
       }
       if (UserId != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(UserId);
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(UserId);
       }
       if (GameAuthToken != null) {
-        size += identifier979.GetTagSize(3) + identifier979.GetStringSize(GameAuthToken);
+        size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(GameAuthToken);
       }
       if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
         foreach (var element in PlayerInsightSegments) {
           if (element != null) {
-            size += identifier979.GetTagSize(4) + identifier979.GetStringSize(element);
+            size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(element);
           }
         }
       }
       if (ClientAPI != null) {
-        size += identifier979.GetTagSize(5) + identifier979.GetStringSize(ClientAPI);
+        size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
       }
       if (ClientInfo != null && ClientInfo.Count > 0) {
         foreach (var element in ClientInfo) {
           if (element != null) {
-            size += identifier979.GetTagSize(6) + identifier979.GetMessageSize(element, sizeCacheId);
+            size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
           }
         }
       }
@@ -235,52 +235,52 @@ public abstract partial class identifier76 {
   /// Request for method 415: GameId, Width and Height on fields 1 to 3. A zero size is left off
   /// the wire.
   /// </summary>
-  public class SimpleGetCaptchaArguments : identifier954 {
+  public class SimpleGetCaptchaArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
     public string GameId { get; set; }
     public int Width { get; set; }
     public int Height { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
       if (GameId != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
+        writer.WriteTag(1, WireFormat.LengthDelimited);
         writer.WriteString(GameId);
       }
       if (Width != 0) {
-        writer.WriteTag(2, identifier958.Varint);
+        writer.WriteTag(2, WireFormat.Varint);
         writer.WriteInt32(Width);
       }
       if (Height != 0) {
-        writer.WriteTag(3, identifier958.Varint);
+        writer.WriteTag(3, WireFormat.Varint);
         writer.WriteInt32(Height);
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         switch (pos) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               GameId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "GameId");
+              throw new ProtocolBufferException.InvalidArgument(1, "GameId");
             }
             break;
           case 2:
-            if (wt == identifier958.Varint) {
+            if (wt == WireFormat.Varint) {
               Width = reader.ReadInt32();
             } else {
-              throw new identifier973.identifier974(2, "Width");
+              throw new ProtocolBufferException.InvalidArgument(2, "Width");
             }
             break;
           case 3:
-            if (wt == identifier958.Varint) {
+            if (wt == WireFormat.Varint) {
               Height = reader.ReadInt32();
             } else {
-              throw new identifier973.identifier974(3, "Height");
+              throw new ProtocolBufferException.InvalidArgument(3, "Height");
             }
             break;
           default:
@@ -295,13 +295,13 @@ public abstract partial class identifier76 {
         return cachedSize;
       int size = 0;
       if (GameId != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(GameId);
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
       }
       if (Width != 0) {
-        size += identifier979.GetTagSize(2) + identifier979.GetInt32Size(Width);
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetInt32Size(Width);
       }
       if (Height != 0) {
-        size += identifier979.GetTagSize(3) + identifier979.GetInt32Size(Height);
+        size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt32Size(Height);
       }
       cachedSizeId = sizeCacheId;
       cachedSize = size;
@@ -312,40 +312,40 @@ public abstract partial class identifier76 {
   /// <summary>
   /// Reply to method 415: CaptchaKey and CaptchaImageUrl on fields 1 and 2.
   /// </summary>
-  public class SimpleGetCaptchaSuccess : identifier954 {
+  public class SimpleGetCaptchaSuccess : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
     public string CaptchaKey { get; set; }
     public string CaptchaImageUrl { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
       if (CaptchaKey != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
+        writer.WriteTag(1, WireFormat.LengthDelimited);
         writer.WriteString(CaptchaKey);
       }
       if (CaptchaImageUrl != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
+        writer.WriteTag(2, WireFormat.LengthDelimited);
         writer.WriteString(CaptchaImageUrl);
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         switch (pos) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               CaptchaKey = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(1, "CaptchaKey");
+              throw new ProtocolBufferException.InvalidArgument(1, "CaptchaKey");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               CaptchaImageUrl = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "CaptchaImageUrl");
+              throw new ProtocolBufferException.InvalidArgument(2, "CaptchaImageUrl");
             }
             break;
           default:
@@ -360,10 +360,10 @@ public abstract partial class identifier76 {
         return cachedSize;
       int size = 0;
       if (CaptchaKey != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(CaptchaKey);
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(CaptchaKey);
       }
       if (CaptchaImageUrl != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(CaptchaImageUrl);
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(CaptchaImageUrl);
       }
       cachedSizeId = sizeCacheId;
       cachedSize = size;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace PlayerIOClient.Internal {
     #region iOS
-    internal class identifier938 : identifier933 {
+    internal class IOSWebView : UWebView {
         [DllImport ("__Internal")]
         static extern IntPtr __PlayerIO_UWebView_IOS_Init(string gameObject);
 
@@ -26,11 +26,11 @@ namespace PlayerIOClient.Internal {
         static extern void __PlayerIO_UWebView_IOS_Cleanup(IntPtr instance);
         
         
-        public override string identifier935 { get { return "uwebviewios"; } }
+        public override string CommunicationMethod { get { return "uwebviewios"; } }
         
         private IntPtr webview;
         
-        public identifier938(GameObject parent = null) : base(parent) {
+        public IOSWebView(GameObject parent = null) : base(parent) {
             // The native side gets the receiver path so it can address messages back to this
             // object; a zero handle makes later calls no-ops.
             webview = __PlayerIO_UWebView_IOS_Init(CallbackReceiverPath);
@@ -63,7 +63,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             string cookies = __PlayerIO_UWebView_IOS_GetCookies(domain);
-            return identifier930.DecodeStringDictionary(cookies);
+            return StringDictionaryEncoding.DecodeStringDictionary(cookies);
         }
         
         public override void RemoveAllCookies() {
@@ -72,13 +72,13 @@ namespace PlayerIOClient.Internal {
     }
     #endregion
     #region Android JSBridge
-    internal class identifier940 : identifier933 {
-        private identifier931 webView;
+    internal class AndroidWebView : UWebView {
+        private AndroidJavaClassWrapper webView;
         
-        public override string identifier935 { get { return "uwebviewandroidjsbridge"; } }
+        public override string CommunicationMethod { get { return "uwebviewandroidjsbridge"; } }
         
-        public identifier940(GameObject parent = null) : base(parent) {
-            webView = new identifier931();
+        public AndroidWebView(GameObject parent = null) : base(parent) {
+            webView = new AndroidJavaClassWrapper();
             // The Java object is built with the receiver path so it can send messages back to this
             // GameObject.
             webView.Setup("com.playerio.UWebView", new object[] {CallbackReceiverPath});
@@ -106,12 +106,12 @@ namespace PlayerIOClient.Internal {
         public override Dictionary<string, string> GetCookies(string domain) {
             // Cookies come from a static Java method, so they do not depend on this instance's
             // bridge.
-            string cookies = identifier931.CallStatic<string>("com.playerio.UWebView", "GetCookies", domain);
-            return identifier930.DecodeStringDictionary(cookies);
+            string cookies = AndroidJavaClassWrapper.CallStatic<string>("com.playerio.UWebView", "GetCookies", domain);
+            return StringDictionaryEncoding.DecodeStringDictionary(cookies);
         }
         
         public override void RemoveAllCookies() {
-            identifier931.CallStatic("com.playerio.UWebView", "RemoveAllCookies");
+            AndroidJavaClassWrapper.CallStatic("com.playerio.UWebView", "RemoveAllCookies");
         }
     }
     #endregion
@@ -119,10 +119,10 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// Do-nothing view whose cookie reads always return an empty dictionary.
     /// </summary>
-    internal class identifier942 : identifier933 {
-        public override string identifier935 { get { return "none"; } }
+    internal class MockWebView : UWebView {
+        public override string CommunicationMethod { get { return "none"; } }
 
-        public identifier942(GameObject parent) : base(parent) {}
+        public MockWebView(GameObject parent) : base(parent) {}
         
         public override void Navigate(string url) {
         }
@@ -140,8 +140,8 @@ namespace PlayerIOClient.Internal {
     }
     #endregion
     #region Fake
-    internal class identifier944 : identifier933 {
-        public override string identifier935 { get { return "none"; } }
+    internal class FakeWebView : UWebView {
+        public override string CommunicationMethod { get { return "none"; } }
 
         private GameObject root;
         private Rect rect;
@@ -149,13 +149,13 @@ namespace PlayerIOClient.Internal {
         private bool loadingVisible;
         private Texture2D viewTexture, loadingTexture;
 
-        public identifier944(GameObject parent) : base(parent) {
+        public FakeWebView(GameObject parent) : base(parent) {
             root = new GameObject();
         }
         
         public override void Navigate(string url) {
             // Each call starts its own sequence, so navigating twice sends interleaved events.
-            identifier932.Get().StartCoroutine(fakeSteps());
+            DialogHost.Get().StartCoroutine(fakeSteps());
         }
         
         /// <summary>
@@ -165,9 +165,9 @@ namespace PlayerIOClient.Internal {
         private System.Collections.IEnumerator fakeSteps() {
             yield return new UnityEngine.WaitForSeconds(1);
             
-            Callback(identifier937.MessageFromPage, identifier930.EncodeStringDictionary(new Dictionary<string,string> {
+            Callback(WebViewEventType.MessageFromPage, StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string,string> {
                 { "type", "loaded" },
-                { "arguments", identifier930.EncodeStringDictionary(new Dictionary<string, string> {
+                { "arguments", StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string, string> {
                     { "width", "300" },
                     { "height", "200" },
                     { "devicePixelRatio", "1" }
@@ -176,9 +176,9 @@ namespace PlayerIOClient.Internal {
 
             yield return new UnityEngine.WaitForSeconds(1);
             
-            Callback(identifier937.MessageFromPage, identifier930.EncodeStringDictionary(new Dictionary<string,string> {
+            Callback(WebViewEventType.MessageFromPage, StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string,string> {
                 { "type", "resize" },
-                { "arguments", identifier930.EncodeStringDictionary(new Dictionary<string, string> {
+                { "arguments", StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string, string> {
                     { "width", "500" },
                     { "height", "800" },
                     { "devicePixelRatio", "1" }
@@ -187,16 +187,16 @@ namespace PlayerIOClient.Internal {
 
             yield return new UnityEngine.WaitForSeconds(1);
 
-            Callback(identifier937.MessageFromPage, identifier930.EncodeStringDictionary(new Dictionary<string,string> {
+            Callback(WebViewEventType.MessageFromPage, StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string,string> {
                 { "type", "loading" },
-                { "arguments", identifier930.EncodeStringDictionary(new Dictionary<string, string>()) }
+                { "arguments", StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string, string>()) }
             }));
 
             yield return new UnityEngine.WaitForSeconds(1);
 
-            Callback(identifier937.MessageFromPage, identifier930.EncodeStringDictionary(new Dictionary<string,string> {
+            Callback(WebViewEventType.MessageFromPage, StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string,string> {
                 { "type", "complete" },
-                { "arguments", identifier930.EncodeStringDictionary(new Dictionary<string, string>()) }
+                { "arguments", StringDictionaryEncoding.EncodeStringDictionary(new Dictionary<string, string>()) }
             }));
         }
 

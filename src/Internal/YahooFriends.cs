@@ -22,11 +22,11 @@ namespace PlayerIOClient.Internal
 			this.yahoo = yahoo;
 		}
 		
-		internal void Refreshed(Channel.identifier709 content)
+		internal void Refreshed(Channel.SocialRefreshSuccess content)
 		{
 			// A null friend list becomes an empty array, so after a refresh Friends never throws
 			// even with no friends.
-			friends = YahooUtility.ConvertToArray(content.identifier711, delegate(Channel.identifier713 f) { return new YahooFriendProfile(f); });
+			friends = YahooUtility.ConvertToArray(content.Friends, delegate(Channel.SocialNetworkProfile f) { return new YahooFriendProfile(f); });
 
 			var dictionary = new Dictionary<string, bool>();
 			foreach (var friendRel in friends)
@@ -42,9 +42,9 @@ namespace PlayerIOClient.Internal
 			var buser = new Dictionary<string, bool>();
 			// A missing blocked list counts as no blocked users rather than leaving the lookup
 			// unloaded.
-			if (content.identifier712 != null)
+			if (content.Blocked != null)
 			{
-				foreach (var user in content.identifier712)
+				foreach (var user in content.Blocked)
 				{
 					buser.Add(user, true);
 				}
@@ -84,13 +84,13 @@ namespace PlayerIOClient.Internal
 
 		public override void ShowRequestFriendshipDialog(string userId, Callback closedCallback)
 		{
-			identifier58.ShowDialog("requestfriendship", new Dictionary<string, string> { { "userId", userId } }, this.Channel,
+			YahooImpl.ShowDialog("requestfriendship", new Dictionary<string, string> { { "userId", userId } }, this.Channel,
 				result => { if (closedCallback != null) closedCallback(); });
 		}
 
 		public override void ShowRequestBlockUserDialog(string userId, Callback closedCallback)
 		{
-			identifier58.ShowDialog("requestblockuser", new Dictionary<string, string> { { "userId", userId } }, this.Channel,
+			YahooImpl.ShowDialog("requestblockuser", new Dictionary<string, string> { { "userId", userId } }, this.Channel,
 				result =>
 				{
 					// Blocking changes the blocked list, so a refresh always follows;
@@ -101,14 +101,14 @@ namespace PlayerIOClient.Internal
 
 		public override void ShowFriendsManager(Callback closedCallback)
 		{
-			identifier58.ShowDialog("friendsmanager", new Dictionary<string, string>(), this.Channel, 
+			YahooImpl.ShowDialog("friendsmanager", new Dictionary<string, string>(), this.Channel, 
 				result => { if (result.ContainsKey("updated")) yahoo.Refresh(() => {if (closedCallback != null) closedCallback();}, (a) => {if (closedCallback != null) closedCallback();}); 
 						    else { if (closedCallback != null) closedCallback(); } });
 		}
 
 		public override void ShowBlockedUsersManager(Callback closedCallback)
 		{
-			identifier58.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), this.Channel,
+			YahooImpl.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), this.Channel,
 				result => { if (result.ContainsKey("updated")) yahoo.Refresh(() => {if (closedCallback != null) closedCallback();}, (a) => {if (closedCallback != null) closedCallback();}); 
 						    else { if (closedCallback != null) closedCallback(); } });
 		}

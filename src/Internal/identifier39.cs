@@ -7,13 +7,13 @@ namespace PlayerIOClient.Internal
     /// Client-side cache of this connection's notification endpoints, kept in step with the server
     /// through a version string.
     /// </summary>
-    internal class identifier39 : Notifications
+    internal class NotificationsImpl : Notifications
     {
-        private identifier76 channel;
+        private Channel channel;
         private string version;
-        private identifier46[] myEndpoints;
+        private InternalNotificationEndpoint[] myEndpoints;
 
-        public identifier39(identifier76 channel)
+        public NotificationsImpl(Channel channel)
         {
             this.channel = channel;
         }
@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal
             // that refreshed applies.
             channel.NotificationsRefresh(version, output =>
             {
-                refreshed(output.identifier365, output.identifier366); 
+                refreshed(output.Version, output.Endpoints); 
                 if (successCallback != null) { successCallback(); }
             }, errorCallback);
         }
@@ -47,12 +47,12 @@ namespace PlayerIOClient.Internal
         /// version leaves the cached array untouched. A null endpoint list becomes an empty array,
         /// which also marks the cache as loaded.
         /// </summary>
-        private void refreshed(string version, List<identifier76.identifier367> endpoints)
+        private void refreshed(string version, List<Channel.Reachable> endpoints)
         {
             if (this.version != version)
             {
                 this.version = version;
-                myEndpoints = (endpoints ?? new List<identifier76.identifier367>()).ConvertAll(ep => new identifier46(ep)).ToArray();
+                myEndpoints = (endpoints ?? new List<Channel.Reachable>()).ConvertAll(ep => new InternalNotificationEndpoint(ep)).ToArray();
             }
         }
 
@@ -66,8 +66,8 @@ namespace PlayerIOClient.Internal
             // empty dictionary count as equal.
             if(endpoint == null || endpoint.Enabled != enabled || !areEqual(endpoint.Configuration, configuration))
             {
-                channel.NotificationsRegisterEndpoints(version, new List<identifier76.identifier367> { 
-                    new identifier76.identifier367{ identifier368 = endpointType, identifier369 = identifier, identifier370 = identifier0.Convert(configuration), identifier371 = enabled } 
+                channel.NotificationsRegisterEndpoints(version, new List<Channel.Reachable> { 
+                    new Channel.Reachable{ Type = endpointType, Identifier = identifier, Configuration = Converter.Convert(configuration), Enabled = enabled } 
                 }, output => 
                 {
                     refreshed(output.Version, output.Endpoints);
@@ -98,18 +98,18 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Converts public notifications into request items; a null array yields an empty list.
         /// </summary>
-        private List<identifier76.ConnectionNotification> convert(Notification[] notifications)
+        private List<Channel.ConnectionNotification> convert(Notification[] notifications)
         {
-            var list = new List<identifier76.ConnectionNotification>();
+            var list = new List<Channel.ConnectionNotification>();
             if (notifications != null)
             {
                 foreach (var notification in notifications)
                 {
-                    list.Add(new identifier76.ConnectionNotification
+                    list.Add(new Channel.ConnectionNotification
                     {
                         Recipient = notification.RecipientUserId,
                         EndpointType = notification.EndpointType,
-                        Data = identifier0.Convert(notification.Data)
+                        Data = Converter.Convert(notification.Data)
                     });
                 }
             }
@@ -168,14 +168,14 @@ namespace PlayerIOClient.Internal
             return myEndpoints == null ? null : Array.Find(myEndpoints, e => e.Type == endpointType && e.Identifier == identifier);
         }
 
-        private List<identifier76.EndpointId> convert(NotificationEndpoint[] endpoints)
+        private List<Channel.EndpointId> convert(NotificationEndpoint[] endpoints)
         {
-            var list = new List<identifier76.EndpointId>();
+            var list = new List<Channel.EndpointId>();
             if (endpoints != null)
             {
                 foreach (var endpoint in endpoints)
                 {
-                    list.Add(new identifier76.EndpointId { Type = endpoint.Type, Identifier = endpoint.Identifier });
+                    list.Add(new Channel.EndpointId { Type = endpoint.Type, Identifier = endpoint.Identifier });
                 }
             }
             return list;

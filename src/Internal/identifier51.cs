@@ -4,9 +4,9 @@ namespace PlayerIOClient.Internal
     /// Keeps the current partner locally and updates it only after the server confirms a tag
     /// change.
     /// </summary>
-    internal class identifier51 : PartnerPay
+    internal class PartnerPayImpl : PartnerPay
     {
-        internal identifier76 Channel;
+        internal Channel Channel;
 
         private string currentPartner;
 
@@ -15,7 +15,7 @@ namespace PlayerIOClient.Internal
             get { return currentPartner; }
         }
 
-        public identifier51(identifier76 channel, string currentPartner)
+        public PartnerPayImpl(Channel channel, string currentPartner)
         {
             Channel = channel;
             this.currentPartner = currentPartner;

@@ -7,11 +7,11 @@ namespace PlayerIOClient.Internal
     /// Holds the last insight state from the server and replaces it whole on each Refresh or
     /// SetSegments reply.
     /// </summary>
-    internal class identifier54 : PlayerInsight
+    internal class PlayerInsightImpl : PlayerInsight
     {
-        internal identifier76 Channel;
+        internal Channel Channel;
 
-        private identifier76.identifier97 state;
+        private Channel.PlayerInsightState state;
 
         /// <summary>
         /// Copies the array into a list; a null input stays null rather than becoming an empty
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
             return null;
         }
 
-        public identifier54(identifier76 channel, identifier76.identifier97 state)
+        public PlayerInsightImpl(Channel channel, Channel.PlayerInsightState state)
         {
             Channel = channel;
             this.state = state;
@@ -36,23 +36,23 @@ namespace PlayerIOClient.Internal
             get
             {
                 // -1 is the server's mark that the count may not be read by this connection.
-                if (state.identifier98 == -1)
+                if (state.PlayersOnline == -1)
                     throw new PlayerIOError(ErrorCode.AccessDenied, "The current connection does not have the rights required to read the playersonline variable.");
-                return state.identifier98;
+                return state.PlayersOnline;
             }
         }
 
         public override String GetSegment(String segmentGroup)
         {
-            if (state.identifier99 != null)
+            if (state.Segments != null)
             {
                 // The first entry whose group matches exactly wins; a missing list or no match
                 // gives null.
-                foreach (var p in state.identifier99)
+                foreach (var p in state.Segments)
                 {
-                    if (p.identifier88 == segmentGroup)
+                    if (p.Key == segmentGroup)
                     {
-                        return p.identifier89;
+                        return p.Value;
                     }
                 }
             }
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
             // The state is replaced only on success, so a failed refresh keeps the old values.
-            Channel.PlayerInsightRefresh(delegate(identifier76.identifier97 state)
+            Channel.PlayerInsightRefresh(delegate(Channel.PlayerInsightState state)
             {
                 this.state = state;
                 if (successCallback != null)
@@ -74,7 +74,7 @@ namespace PlayerIOClient.Internal
         {
             // The reply to a segment update carries fresh state, which replaces the held state
             // just like Refresh.
-            Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(identifier76.identifier97 state)
+            Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(Channel.PlayerInsightState state)
             {
                 this.state = state;
                 if (successCallback != null)
@@ -90,7 +90,7 @@ namespace PlayerIOClient.Internal
         public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
             // Wraps a single event in a one-item batch for the batch-tracking call.
-            Channel.PlayerInsightTrackEvents(new List<identifier76.Event>() { new identifier76.Event { EventType = eventType, Value = value } }, successCallback, errorCallback);
+            Channel.PlayerInsightTrackEvents(new List<Channel.Event>() { new Channel.Event { EventType = eventType, Value = value } }, successCallback, errorCallback);
         }
 
         public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback)

@@ -5,14 +5,14 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// Owns the profiles, relations and payments helpers and passes itself to each of them.
     /// </summary>
-    internal class identifier58 : Yahoo
+    internal class YahooImpl : Yahoo
     {
 
-        internal identifier76 Channel;
+        internal Channel Channel;
 
-        private identifier864 profiles;
-        private identifier67 relations;
-        private identifier64 payments;
+        private YahooProfilesImpl profiles;
+        private YahooFriends relations;
+        private YahooPaymentsImpl payments;
 
         public override YahooProfiles Profiles
         {
@@ -29,12 +29,12 @@ namespace PlayerIOClient.Internal
             get { return payments; }
         }
 
-        public identifier58(identifier76 channel)
+        public YahooImpl(Channel channel)
         {
             Channel = channel;
-            profiles = new identifier864(Channel, this);
-            relations = new identifier67(Channel, this);
-            payments = new identifier64(Channel, this);
+            profiles = new YahooProfilesImpl(Channel, this);
+            relations = new YahooFriends(Channel, this);
+            payments = new YahooPaymentsImpl(Channel, this);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            Channel.SocialRefresh(delegate(identifier76.identifier709 content)
+            Channel.SocialRefresh(delegate(Channel.SocialRefreshSuccess content)
             {
                 refreshed(content);
                 if (successCallback != null)
@@ -55,9 +55,9 @@ namespace PlayerIOClient.Internal
         /// Payments hold no refreshed state, so only profiles and relations receive the new
         /// content.
         /// </summary>
-        private void refreshed(identifier76.identifier709 content)
+        private void refreshed(Channel.SocialRefreshSuccess content)
         {
-            profiles.Refreshed(new identifier870(content.identifier710));
+            profiles.Refreshed(new YahooProfileImpl(content.MyProfile));
             relations.Refreshed(content);
         }
 
@@ -65,9 +65,9 @@ namespace PlayerIOClient.Internal
         /// The dialog is shown through the channel's token; a null callback means the result
         /// is dropped.
         /// </summary>
-        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier76 channel, Callback<Dictionary<string, string>> callback)
+        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, Channel channel, Callback<Dictionary<string, string>> callback)
         {
-            identifier932.ShowDialog(dialog, arguments, channel.token, delegate(Dictionary<string, string> result)
+            DialogHost.ShowDialog(dialog, arguments, channel.token, delegate(Dictionary<string, string> result)
             {
                 if (callback != null)
                 {

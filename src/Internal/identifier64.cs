@@ -6,12 +6,12 @@ namespace PlayerIOClient.Internal
     /// Purchase dialogs for the portal, built on the PayVault payment-info call with the provider
     /// name yahoo.
     /// </summary>
-    internal class identifier64 : YahooPayments
+    internal class YahooPaymentsImpl : YahooPayments
     {
-        internal identifier76 Channel;
-        private identifier58 yahoo;
+        internal Channel Channel;
+        private YahooImpl yahoo;
 
-        public identifier64(identifier76 channel, identifier58 yahoo)
+        public YahooPaymentsImpl(Channel channel, YahooImpl yahoo)
         {
             Channel = channel;
             this.yahoo = yahoo;
@@ -27,7 +27,7 @@ namespace PlayerIOClient.Internal
 
             Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info)
             {
-                identifier58.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                YahooImpl.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
                     // A dialog result with an error key becomes a GeneralError; with no error
                     // callback it is neither reported nor passed on as success.
@@ -48,7 +48,7 @@ namespace PlayerIOClient.Internal
             // including null.
             Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, convert(items), delegate(Dictionary<string, string> info)
             {
-                identifier58.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                YahooImpl.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
                     if (result.ContainsKey("error"))
                     {
@@ -63,11 +63,11 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Each item becomes its ItemKey together with the properties read from it by
-        /// identifier814.
+        /// CorePropertyConverter.
         /// </summary>
-        private List<identifier76.identifier328> convert(BuyItemInfo[] items)
+        private List<Channel.BuyItem> convert(BuyItemInfo[] items)
         {
-            return identifier73.ConvertAll<BuyItemInfo, identifier76.identifier328>(items, i => new identifier76.identifier328 {identifier329 = i.ItemKey, identifier330 = identifier814.GetProperties(i)});
+            return YahooUtility.ConvertAll<BuyItemInfo, Channel.BuyItem>(items, i => new Channel.BuyItem {ItemKey = i.ItemKey, Payload = CorePropertyConverter.GetProperties(i)});
         }
     }
 }

@@ -2,108 +2,108 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 namespace PlayerIOClient.Internal {
-public abstract partial class identifier76 {
+public abstract partial class Channel {
   /// <summary>
   /// Request for the access-token sign-in: GameId, AccessToken, PartnerId, PlayerInsightSegments,
   /// ClientAPI and ClientInfo on fields 1 to 6.
   /// </summary>
-  public partial class identifier575 : identifier954 {
+  public partial class FacebookOAuthConnectArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
-    public string identifier576 { get; set; }
-    public string identifier577 { get; set; }
-    public string identifier578 { get; set; }
-    public List<string> identifier579 { get; set; }
-    public string identifier580 { get; set; }
-    public List<identifier76.identifier87> identifier581 { get; set; }
+    public string GameId { get; set; }
+    public string AccessToken { get; set; }
+    public string PartnerId { get; set; }
+    public List<string> PlayerInsightSegments { get; set; }
+    public string ClientAPI { get; set; }
+    public List<Channel.KeyValuePair> ClientInfo { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
-      if (identifier576 != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
-        writer.WriteString(identifier576);
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+      if (GameId != null) {
+        writer.WriteTag(1, WireFormat.LengthDelimited);
+        writer.WriteString(GameId);
       }
-      if (identifier577 != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
-        writer.WriteString(identifier577);
+      if (AccessToken != null) {
+        writer.WriteTag(2, WireFormat.LengthDelimited);
+        writer.WriteString(AccessToken);
       }
-      if (identifier578 != null) {
-        writer.WriteTag(3, identifier958.LengthDelimited);
-        writer.WriteString(identifier578);
+      if (PartnerId != null) {
+        writer.WriteTag(3, WireFormat.LengthDelimited);
+        writer.WriteString(PartnerId);
       }
-      if (identifier579 != null && identifier579.Count > 0) {
-        foreach (var element in identifier579) {
+      if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+        foreach (var element in PlayerInsightSegments) {
           if (element != null) {
-            writer.WriteTag(4, identifier958.LengthDelimited);
+            writer.WriteTag(4, WireFormat.LengthDelimited);
             writer.WriteString(element);
           }
         }
       }
-      if (identifier580 != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
-        writer.WriteString(identifier580);
+      if (ClientAPI != null) {
+        writer.WriteTag(5, WireFormat.LengthDelimited);
+        writer.WriteString(ClientAPI);
       }
-      if (identifier581 != null && identifier581.Count > 0) {
-        foreach (var element in identifier581) {
+      if (ClientInfo != null && ClientInfo.Count > 0) {
+        foreach (var element in ClientInfo) {
           if (element != null) {
-            writer.WriteTag(6, identifier958.LengthDelimited);
+            writer.WriteTag(6, WireFormat.LengthDelimited);
             writer.WriteMessage(element, sizeCacheId);
           }
         }
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         var field = pos;
         switch (field) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
-              identifier576 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              GameId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "GameId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 1, fieldName: "GameId");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
-              identifier577 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              AccessToken = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(2, "AccessToken");
+              throw new ProtocolBufferException.InvalidArgument(2, "AccessToken");
             }
             break;
           case 3:
-            if (wt == identifier958.LengthDelimited) {
-              identifier578 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              PartnerId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(3, "PartnerId");
+              throw new ProtocolBufferException.InvalidArgument(3, "PartnerId");
             }
             break;
           case 4:
-            if (wt == identifier958.LengthDelimited) {
-              if (identifier579 == null) {
-                identifier579 = new List<string>();
+            if (wt == WireFormat.LengthDelimited) {
+              if (PlayerInsightSegments == null) {
+                PlayerInsightSegments = new List<string>();
               }
-              identifier579.Add(reader.ReadString());
+              PlayerInsightSegments.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "PlayerInsightSegments");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 4, fieldName: "PlayerInsightSegments");
             }
             break;
           case 5:
-            if (wt == identifier958.LengthDelimited) {
-              identifier580 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              ClientAPI = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "ClientAPI");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 5, fieldName: "ClientAPI");
             }
             break;
           case 6:
-            if (wt == identifier958.LengthDelimited) {
-              if (identifier581 == null) {
-                identifier581 = new List<identifier76.identifier87>();
+            if (wt == WireFormat.LengthDelimited) {
+              if (ClientInfo == null) {
+                ClientInfo = new List<Channel.KeyValuePair>();
               }
-              identifier581.Add(reader.ReadMessage(new identifier76.identifier87()));
+              ClientInfo.Add(reader.ReadMessage(new Channel.KeyValuePair()));
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "ClientInfo");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 6, fieldName: "ClientInfo");
             }
             break;
           default:
@@ -123,34 +123,34 @@ public abstract partial class identifier76 {
       if (cachedSizeId == sizeCacheId)
         return cachedSize;
       int size = 0;
-        if (identifier576 != null) {
-          size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier576);
+        if (GameId != null) {
+          size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
         }
-        if (identifier577 != null) {
-          size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier577);
+        if (AccessToken != null) {
+          size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(AccessToken);
         }
-        if (identifier578 != null) {
-          size += identifier979.GetTagSize(3) + identifier979.GetStringSize(identifier578);
+        if (PartnerId != null) {
+          size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(PartnerId);
         }
         // This is a repeated string field. Each non-null element takes its own tag and length, and
         // null elements add nothing. This must mirror Serialize exactly, or the lengths written
         // ahead of the message will disagree with the bytes.
-        if (identifier579 != null && identifier579.Count > 0) {
-          foreach (var element in identifier579) {
+        if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+          foreach (var element in PlayerInsightSegments) {
             if (element != null) {
-              size += identifier979.GetTagSize(4) + identifier979.GetStringSize(element);
+              size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(element);
             }
           }
         }
-        if (identifier580 != null) {
-          size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier580);
+        if (ClientAPI != null) {
+          size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
         }
         // Nested messages get the same sizeCacheId, so the cache of each element stays valid for
         // this pass. The writer can then reuse those sizes without measuring again.
-        if (identifier581 != null && identifier581.Count > 0) {
-          foreach (var element in identifier581) {
+        if (ClientInfo != null && ClientInfo.Count > 0) {
+          foreach (var element in ClientInfo) {
             if (element != null) {
-              size += identifier979.GetTagSize(6) + identifier979.GetMessageSize(element, sizeCacheId);
+              size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
             }
           }
         }
@@ -165,51 +165,51 @@ public abstract partial class identifier76 {
   /// GameFSRedirectMap, FacebookUserId, PartnerId and PlayerInsightState, on field numbers 1 to 7.
   /// The field numbers are the wire contract and must not be renumbered.
   /// </summary>
-  public class identifier582 : identifier954 {
+  public class FacebookOAuthConnectSuccess : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
-    public string identifier583 { get; set; }
-    public string identifier584 { get; set; }
-    public bool identifier585 { get; set; }
-    public string identifier586 { get; set; }
-    public string identifier587 { get; set; }
-    public string identifier588 { get; set; }
-    public identifier76.identifier97 identifier589 { get; set; }
+    public string Token { get; set; }
+    public string UserId { get; set; }
+    public bool ShowBranding { get; set; }
+    public string GameFSRedirectMap { get; set; }
+    public string FacebookUserId { get; set; }
+    public string PartnerId { get; set; }
+    public Channel.PlayerInsightState PlayerInsightState { get; set; }
 
     /// <summary>
     /// Null strings, a false bool and a null message are left out entirely. A reader then keeps its
     /// defaults, so null and absent look the same after a round trip.
     /// </summary>
-    public void Serialize(identifier980 writer, object sizeCacheId) {
-      if (identifier583 != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
-        writer.WriteString(identifier583);
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+      if (Token != null) {
+        writer.WriteTag(1, WireFormat.LengthDelimited);
+        writer.WriteString(Token);
       }
-      if (identifier584 != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
-        writer.WriteString(identifier584);
+      if (UserId != null) {
+        writer.WriteTag(2, WireFormat.LengthDelimited);
+        writer.WriteString(UserId);
       }
       // A bool is written only when true, so a false flag is never on the wire. The reader's
       // default of false covers that case.
-      if (identifier585 != false) {
-        writer.WriteTag(3, identifier958.Varint);
-        writer.WriteBool(identifier585);
+      if (ShowBranding != false) {
+        writer.WriteTag(3, WireFormat.Varint);
+        writer.WriteBool(ShowBranding);
       }
-      if (identifier586 != null) {
-        writer.WriteTag(4, identifier958.LengthDelimited);
-        writer.WriteString(identifier586);
+      if (GameFSRedirectMap != null) {
+        writer.WriteTag(4, WireFormat.LengthDelimited);
+        writer.WriteString(GameFSRedirectMap);
       }
-      if (identifier587 != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
-        writer.WriteString(identifier587);
+      if (FacebookUserId != null) {
+        writer.WriteTag(5, WireFormat.LengthDelimited);
+        writer.WriteString(FacebookUserId);
       }
-if (identifier588 != null) {
-        writer.WriteTag(6, identifier958.LengthDelimited);
-        writer.WriteString(identifier588);
+if (PartnerId != null) {
+        writer.WriteTag(6, WireFormat.LengthDelimited);
+        writer.WriteString(PartnerId);
       }
-      if (identifier589 != null) {
-        writer.WriteTag(7, identifier958.LengthDelimited);
-        writer.WriteMessage(identifier589, sizeCacheId);
+      if (PlayerInsightState != null) {
+        writer.WriteTag(7, WireFormat.LengthDelimited);
+        writer.WriteMessage(PlayerInsightState, sizeCacheId);
       }
     }
 
@@ -218,62 +218,62 @@ if (identifier588 != null) {
     /// throws, naming the field. Unknown numbers are skipped, so replies that carry extra fields
     /// still parse.
     /// </summary>
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         var field = pos;
         switch (field) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               // A scalar field seen twice keeps the last value read.
-              identifier583 = reader.ReadString();
+              Token = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 1, fieldName: "Token");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
-              identifier584 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              UserId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 2, fieldName: "UserId");
             }
             break;
           case 3:
-            if (wt == identifier958.Varint) {
-              identifier585 = reader.ReadBool();
+            if (wt == WireFormat.Varint) {
+              ShowBranding = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 3, fieldName: "ShowBranding");
             }
             break;
           case 4:
-            if (wt == identifier958.LengthDelimited) {
-              identifier586 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              GameFSRedirectMap = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 4, fieldName: "GameFSRedirectMap");
             }
             break;
           case 5:
-            if (wt == identifier958.LengthDelimited) {
-              identifier587 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              FacebookUserId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "FacebookUserId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 5, fieldName: "FacebookUserId");
             }
             break;
 case 6:
-            if (wt == identifier958.LengthDelimited) {
-              identifier588 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              PartnerId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "PartnerId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 6, fieldName: "PartnerId");
             }
             break;
           case 7:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               // A fresh nested instance is read into for each occurrence, so a repeated field 7
               // replaces the state rather than merging it.
-              identifier589 = reader.ReadMessage(new identifier76.identifier97());
+              PlayerInsightState = reader.ReadMessage(new Channel.PlayerInsightState());
             } else {
-              throw new identifier973.identifier974(identifier962: 7, fieldName: "PlayerInsightState");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 7, fieldName: "PlayerInsightState");
             }
             break;
           default:
@@ -292,28 +292,28 @@ case 6:
       if (cachedSizeId == sizeCacheId)
         return cachedSize;
       int size = 0;
-      if (identifier583 != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier583);
+      if (Token != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Token);
       }
-      if (identifier584 != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier584);
+      if (UserId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(UserId);
       }
       // A false bool is not counted, to match Serialize skipping it. When true it adds one tag
       // byte and one value byte.
-      if (identifier585 != false) {
-        size += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier585);
+      if (ShowBranding != false) {
+        size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(ShowBranding);
       }
-      if (identifier586 != null) {
-        size += identifier979.GetTagSize(4) + identifier979.GetStringSize(identifier586);
+      if (GameFSRedirectMap != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(GameFSRedirectMap);
       }
-      if (identifier587 != null) {
-        size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier587);
+      if (FacebookUserId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(FacebookUserId);
       }
-      if (identifier588 != null) {
-        size += identifier979.GetTagSize(6) + identifier979.GetStringSize(identifier588);
+      if (PartnerId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetStringSize(PartnerId);
       }
-      if (identifier589 != null) {
-        size += identifier979.GetTagSize(7) + identifier979.GetMessageSize(identifier589, sizeCacheId);
+      if (PlayerInsightState != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(7) + CodedOutputStreamComputeSize.GetMessageSize(PlayerInsightState, sizeCacheId);
       }
       cachedSizeId = sizeCacheId;
       cachedSize = size;
@@ -325,8 +325,8 @@ case 6:
   /// Request helper for the access-token sign-in. It builds the request from the public fields when
   /// it is called, so set them before Call or CallAsync. Subclasses turn the raw reply into T.
   /// </summary>
-  public abstract class identifier590<T> {
-    public identifier76 Channel;
+  public abstract class FacebookOAuthConnectCaller<T> {
+    public Channel Channel;
 
     private bool inUse = false;
     private Callback<T> onSuccess;
@@ -337,20 +337,20 @@ case 6:
     public string ClientAPI;
     public Dictionary<string, string> ClientInfo;
 
-    public abstract T Convert(identifier582 output) ;
+    public abstract T Convert(FacebookOAuthConnectSuccess output) ;
 
     /// <summary>
     /// This is the blocking form. The method id passed here must stay the same as in CallAsync, or
     /// the two forms would reach different endpoints.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
-        identifier576 = GameId,
-        identifier577 = AccessToken,
-        identifier578 = PartnerId,
-        identifier579 = PlayerInsightSegments,
-        identifier580 = ClientAPI,
-        identifier581 = identifier0.Convert(ClientInfo)
+      return Convert(output: Channel.Call<FacebookOAuthConnectArguments, FacebookOAuthConnectSuccess, PlayerIOError>(methodId: 418, input: new FacebookOAuthConnectArguments {
+        GameId = GameId,
+        AccessToken = AccessToken,
+        PartnerId = PartnerId,
+        PlayerInsightSegments = PlayerInsightSegments,
+        ClientAPI = ClientAPI,
+        ClientInfo = Converter.Convert(ClientInfo)
       }));
     }
 
@@ -363,13 +363,13 @@ case 6:
         inUse = true;
         // The callback is stored before the call goes out, so it is in place when success runs.
         this.onSuccess = onSuccess;
-        Channel.Call<identifier575, identifier582, PlayerIOError>(identifier961: 418, input: new identifier575 {
-          identifier576 = GameId,
-          identifier577 = AccessToken,
-          identifier578 = PartnerId,
-          identifier579 = PlayerInsightSegments,
-          identifier580 = ClientAPI,
-          identifier581 = identifier0.Convert(ClientInfo)
+        Channel.Call<FacebookOAuthConnectArguments, FacebookOAuthConnectSuccess, PlayerIOError>(methodId: 418, input: new FacebookOAuthConnectArguments {
+          GameId = GameId,
+          AccessToken = AccessToken,
+          PartnerId = PartnerId,
+          PlayerInsightSegments = PlayerInsightSegments,
+          ClientAPI = ClientAPI,
+          ClientInfo = Converter.Convert(ClientInfo)
         }, successCallback: success, errorCallback: onError);
       } else {
         throw new System.Exception("Caller already in use");
@@ -380,7 +380,7 @@ case 6:
     /// Convert always runs, even with no success callback. A subclass conversion that throws
     /// surfaces here, not at the caller.
     /// </summary>
-    private void success(identifier582 output) {
+    private void success(FacebookOAuthConnectSuccess output) {
       var returnOutput = Convert(output);
       if (onSuccess != null) onSuccess(returnOutput);
     }
@@ -391,109 +391,109 @@ case 6:
   /// ClientAPI and ClientInfo on fields 1 to 6. Its layout mirrors the access-token request, with
   /// the Steam fields in slots 2 and 3.
   /// </summary>
-  public class identifier591 : identifier954 {
+  public class SteamConnectArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
-    public string identifier592 { get; set; }
-    public string identifier593 { get; set; }
-    public string identifier594 { get; set; }
-    public List<string> identifier595 { get; set; }
-    public string identifier596 { get; set; }
-    public List<identifier76.identifier87> identifier597 { get; set; }
+    public string GameId { get; set; }
+    public string SteamAppId { get; set; }
+    public string SteamSessionTicket { get; set; }
+    public List<string> PlayerInsightSegments { get; set; }
+    public string ClientAPI { get; set; }
+    public List<Channel.KeyValuePair> ClientInfo { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
-      if (identifier592 != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
-        writer.WriteString(identifier592);
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+      if (GameId != null) {
+        writer.WriteTag(1, WireFormat.LengthDelimited);
+        writer.WriteString(GameId);
       }
-      if (identifier593 != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
-        writer.WriteString(identifier593);
+      if (SteamAppId != null) {
+        writer.WriteTag(2, WireFormat.LengthDelimited);
+        writer.WriteString(SteamAppId);
       }
-      if (identifier594 != null) {
-        writer.WriteTag(3, identifier958.LengthDelimited);
-        writer.WriteString(identifier594);
+      if (SteamSessionTicket != null) {
+        writer.WriteTag(3, WireFormat.LengthDelimited);
+        writer.WriteString(SteamSessionTicket);
       }
       // An empty list writes nothing, the same as null. After a round trip an empty list comes
       // back as null, because the reader creates the list only when an element arrives.
-      if (identifier595 != null && identifier595.Count > 0) {
-        foreach (var element in identifier595) {
+      if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+        foreach (var element in PlayerInsightSegments) {
           if (element != null) {
-            writer.WriteTag(4, identifier958.LengthDelimited);
+            writer.WriteTag(4, WireFormat.LengthDelimited);
             writer.WriteString(element);
           }
         }
       }
-      if (identifier596 != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
-        writer.WriteString(identifier596);
+      if (ClientAPI != null) {
+        writer.WriteTag(5, WireFormat.LengthDelimited);
+        writer.WriteString(ClientAPI);
       }
-      if (identifier597 != null && identifier597.Count > 0) {
-        foreach (var element in identifier597) {
+      if (ClientInfo != null && ClientInfo.Count > 0) {
+        foreach (var element in ClientInfo) {
           if (element != null) {
-            writer.WriteTag(6, identifier958.LengthDelimited);
+            writer.WriteTag(6, WireFormat.LengthDelimited);
             writer.WriteMessage(element, sizeCacheId);
           }
         }
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         var field = pos;
         switch (field) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
-              identifier592 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              GameId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "GameId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 1, fieldName: "GameId");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
-              identifier593 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              SteamAppId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "SteamAppId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 2, fieldName: "SteamAppId");
             }
             break;
           case 3:
-            if (wt == identifier958.LengthDelimited) {
-              identifier594 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              SteamSessionTicket = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "SteamSessionTicket");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 3, fieldName: "SteamSessionTicket");
             }
             break;
           case 4:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               // The list is created on the first element and each further element is appended. A
               // list already set on this instance gets the read elements added to its existing
               // contents.
-              if (identifier595 == null) {
-                identifier595 = new List<string>();
+              if (PlayerInsightSegments == null) {
+                PlayerInsightSegments = new List<string>();
               }
-              identifier595.Add(reader.ReadString());
+              PlayerInsightSegments.Add(reader.ReadString());
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "PlayerInsightSegments");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 4, fieldName: "PlayerInsightSegments");
             }
             break;
           case 5:
-            if (wt == identifier958.LengthDelimited) {
-              identifier596 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              ClientAPI = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "ClientAPI");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 5, fieldName: "ClientAPI");
             }
             break;
           case 6:
-            if (wt == identifier958.LengthDelimited) {
+            if (wt == WireFormat.LengthDelimited) {
               // Each occurrence of field 6 adds one nested entry. Order follows the stream.
-              if (identifier597 == null) {
-                identifier597 = new List<identifier76.identifier87>();
+              if (ClientInfo == null) {
+                ClientInfo = new List<Channel.KeyValuePair>();
               }
-              identifier597.Add(reader.ReadMessage(new identifier76.identifier87()));
+              ClientInfo.Add(reader.ReadMessage(new Channel.KeyValuePair()));
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "ClientInfo");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 6, fieldName: "ClientInfo");
             }
             break;
           default:
@@ -507,29 +507,29 @@ case 6:
       if (cachedSizeId == sizeCacheId)
         return cachedSize;
       int size = 0;
-      if (identifier592 != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier592);
+      if (GameId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
       }
-      if (identifier593 != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier593);
+      if (SteamAppId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(SteamAppId);
       }
-      if (identifier594 != null) {
-        size += identifier979.GetTagSize(3) + identifier979.GetStringSize(identifier594);
+      if (SteamSessionTicket != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(SteamSessionTicket);
       }
-      if (identifier595 != null && identifier595.Count > 0) {
-        foreach (var element in identifier595) {
+      if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+        foreach (var element in PlayerInsightSegments) {
           if (element != null) {
-            size += identifier979.GetTagSize(4) + identifier979.GetStringSize(element);
+            size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(element);
           }
         }
       }
-      if (identifier596 != null) {
-        size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier596);
+      if (ClientAPI != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
       }
-      if (identifier597 != null && identifier597.Count > 0) {
-        foreach (var element in identifier597) {
+      if (ClientInfo != null && ClientInfo.Count > 0) {
+        foreach (var element in ClientInfo) {
           if (element != null) {
-            size += identifier979.GetTagSize(6) + identifier979.GetMessageSize(element, sizeCacheId);
+            size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
           }
         }
       }
@@ -544,89 +544,89 @@ case 6:
   /// FacebookUserId, so PartnerId moves to 5 and PlayerInsightState to 6. The two reply types are
   /// not interchangeable on the wire.
   /// </summary>
-  public class identifier598 : identifier954 {
+  public class SteamConnectSuccess : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
-    public string identifier599 { get; set; }
-    public string identifier600 { get; set; }
-    public bool identifier601 { get; set; }
-    public string identifier602 { get; set; }
-    public string identifier603 { get; set; }
-    public identifier76.identifier97 identifier604 { get; set; }
+    public string Token { get; set; }
+    public string UserId { get; set; }
+    public bool ShowBranding { get; set; }
+    public string GameFSRedirectMap { get; set; }
+    public string PartnerId { get; set; }
+    public Channel.PlayerInsightState PlayerInsightState { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
-      if (identifier599 != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
-        writer.WriteString(identifier599);
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+      if (Token != null) {
+        writer.WriteTag(1, WireFormat.LengthDelimited);
+        writer.WriteString(Token);
       }
-      if (identifier600 != null) {
-        writer.WriteTag(2, identifier958.LengthDelimited);
-        writer.WriteString(identifier600);
+      if (UserId != null) {
+        writer.WriteTag(2, WireFormat.LengthDelimited);
+        writer.WriteString(UserId);
       }
-      if (identifier601 != false) {
-        writer.WriteTag(3, identifier958.Varint);
-        writer.WriteBool(identifier601);
+      if (ShowBranding != false) {
+        writer.WriteTag(3, WireFormat.Varint);
+        writer.WriteBool(ShowBranding);
       }
-      if (identifier602 != null) {
-        writer.WriteTag(4, identifier958.LengthDelimited);
-        writer.WriteString(identifier602);
+      if (GameFSRedirectMap != null) {
+        writer.WriteTag(4, WireFormat.LengthDelimited);
+        writer.WriteString(GameFSRedirectMap);
       }
-      if (identifier603 != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
-        writer.WriteString(identifier603);
+      if (PartnerId != null) {
+        writer.WriteTag(5, WireFormat.LengthDelimited);
+        writer.WriteString(PartnerId);
       }
-      if (identifier604 != null) {
-        writer.WriteTag(6, identifier958.LengthDelimited);
-        writer.WriteMessage(identifier604, sizeCacheId);
+      if (PlayerInsightState != null) {
+        writer.WriteTag(6, WireFormat.LengthDelimited);
+        writer.WriteMessage(PlayerInsightState, sizeCacheId);
       }
     }
 
-    public void Deserialize(identifier978 reader) {
+    public void Deserialize(CodedInputStream reader) {
       int pos;
-      identifier958 wt;
+      WireFormat wt;
       while (reader.ReadHeader(out pos, out wt)) {
         var field = pos;
         switch (field) {
           case 1:
-            if (wt == identifier958.LengthDelimited) {
-              identifier599 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              Token = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 1, fieldName: "Token");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 1, fieldName: "Token");
             }
             break;
           case 2:
-            if (wt == identifier958.LengthDelimited) {
-              identifier600 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              UserId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 2, fieldName: "UserId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 2, fieldName: "UserId");
             }
             break;
           case 3:
-            if (wt == identifier958.Varint) {
-              identifier601 = reader.ReadBool();
+            if (wt == WireFormat.Varint) {
+              ShowBranding = reader.ReadBool();
             } else {
-              throw new identifier973.identifier974(identifier962: 3, fieldName: "ShowBranding");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 3, fieldName: "ShowBranding");
             }
             break;
           case 4:
-            if (wt == identifier958.LengthDelimited) {
-              identifier602 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              GameFSRedirectMap = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 4, fieldName: "GameFSRedirectMap");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 4, fieldName: "GameFSRedirectMap");
             }
             break;
           case 5:
-            if (wt == identifier958.LengthDelimited) {
-              identifier603 = reader.ReadString();
+            if (wt == WireFormat.LengthDelimited) {
+              PartnerId = reader.ReadString();
             } else {
-              throw new identifier973.identifier974(identifier962: 5, fieldName: "PartnerId");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 5, fieldName: "PartnerId");
             }
             break;
           case 6:
-            if (wt == identifier958.LengthDelimited) {
-              identifier604 = reader.ReadMessage(new identifier76.identifier97());
+            if (wt == WireFormat.LengthDelimited) {
+              PlayerInsightState = reader.ReadMessage(new Channel.PlayerInsightState());
             } else {
-              throw new identifier973.identifier974(identifier962: 6, fieldName: "PlayerInsightState");
+              throw new ProtocolBufferException.InvalidArgument(fieldNumber: 6, fieldName: "PlayerInsightState");
             }
             break;
           default:
@@ -640,23 +640,23 @@ case 6:
       if (cachedSizeId == sizeCacheId)
         return cachedSize;
       int size = 0;
-      if (identifier599 != null) {
-        size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier599);
+      if (Token != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Token);
       }
-      if (identifier600 != null) {
-        size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier600);
+      if (UserId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(UserId);
       }
-      if (identifier601 != false) {
-        size += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier601);
+      if (ShowBranding != false) {
+        size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(ShowBranding);
       }
-      if (identifier602 != null) {
-        size += identifier979.GetTagSize(4) + identifier979.GetStringSize(identifier602);
+      if (GameFSRedirectMap != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(GameFSRedirectMap);
       }
-      if (identifier603 != null) {
-        size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier603);
+      if (PartnerId != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(PartnerId);
       }
-      if (identifier604 != null) {
-        size += identifier979.GetTagSize(6) + identifier979.GetMessageSize(identifier604, sizeCacheId);
+      if (PlayerInsightState != null) {
+        size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(PlayerInsightState, sizeCacheId);
       }
       cachedSizeId = sizeCacheId;
       cachedSize = size;
@@ -668,8 +668,8 @@ case 6:
   /// Request helper for the Steam sign-in. The rules are the same as for the access-token helper:
   /// set the fields first, allow one CallAsync per instance, and convert the reply in the subclass.
   /// </summary>
-  public abstract class identifier605<T> {
-    public identifier76 Channel;
+  public abstract class SteamConnectCaller<T> {
+    public Channel Channel;
 
     private bool inUse = false;
     private Callback<T> onSuccess;
@@ -680,20 +680,20 @@ case 6:
     public string ClientAPI;
     public Dictionary<string, string> ClientInfo;
 
-    public abstract T Convert(identifier598 output) ;
+    public abstract T Convert(SteamConnectSuccess output) ;
 
     /// <summary>
     /// The method id must match the one in CallAsync for the same reason as in the access-token
     /// helper.
     /// </summary>
     public T Call() {
-      return Convert(output: Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
-        identifier592 = GameId,
-        identifier593 = SteamAppId,
-        identifier594 = SteamSessionTicket,
-        identifier595 = PlayerInsightSegments,
-        identifier596 = ClientAPI,
-        identifier597 = identifier0.Convert(ClientInfo)
+      return Convert(output: Channel.Call<SteamConnectArguments, SteamConnectSuccess, PlayerIOError>(methodId: 421, input: new SteamConnectArguments {
+        GameId = GameId,
+        SteamAppId = SteamAppId,
+        SteamSessionTicket = SteamSessionTicket,
+        PlayerInsightSegments = PlayerInsightSegments,
+        ClientAPI = ClientAPI,
+        ClientInfo = Converter.Convert(ClientInfo)
       }));
     }
 
@@ -701,111 +701,111 @@ case 6:
       if (!inUse) {
         inUse = true;
         this.onSuccess = onSuccess;
-        Channel.Call<identifier591, identifier598, PlayerIOError>(identifier961: 421, input: new identifier591 {
-          identifier592 = GameId,
-          identifier593 = SteamAppId,
-          identifier594 = SteamSessionTicket,
-          identifier595 = PlayerInsightSegments,
-          identifier596 = ClientAPI,
-          identifier597 = identifier0.Convert(ClientInfo)
+        Channel.Call<SteamConnectArguments, SteamConnectSuccess, PlayerIOError>(methodId: 421, input: new SteamConnectArguments {
+          GameId = GameId,
+          SteamAppId = SteamAppId,
+          SteamSessionTicket = SteamSessionTicket,
+          PlayerInsightSegments = PlayerInsightSegments,
+          ClientAPI = ClientAPI,
+          ClientInfo = Converter.Convert(ClientInfo)
         }, successCallback: success, errorCallback: onError);
       } else {
         throw new System.Exception("Caller already in use");
       }
     }
 
-    private void success(identifier598 output) {
+    private void success(SteamConnectSuccess output) {
       var returnOutput = Convert(output);
       if (onSuccess != null) onSuccess(returnOutput);
     }
   }
 
-  public partial class identifier606 : identifier954 {
+  public partial class JoinClusterArguments : IMessageLite {
     private object cachedSizeId = default(object);
     private int cachedSize = 0;
-    public string identifier607 { get; set; }
-    public bool identifier608 { get; set; }
+    public string ClusterAccessKey { get; set; }
+    public bool IsDevelopmentServer { get; set; }
     /// <summary>
     /// These are repeated ints written one tag per element, not packed. No null check is needed for
     /// the element type, and an empty list writes nothing.
     /// </summary>
-    public List<int> identifier609 { get; set; }
-    public string identifier610 { get; set; }
-    public string identifier611 { get; set; }
-    public string identifier612 { get; set; }
-    public string identifier613 { get; set; }
-    public string identifier614 { get; set; }
-    public uint identifier615 { get; set; }
-    public uint identifier616 { get; set; }
-    public uint identifier617 { get; set; }
-    public uint identifier618 { get; set; }
-    public uint identifier619 { get; set; }
-    public uint identifier620 { get; set; }
+    public List<int> Ports { get; set; }
+    public string MachineName { get; set; }
+    public string Version { get; set; }
+    public string MachineId { get; set; }
+    public string Os { get; set; }
+    public string Cpu { get; set; }
+    public uint CpuCores { get; set; }
+    public uint CpuLogicalCores { get; set; }
+    public uint CpuAddressWidth { get; set; }
+    public uint CpuMaxClockSpeed { get; set; }
+    public uint RamMegabytes { get; set; }
+    public uint RamSpeed { get; set; }
 
-    public void Serialize(identifier980 writer, object sizeCacheId) {
-      if (identifier607 != null) {
-        writer.WriteTag(1, identifier958.LengthDelimited);
-        writer.WriteString(identifier607);
+    public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+      if (ClusterAccessKey != null) {
+        writer.WriteTag(1, WireFormat.LengthDelimited);
+        writer.WriteString(ClusterAccessKey);
       }
-      if (identifier608 != false) {
-        writer.WriteTag(2, identifier958.Varint);
-        writer.WriteBool(identifier608);
+      if (IsDevelopmentServer != false) {
+        writer.WriteTag(2, WireFormat.Varint);
+        writer.WriteBool(IsDevelopmentServer);
       }
-      if (identifier609 != null && identifier609.Count > 0) {
-        foreach (var element in identifier609) {
-          writer.WriteTag(3, identifier958.Varint);
+      if (Ports != null && Ports.Count > 0) {
+        foreach (var element in Ports) {
+          writer.WriteTag(3, WireFormat.Varint);
           writer.WriteInt32(element);
         }
       }
-      if (identifier610 != null) {
-        writer.WriteTag(4, identifier958.LengthDelimited);
-        writer.WriteString(identifier610);
+      if (MachineName != null) {
+        writer.WriteTag(4, WireFormat.LengthDelimited);
+        writer.WriteString(MachineName);
       }
-      if (identifier611 != null) {
-        writer.WriteTag(5, identifier958.LengthDelimited);
-        writer.WriteString(identifier611);
+      if (Version != null) {
+        writer.WriteTag(5, WireFormat.LengthDelimited);
+        writer.WriteString(Version);
       }
-      if (identifier612 != null) {
+      if (MachineId != null) {
         // Field numbers jump from 5 to 10 here. They are wire identifiers, not positions, and they
         // must keep these exact values.
-        writer.WriteTag(10, identifier958.LengthDelimited);
-        writer.WriteString(identifier612);
+        writer.WriteTag(10, WireFormat.LengthDelimited);
+        writer.WriteString(MachineId);
       }
-      if (identifier613 != null) {
-        writer.WriteTag(11, identifier958.LengthDelimited);
-        writer.WriteString(identifier613);
+      if (Os != null) {
+        writer.WriteTag(11, WireFormat.LengthDelimited);
+        writer.WriteString(Os);
       }
-      if (identifier614 != null) {
-        writer.WriteTag(12, identifier958.LengthDelimited);
-        writer.WriteString(identifier614);
+      if (Cpu != null) {
+        writer.WriteTag(12, WireFormat.LengthDelimited);
+        writer.WriteString(Cpu);
       }
       // Zero counts as unset and is not written, so a genuine zero cannot be told apart from
       // absent by the reader.
-      if (identifier615 != default(uint)) {
-        writer.WriteTag(13, identifier958.Varint);
-        writer.WriteUInt32(identifier615);
+      if (CpuCores != default(uint)) {
+        writer.WriteTag(13, WireFormat.Varint);
+        writer.WriteUInt32(CpuCores);
       }
-      if (identifier616 != default(uint)) {
-        writer.WriteTag(14, identifier958.Varint);
-        writer.WriteUInt32(identifier616);
+      if (CpuLogicalCores != default(uint)) {
+        writer.WriteTag(14, WireFormat.Varint);
+        writer.WriteUInt32(CpuLogicalCores);
       }
-      if (identifier617 != default(uint)) {
-        writer.WriteTag(15, identifier958.Varint);
-        writer.WriteUInt32(identifier617);
+      if (CpuAddressWidth != default(uint)) {
+        writer.WriteTag(15, WireFormat.Varint);
+        writer.WriteUInt32(CpuAddressWidth);
       }
       // From field 16 onward the tag needs two bytes. For 16 as a varint, (16<<3)|0 = 128, which
       // no longer fits in seven bits.
-      if (identifier618 != default(uint)) {
-        writer.WriteTag(16, identifier958.Varint);
-        writer.WriteUInt32(identifier618);
+      if (CpuMaxClockSpeed != default(uint)) {
+        writer.WriteTag(16, WireFormat.Varint);
+        writer.WriteUInt32(CpuMaxClockSpeed);
       }
-      if (identifier619 != default(uint)) {
-        writer.WriteTag(17, identifier958.Varint);
-        writer.WriteUInt32(identifier619);
+      if (RamMegabytes != default(uint)) {
+        writer.WriteTag(17, WireFormat.Varint);
+        writer.WriteUInt32(RamMegabytes);
       }
-      if (identifier620 != default(uint)) {
-        writer.WriteTag(18, identifier958.Varint);
-        writer.WriteUInt32(identifier620);
+      if (RamSpeed != default(uint)) {
+        writer.WriteTag(18, WireFormat.Varint);
+        writer.WriteUInt32(RamSpeed);
       }
 }
   }

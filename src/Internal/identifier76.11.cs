@@ -1,39 +1,39 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier76 {
-        public partial class identifier681 : identifier954 {
-            public identifier681() {
+    public abstract partial class Channel {
+        public partial class ServerHeartbeatSuccess : IMessageLite {
+            public ServerHeartbeatSuccess() {
             }
             /// <summary>
             /// Reads headers until ReadHeader reports no more fields. A repeated field 1 overwrites
             /// the earlier value, so the last one wins. Field 2 entries are appended in the order
             /// they arrive.
             /// </summary>
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier682 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            State = reader.ReadString();
                         } else {
                             // A known field number with the wrong wire type is rejected instead of
                             // skipped, because its payload could not be read as a string anyway.
-                            throw new identifier973.identifier974(1, "State");
+                            throw new ProtocolBufferException.InvalidArgument(1, "State");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
+                        if (wireType == WireFormat.LengthDelimited) {
                             // The list is created only when the first field-2 entry arrives, so a
                             // response with no entries leaves it null rather than empty.
-                            if (identifier683 == null) {
-                                identifier683 = new List<string>();
+                            if (APIEndpoints == null) {
+                                APIEndpoints = new List<string>();
                             }
-                            identifier683.Add(reader.ReadString());
+                            APIEndpoints.Add(reader.ReadString());
                         } else {
-                            throw new identifier973.identifier974(2, "APIEndpoints");
+                            throw new ProtocolBufferException.InvalidArgument(2, "APIEndpoints");
                         }
                         break;
                     default:
@@ -52,14 +52,14 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier682 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier682);
+                if (State != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(State);
                 }
-                if (identifier683 != null && identifier683.Count > 0) {
-                    foreach (string i in identifier683) {
+                if (APIEndpoints != null && APIEndpoints.Count > 0) {
+                    foreach (string i in APIEndpoints) {
                         // Null entries contribute no bytes and are not counted.
                         if (i != null) {
-                            size += identifier979.GetTagSize(2) + identifier979.GetStringSize(i);
+                            size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(i);
                         }
                     }
                 }
@@ -69,13 +69,13 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Caller for request 510. Each call copies the public fields into a new identifier640 and
-        /// passes the identifier681 response through Convert. The two lists go in as references,
+        /// Caller for request 510. Each call copies the public fields into a new ServerHeartbeatArguments and
+        /// passes the ServerHeartbeatSuccess response through Convert. The two lists go in as references,
         /// not copies.
         /// </summary>
-        public abstract class identifier684<T> {
-            public abstract T Convert(identifier681 output);
-            public identifier76 Channel;
+        public abstract class ServerHeartbeatCaller<T> {
+            public abstract T Convert(ServerHeartbeatSuccess output);
+            public Channel Channel;
             public string ServerId;
             public int AppDomains;
             public int ServerTypes;
@@ -84,8 +84,8 @@ namespace PlayerIOClient.Internal {
             public int MemoryUsage;
             public int AvaliableMemory;
             public int FreeMemory;
-            public List<identifier658> RunningRooms;
-            public List<identifier664> UsedResources;
+            public List<RoomsData> RunningRooms;
+            public List<GameUsage> UsedResources;
             public uint APIRequests;
             public uint APIRequestsError;
             public uint APIRequestsFailed;
@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal {
             /// number of times, including after CallAsync.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }));
+                return Convert(Channel.Call<ServerHeartbeatArguments, ServerHeartbeatSuccess, PlayerIOError>(510, new ServerHeartbeatArguments{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 // A second CallAsync on the same instance throws before any request is built.
@@ -113,13 +113,13 @@ namespace PlayerIOClient.Internal {
                 // The callback is stored before the channel call, so success can find it even if
                 // the channel completes at once.
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier640, identifier681, PlayerIOError>(510, new identifier640{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }, success, onError);
+                Channel.Call<ServerHeartbeatArguments, ServerHeartbeatSuccess, PlayerIOError>(510, new ServerHeartbeatArguments{ ServerId = ServerId, AppDomains = AppDomains, ServerTypes = ServerTypes, MachineCPU = MachineCPU, ProcessCPU = ProcessCPU, MemoryUsage = MemoryUsage, AvaliableMemory = AvaliableMemory, FreeMemory = FreeMemory, RunningRooms = RunningRooms, UsedResources = UsedResources, APIRequests = APIRequests, APIRequestsError = APIRequestsError, APIRequestsFailed = APIRequestsFailed, APIRequestsExecuting = APIRequestsExecuting, APIRequestsQueued = APIRequestsQueued, APIRequestsTime = APIRequestsTime, ServerUnixTimeUtc = ServerUnixTimeUtc }, success, onError);
             }
             /// <summary>
             /// Convert always runs on a successful response, even when no success callback was
             /// supplied.
             /// </summary>
-            private void success(identifier681 output) {
+            private void success(ServerHeartbeatSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -127,11 +127,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request for 513, made of three optional strings in fields 1 to 3.
         /// </summary>
-        public class identifier685 : identifier954 {
-            public identifier685() {
+        public class GetGameAssemblyUrlArguments : IMessageLite {
+            public GetGameAssemblyUrlArguments() {
             }
             private string clusterAccessKey;
-            public string identifier686 {
+            public string ClusterAccessKey {
                 get {
                     return this.clusterAccessKey;
                 }
@@ -140,7 +140,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string gameCodeId;
-            public string identifier687 {
+            public string GameCodeId {
                 get {
                     return this.gameCodeId;
                 }
@@ -149,7 +149,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string machineId;
-            public string identifier688 {
+            public string MachineId {
                 get {
                     return this.machineId;
                 }
@@ -163,44 +163,44 @@ namespace PlayerIOClient.Internal {
             /// A null field is omitted entirely, while an empty string is still written with its
             /// tag. Fields go out in ascending number order.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier686 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier686);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (ClusterAccessKey != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(ClusterAccessKey);
                 }
-                if (identifier687 != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier687);
+                if (GameCodeId != null) {
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(GameCodeId);
                 }
-                if (identifier688 != null) {
-                    writer.WriteTag(3, identifier958.LengthDelimited);
-                    writer.WriteString(identifier688);
+                if (MachineId != null) {
+                    writer.WriteTag(3, WireFormat.LengthDelimited);
+                    writer.WriteString(MachineId);
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier686 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            ClusterAccessKey = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "ClusterAccessKey");
+                            throw new ProtocolBufferException.InvalidArgument(1, "ClusterAccessKey");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier687 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            GameCodeId = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(2, "GameCodeId");
+                            throw new ProtocolBufferException.InvalidArgument(2, "GameCodeId");
                         }
                         break;
                     case 3:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier688 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            MachineId = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(3, "MachineId");
+                            throw new ProtocolBufferException.InvalidArgument(3, "MachineId");
                         }
                         break;
                     default:
@@ -216,14 +216,14 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier686 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier686);
+                if (ClusterAccessKey != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(ClusterAccessKey);
                 }
-                if (identifier687 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier687);
+                if (GameCodeId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(GameCodeId);
                 }
-                if (identifier688 != null) {
-                    size += identifier979.GetTagSize(3) + identifier979.GetStringSize(identifier688);
+                if (MachineId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(MachineId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -233,11 +233,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Response for 513, a repeated string in field 1.
         /// </summary>
-        public class identifier689 : identifier954 {
-            public identifier689() {
+        public class GetGameAssemblyUrlSuccess : IMessageLite {
+            public GetGameAssemblyUrlSuccess() {
             }
             private List<string> fileUrls;
-            public List<string> identifier690 {
+            public List<string> FileUrls {
                 get {
                     return this.fileUrls;
                 }
@@ -247,33 +247,33 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
                 // Null entries are skipped here and in CalculateSize alike, so the computed length
                 // matches the bytes written. A null list and an empty list both write nothing.
-                if (identifier690 != null && identifier690.Count > 0) {
-                    foreach (string i in identifier690) {
+                if (FileUrls != null && FileUrls.Count > 0) {
+                    foreach (string i in FileUrls) {
                         if (i != null) {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             writer.WriteString(i);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
+                        if (wireType == WireFormat.LengthDelimited) {
                             // The list is created lazily. When field 1 is absent it stays null, so
                             // an empty list sent out comes back as null.
-                            if (identifier690 == null) {
-                                identifier690 = new List<string>();
+                            if (FileUrls == null) {
+                                FileUrls = new List<string>();
                             }
-                            identifier690.Add(reader.ReadString());
+                            FileUrls.Add(reader.ReadString());
                         } else {
-                            throw new identifier973.identifier974(1, "FileUrls");
+                            throw new ProtocolBufferException.InvalidArgument(1, "FileUrls");
                         }
                         break;
                     default:
@@ -285,10 +285,10 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier690 != null && identifier690.Count > 0) {
-                    foreach (string i in identifier690) {
+                if (FileUrls != null && FileUrls.Count > 0) {
+                    foreach (string i in FileUrls) {
                         if (i != null) {
-                            size += identifier979.GetTagSize(1) + identifier979.GetStringSize(i);
+                            size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(i);
                         }
                     }
                 }
@@ -298,27 +298,27 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Caller for request 513. It builds a new identifier685 from the three public strings on
+        /// Caller for request 513. It builds a new GetGameAssemblyUrlArguments from the three public strings on
         /// every call.
         /// </summary>
-        public abstract class identifier691<T> {
-            public abstract T Convert(identifier689 output);
-            public identifier76 Channel;
+        public abstract class GetGameAssemblyUrlCaller<T> {
+            public abstract T Convert(GetGameAssemblyUrlSuccess output);
+            public Channel Channel;
             public string ClusterAccessKey;
             public string GameCodeId;
             public string MachineId;
             private bool inUse = false;
             private Callback<T> onSuccess;
             public T Call() {
-                return Convert(Channel.Call<identifier685, identifier689, PlayerIOError>(513, new identifier685{ identifier686 = ClusterAccessKey, identifier687 = GameCodeId, identifier688 = MachineId }));
+                return Convert(Channel.Call<GetGameAssemblyUrlArguments, GetGameAssemblyUrlSuccess, PlayerIOError>(513, new GetGameAssemblyUrlArguments{ ClusterAccessKey = ClusterAccessKey, GameCodeId = GameCodeId, MachineId = MachineId }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (inUse) throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier685, identifier689, PlayerIOError>(513, new identifier685{ identifier686 = ClusterAccessKey, identifier687 = GameCodeId, identifier688 = MachineId }, success, onError);
+                Channel.Call<GetGameAssemblyUrlArguments, GetGameAssemblyUrlSuccess, PlayerIOError>(513, new GetGameAssemblyUrlArguments{ ClusterAccessKey = ClusterAccessKey, GameCodeId = GameCodeId, MachineId = MachineId }, success, onError);
             }
-            private void success(identifier689 output) {
+            private void success(GetGameAssemblyUrlSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -326,11 +326,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request for 524, with field 1 username and field 2 password, both optional strings.
         /// </summary>
-        public class identifier692 : identifier954 {
-            public identifier692() {
+        public class DevServerLoginArguments : IMessageLite {
+            public DevServerLoginArguments() {
             }
             private string username;
-            public string identifier693 {
+            public string Username {
                 get {
                     return this.username;
                 }
@@ -339,7 +339,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string password;
-            public string identifier694 {
+            public string Password {
                 get {
                     return this.password;
                 }
@@ -353,33 +353,33 @@ namespace PlayerIOClient.Internal {
             /// Each field is written only when it is non-null, so an unset password is absent from
             /// the message, not empty.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier693 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier693);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (Username != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Username);
                 }
-                if (identifier694 != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier694);
+                if (Password != null) {
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(Password);
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier693 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            Username = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "Username");
+                            throw new ProtocolBufferException.InvalidArgument(1, "Username");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier694 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            Password = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(2, "Password");
+                            throw new ProtocolBufferException.InvalidArgument(2, "Password");
                         }
                         break;
                     default:
@@ -394,11 +394,11 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier693 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier693);
+                if (Username != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Username);
                 }
-                if (identifier694 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier694);
+                if (Password != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(Password);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -408,11 +408,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Response for 524, with field 1 the cluster access key and field 2 the username.
         /// </summary>
-        public class identifier695 : identifier954 {
-            public identifier695() {
+        public class DevServerLoginSuccess : IMessageLite {
+            public DevServerLoginSuccess() {
             }
             private string clusterAccessKey;
-            public string identifier696 {
+            public string ClusterAccessKey {
                 get {
                     return this.clusterAccessKey;
                 }
@@ -421,7 +421,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string username;
-            public string identifier697 {
+            public string Username {
                 get {
                     return this.username;
                 }
@@ -431,37 +431,37 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier696 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier696);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (ClusterAccessKey != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(ClusterAccessKey);
                 }
-                if (identifier697 != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier697);
+                if (Username != null) {
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(Username);
                 }
             }
             /// <summary>
             /// Both fields use last-wins on repeats. A wrong wire type throws, with the field
             /// number and name in the exception.
             /// </summary>
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier696 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            ClusterAccessKey = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "ClusterAccessKey");
+                            throw new ProtocolBufferException.InvalidArgument(1, "ClusterAccessKey");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier697 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            Username = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(2, "Username");
+                            throw new ProtocolBufferException.InvalidArgument(2, "Username");
                         }
                         break;
                     default:
@@ -473,11 +473,11 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier696 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier696);
+                if (ClusterAccessKey != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(ClusterAccessKey);
                 }
-                if (identifier697 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier697);
+                if (Username != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(Username);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -488,23 +488,23 @@ namespace PlayerIOClient.Internal {
         /// Caller for request 524. Call and CallAsync send the same method id and the same request
         /// fields, so a change to one must be mirrored in the other.
         /// </summary>
-        public abstract class identifier698<T> {
-            public abstract T Convert(identifier695 output);
-            public identifier76 Channel;
+        public abstract class DevServerLoginCaller<T> {
+            public abstract T Convert(DevServerLoginSuccess output);
+            public Channel Channel;
             public string Username;
             public string Password;
             private bool inUse = false;
             private Callback<T> onSuccess;
             public T Call() {
-                return Convert(Channel.Call<identifier692, identifier695, PlayerIOError>(524, new identifier692{ identifier693 = Username, identifier694 = Password }));
+                return Convert(Channel.Call<DevServerLoginArguments, DevServerLoginSuccess, PlayerIOError>(524, new DevServerLoginArguments{ Username = Username, Password = Password }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (inUse) throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier692, identifier695, PlayerIOError>(524, new identifier692{ identifier693 = Username, identifier694 = Password }, success, onError);
+                Channel.Call<DevServerLoginArguments, DevServerLoginSuccess, PlayerIOError>(524, new DevServerLoginArguments{ Username = Username, Password = Password }, success, onError);
             }
-            private void success(identifier695 output) {
+            private void success(DevServerLoginSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -512,16 +512,16 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// A request with no fields, which serializes to zero bytes.
         /// </summary>
-        public class identifier699 : identifier954 {
-            public identifier699() {
+        public class WebserviceOnlineTestArguments : IMessageLite {
+            public WebserviceOnlineTestArguments() {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 // Every incoming field is skipped, so any content parses and is discarded.
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     reader.Skip(fieldNumber, wireType);
@@ -542,11 +542,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Response for 533, a single optional string in field 1.
         /// </summary>
-        public class identifier700 : identifier954 {
-            public identifier700() {
+        public class WebserviceOnlineTestSuccess : IMessageLite {
+            public WebserviceOnlineTestSuccess() {
             }
             private string message;
-            public string identifier701 {
+            public string Message {
                 get {
                     return this.message;
                 }
@@ -556,25 +556,25 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier701 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier701);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (Message != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Message);
                 }
             }
             /// <summary>
             /// A repeated field 1 replaces the previous value.
             /// </summary>
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier701 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            Message = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "Message");
+                            throw new ProtocolBufferException.InvalidArgument(1, "Message");
                         }
                         break;
                     default:
@@ -586,8 +586,8 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier701 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier701);
+                if (Message != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Message);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -595,24 +595,24 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Caller for request 533. It takes no inputs and sends a new, empty identifier699 each
+        /// Caller for request 533. It takes no inputs and sends a new, empty WebserviceOnlineTestArguments each
         /// time.
         /// </summary>
-        public abstract class identifier702<T> {
-            public abstract T Convert(identifier700 output);
-            public identifier76 Channel;
+        public abstract class WebserviceOnlineTestCaller<T> {
+            public abstract T Convert(WebserviceOnlineTestSuccess output);
+            public Channel Channel;
             private bool inUse = false;
             private Callback<T> onSuccess;
             public T Call() {
-                return Convert(Channel.Call<identifier699, identifier700, PlayerIOError>(533, new identifier699()));
+                return Convert(Channel.Call<WebserviceOnlineTestArguments, WebserviceOnlineTestSuccess, PlayerIOError>(533, new WebserviceOnlineTestArguments()));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (inUse) throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier699, identifier700, PlayerIOError>(533, new identifier699(), success, onError);
+                Channel.Call<WebserviceOnlineTestArguments, WebserviceOnlineTestSuccess, PlayerIOError>(533, new WebserviceOnlineTestArguments(), success, onError);
             }
-            private void success(identifier700 output) {
+            private void success(WebserviceOnlineTestSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -620,11 +620,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request for 540, a single optional string in field 1.
         /// </summary>
-        public class identifier703 : identifier954 {
-            public identifier703() {
+        public class GetServerInfoArguments : IMessageLite {
+            public GetServerInfoArguments() {
             }
             private string machineId;
-            public string identifier704 {
+            public string MachineId {
                 get {
                     return this.machineId;
                 }
@@ -634,22 +634,22 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier704 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier704);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (MachineId != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(MachineId);
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier704 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            MachineId = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "MachineId");
+                            throw new ProtocolBufferException.InvalidArgument(1, "MachineId");
                         }
                         break;
                     default:
@@ -661,8 +661,8 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier704 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier704);
+                if (MachineId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(MachineId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -673,11 +673,11 @@ namespace PlayerIOClient.Internal {
         /// Response for 540, a repeated int in field 1. Each value is written with its own tag, not
         /// packed.
         /// </summary>
-        public class identifier705 : identifier954 {
-            public identifier705() {
+        public class GetServerInfoSuccess : IMessageLite {
+            public GetServerInfoSuccess() {
             }
             private List<int> listenPorts;
-            public List<int> identifier706 {
+            public List<int> ListenPorts {
                 get {
                     return this.listenPorts;
                 }
@@ -691,29 +691,29 @@ namespace PlayerIOClient.Internal {
             /// Every element is written, with no null check needed because the elements are value
             /// types. A null or empty list writes nothing.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier706 != null && identifier706.Count > 0) {
-                    foreach (int i in identifier706) {
-                        writer.WriteTag(1, identifier958.Varint);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (ListenPorts != null && ListenPorts.Count > 0) {
+                    foreach (int i in ListenPorts) {
+                        writer.WriteTag(1, WireFormat.Varint);
                         writer.WriteInt32(i);
                     }
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
                         // Only the Varint wire type is accepted. A packed, length-delimited field
                         // 1 throws instead of being expanded.
-                        if (wireType == identifier958.Varint) {
-                            if (identifier706 == null) {
-                                identifier706 = new List<int>();
+                        if (wireType == WireFormat.Varint) {
+                            if (ListenPorts == null) {
+                                ListenPorts = new List<int>();
                             }
-                            identifier706.Add(reader.ReadInt32());
+                            ListenPorts.Add(reader.ReadInt32());
                         } else {
-                            throw new identifier973.identifier974(1, "ListenPorts");
+                            throw new ProtocolBufferException.InvalidArgument(1, "ListenPorts");
                         }
                         break;
                     default:
@@ -729,9 +729,9 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier706 != null && identifier706.Count > 0) {
-                    foreach (int i in identifier706) {
-                        size += identifier979.GetTagSize(1) + identifier979.GetInt32Size(i);
+                if (ListenPorts != null && ListenPorts.Count > 0) {
+                    foreach (int i in ListenPorts) {
+                        size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetInt32Size(i);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -740,42 +740,42 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Caller for request 540. It builds a new identifier703 from MachineId on every call.
+        /// Caller for request 540. It builds a new GetServerInfoArguments from MachineId on every call.
         /// </summary>
-        public abstract class identifier707<T> {
-            public abstract T Convert(identifier705 output);
-            public identifier76 Channel;
+        public abstract class GetServerInfoCaller<T> {
+            public abstract T Convert(GetServerInfoSuccess output);
+            public Channel Channel;
             public string MachineId;
             private bool inUse = false;
             private Callback<T> onSuccess;
             public T Call() {
-                return Convert(Channel.Call<identifier703, identifier705, PlayerIOError>(540, new identifier703{ identifier704 = MachineId }));
+                return Convert(Channel.Call<GetServerInfoArguments, GetServerInfoSuccess, PlayerIOError>(540, new GetServerInfoArguments{ MachineId = MachineId }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (inUse) throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier703, identifier705, PlayerIOError>(540, new identifier703{ identifier704 = MachineId }, success, onError);
+                Channel.Call<GetServerInfoArguments, GetServerInfoSuccess, PlayerIOError>(540, new GetServerInfoArguments{ MachineId = MachineId }, success, onError);
             }
-            private void success(identifier705 output) {
+            private void success(GetServerInfoSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
         }
         /// <summary>
-        /// A message with no fields. Like identifier699, it writes nothing and skips everything it
+        /// A message with no fields. Like WebserviceOnlineTestArguments, it writes nothing and skips everything it
         /// reads.
         /// </summary>
-        public class identifier708 : identifier954 {
-            public identifier708() {
+        public class SocialRefreshArguments : IMessageLite {
+            public SocialRefreshArguments() {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     reader.Skip(fieldNumber, wireType);
                 }
@@ -789,14 +789,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Profile response. Field 1 holds one identifier713, field 2 holds repeated identifier713
+        /// Profile response. Field 1 holds one SocialNetworkProfile, field 2 holds repeated SocialNetworkProfile
         /// entries, and field 3 holds repeated strings.
         /// </summary>
-        public class identifier709 : identifier954 {
-            public identifier709() {
+        public class SocialRefreshSuccess : IMessageLite {
+            public SocialRefreshSuccess() {
             }
-            private identifier713 myProfile;
-            public identifier713 identifier710 {
+            private SocialNetworkProfile myProfile;
+            public SocialNetworkProfile MyProfile {
                 get {
                     return this.myProfile;
                 }
@@ -804,8 +804,8 @@ namespace PlayerIOClient.Internal {
                     myProfile = value;
                 }
             }
-            private List<identifier713> friends;
-            public List<identifier713> identifier711 {
+            private List<SocialNetworkProfile> friends;
+            public List<SocialNetworkProfile> Friends {
                 get {
                     return this.friends;
                 }
@@ -814,7 +814,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private List<string> blocked;
-            public List<string> identifier712 {
+            public List<string> Blocked {
                 get {
                     return this.blocked;
                 }
@@ -828,66 +828,66 @@ namespace PlayerIOClient.Internal {
             /// The same token is passed to the nested messages, so the sizes they cached during
             /// CalculateSize are reused for their length prefixes in this pass.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier710 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteMessage(identifier710, sizeCacheId);
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (MyProfile != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteMessage(MyProfile, sizeCacheId);
                 }
                 // Null friend entries are skipped here and in CalculateSize, which keeps the
                 // written length consistent with the computed size.
-                if (identifier711 != null && identifier711.Count > 0) {
-                    foreach (identifier713 i in identifier711) {
+                if (Friends != null && Friends.Count > 0) {
+                    foreach (SocialNetworkProfile i in Friends) {
                         if (i != null) {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
-                if (identifier712 != null && identifier712.Count > 0) {
-                    foreach (string i in identifier712) {
+                if (Blocked != null && Blocked.Count > 0) {
+                    foreach (string i in Blocked) {
                         if (i != null) {
-                            writer.WriteTag(3, identifier958.LengthDelimited);
+                            writer.WriteTag(3, WireFormat.LengthDelimited);
                             writer.WriteString(i);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
+                        if (wireType == WireFormat.LengthDelimited) {
                             // A second field-1 message replaces the profile rather than merging
                             // into it.
-                            identifier710 = reader.ReadMessage<identifier713>(new identifier713());
+                            MyProfile = reader.ReadMessage<SocialNetworkProfile>(new SocialNetworkProfile());
                         } else {
-                            throw new identifier973.identifier974(1, "MyProfile");
+                            throw new ProtocolBufferException.InvalidArgument(1, "MyProfile");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
-                            if (identifier711 == null) {
-                                identifier711 = new List<identifier713>();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            if (Friends == null) {
+                                Friends = new List<SocialNetworkProfile>();
                             }
                             // Each field-2 occurrence is a separate nested message, appended in
                             // the order received. The list is created on first use.
-                            identifier711.Add(reader.ReadMessage<identifier713>(new identifier713()));
+                            Friends.Add(reader.ReadMessage<SocialNetworkProfile>(new SocialNetworkProfile()));
                         } else {
-                            throw new identifier973.identifier974(2, "Friends");
+                            throw new ProtocolBufferException.InvalidArgument(2, "Friends");
                         }
                         break;
                     case 3:
-                        if (wireType == identifier958.LengthDelimited) {
+                        if (wireType == WireFormat.LengthDelimited) {
                             // With no field-3 entries, the blocked list stays null rather than
                             // becoming empty.
-                            if (identifier712 == null) {
-                                identifier712 = new List<string>();
+                            if (Blocked == null) {
+                                Blocked = new List<string>();
                             }
-                            identifier712.Add(reader.ReadString());
+                            Blocked.Add(reader.ReadString());
                         } else {
-                            throw new identifier973.identifier974(3, "Blocked");
+                            throw new ProtocolBufferException.InvalidArgument(3, "Blocked");
                         }
                         break;
                     default:
@@ -901,21 +901,21 @@ namespace PlayerIOClient.Internal {
                 int size = 0;
                 // A nested message costs its tag plus whatever GetMessageSize reports for it,
                 // computed under the same token.
-                if (identifier710 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier710, sizeCacheId);
+                if (MyProfile != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(MyProfile, sizeCacheId);
                 }
                 // Only non-null entries are counted, matching the loop in Serialize.
-                if (identifier711 != null && identifier711.Count > 0) {
-                    foreach (identifier713 i in identifier711) {
+                if (Friends != null && Friends.Count > 0) {
+                    foreach (SocialNetworkProfile i in Friends) {
                         if (i != null) {
-                            size += identifier979.GetTagSize(2) + identifier979.GetMessageSize(i, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
-                if (identifier712 != null && identifier712.Count > 0) {
-                    foreach (string i in identifier712) {
+                if (Blocked != null && Blocked.Count > 0) {
+                    foreach (string i in Blocked) {
                         if (i != null) {
-                            size += identifier979.GetTagSize(3) + identifier979.GetStringSize(i);
+                            size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(i);
                         }
                     }
                 }
@@ -924,7 +924,7 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public partial class identifier713 : identifier954 {
+        public partial class SocialNetworkProfile : IMessageLite {
             /// <summary>
             /// Nested entry used for both the profile and the friends. Fields 1, 2, 3 and 5 are
             /// optional strings, and field 4 is a long.
@@ -932,7 +932,7 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string field1;
-            public string identifier714 {
+            public string UserId {
                 get {
                     return this.field1;
                 }
@@ -941,7 +941,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string field2;
-            public string identifier715 {
+            public string DisplayName {
                 get {
                     return this.field2;
                 }
@@ -950,7 +950,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string field3;
-            public string identifier716 {
+            public string AvatarUrl {
                 get {
                     return this.field3;
                 }
@@ -959,7 +959,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private long field4;
-            public long identifier717 {
+            public long LastOnline {
                 get {
                     return this.field4;
                 }
@@ -968,7 +968,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             private string field5;
-            public string identifier718 {
+            public string CountryCode {
                 get {
                     return this.field5;
                 }
@@ -976,30 +976,30 @@ namespace PlayerIOClient.Internal {
                     field5 = value;
                 }
             }
-            public void Serialize(identifier980 writer, object sizeCacheId) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
                 // The string fields follow the usual rule: null is omitted, and an empty string is
                 // written.
-                if (identifier714 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier714);
+                if (UserId != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(UserId);
                 }
-                if (identifier715 != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier715);
+                if (DisplayName != null) {
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(DisplayName);
                 }
-                if (identifier716 != null) {
-                    writer.WriteTag(3, identifier958.LengthDelimited);
-                    writer.WriteString(identifier716);
+                if (AvatarUrl != null) {
+                    writer.WriteTag(3, WireFormat.LengthDelimited);
+                    writer.WriteString(AvatarUrl);
                 }
                 // Zero is not written. A reader that never sees field 4 leaves it at 0, so 0 still
                 // round-trips.
-                if (identifier717 != 0L) {
-                    writer.WriteTag(4, identifier958.Varint);
-                    writer.WriteInt64(identifier717);
+                if (LastOnline != 0L) {
+                    writer.WriteTag(4, WireFormat.Varint);
+                    writer.WriteInt64(LastOnline);
                 }
-                if (identifier718 != null) {
-                    writer.WriteTag(5, identifier958.LengthDelimited);
-                    writer.WriteString(identifier718);
+                if (CountryCode != null) {
+                    writer.WriteTag(5, WireFormat.LengthDelimited);
+                    writer.WriteString(CountryCode);
                 }
             }
         }

@@ -2,51 +2,51 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier76 {
+    public abstract partial class Channel {
         /// <summary>
         /// Reading half of the social profile entry (its fields and Serialize are in
-        /// identifier76.11.cs). Field 1 UserId, 2 DisplayName, 3 AvatarUrl, 4 LastOnline (Unix
+        /// Channel.11.cs). Field 1 UserId, 2 DisplayName, 3 AvatarUrl, 4 LastOnline (Unix
         /// milliseconds), 5 CountryCode.
         /// </summary>
-        public partial class identifier713 {
-            public void Deserialize(identifier978 reader) {
+        public partial class SocialNetworkProfile {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier714 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            UserId = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(1, "UserId");
+                            throw new ProtocolBufferException.InvalidArgument(1, "UserId");
                         }
                         break;
                     case 2:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier715 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            DisplayName = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(2, "DisplayName");
+                            throw new ProtocolBufferException.InvalidArgument(2, "DisplayName");
                         }
                         break;
                     case 3:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier716 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            AvatarUrl = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(3, "AvatarUrl");
+                            throw new ProtocolBufferException.InvalidArgument(3, "AvatarUrl");
                         }
                         break;
                     case 4:
-                        if (wireType == identifier958.Varint) {
-                            identifier717 = reader.ReadInt64();
+                        if (wireType == WireFormat.Varint) {
+                            LastOnline = reader.ReadInt64();
                         } else {
-                            throw new identifier973.identifier974(4, "LastOnline");
+                            throw new ProtocolBufferException.InvalidArgument(4, "LastOnline");
                         }
                         break;
                     case 5:
-                        if (wireType == identifier958.LengthDelimited) {
-                            identifier718 = reader.ReadString();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            CountryCode = reader.ReadString();
                         } else {
-                            throw new identifier973.identifier974(5, "CountryCode");
+                            throw new ProtocolBufferException.InvalidArgument(5, "CountryCode");
                         }
                         break;
                     default:
@@ -58,20 +58,20 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier714 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier714);
+                if (UserId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(UserId);
                 }
-                if (identifier715 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier715);
+                if (DisplayName != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(DisplayName);
                 }
-                if (identifier716 != null) {
-                    size += identifier979.GetTagSize(3) + identifier979.GetStringSize(identifier716);
+                if (AvatarUrl != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetStringSize(AvatarUrl);
                 }
-                if (identifier717 != 0L) {
-                    size += identifier979.GetTagSize(4) + identifier979.GetInt64Size(identifier717);
+                if (LastOnline != 0L) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetInt64Size(LastOnline);
                 }
-                if (identifier718 != null) {
-                    size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier718);
+                if (CountryCode != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(CountryCode);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -81,11 +81,11 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request 604 (SocialLoadProfiles). Field 1 holds the repeated user ids.
         /// </summary>
-        public class identifier720 : identifier954 {
-            public identifier720() {
+        public class SocialLoadProfilesArguments : IMessageLite {
+            public SocialLoadProfilesArguments() {
             }
             private List<string> userIds;
-            public List<string> identifier721 {
+            public List<string> UserIds {
                 get {
                     return this.userIds;
                 }
@@ -95,29 +95,29 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier721 != null && identifier721.Count > 0) {
-                    foreach (string i in identifier721) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (UserIds != null && UserIds.Count > 0) {
+                    foreach (string i in UserIds) {
                         if (i != null) {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             writer.WriteString(i);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            if (identifier721 == null) {
-                                identifier721 = new List<string>();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            if (UserIds == null) {
+                                UserIds = new List<string>();
                             }
-                            identifier721.Add(reader.ReadString());
+                            UserIds.Add(reader.ReadString());
                         } else {
-                            throw new identifier973.identifier974(1, "UserIds");
+                            throw new ProtocolBufferException.InvalidArgument(1, "UserIds");
                         }
                         break;
                     default:
@@ -129,10 +129,10 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier721 != null && identifier721.Count > 0) {
-                    foreach (string i in identifier721) {
+                if (UserIds != null && UserIds.Count > 0) {
+                    foreach (string i in UserIds) {
                         if (i != null) {
-                            size += identifier979.GetTagSize(1) + identifier979.GetStringSize(i);
+                            size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(i);
                         }
                     }
                 }
@@ -142,13 +142,13 @@ namespace PlayerIOClient.Internal {
             }
         }
         /// <summary>
-        /// Reply 604. Field 1 holds the repeated identifier713 profiles, in the order received.
+        /// Reply 604. Field 1 holds the repeated SocialNetworkProfile profiles, in the order received.
         /// </summary>
-        public class identifier722 : identifier954 {
-            public identifier722() {
+        public class SocialLoadProfilesSuccess : IMessageLite {
+            public SocialLoadProfilesSuccess() {
             }
-            private List<identifier713> profiles;
-            public List<identifier713> identifier723 {
+            private List<SocialNetworkProfile> profiles;
+            public List<SocialNetworkProfile> Profiles {
                 get {
                     return this.profiles;
                 }
@@ -158,29 +158,29 @@ namespace PlayerIOClient.Internal {
             }
             private int cachedSize;
             private object cachedSizeId;
-            public void Serialize(identifier980 writer, object sizeCacheId) {
-                if (identifier723 != null && identifier723.Count > 0) {
-                    foreach (identifier713 i in identifier723) {
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+                if (Profiles != null && Profiles.Count > 0) {
+                    foreach (SocialNetworkProfile i in Profiles) {
                         if (i != null) {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier978 reader) {
+            public void Deserialize(CodedInputStream reader) {
                 int fieldNumber;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == identifier958.LengthDelimited) {
-                            if (identifier723 == null) {
-                                identifier723 = new List<identifier713>();
+                        if (wireType == WireFormat.LengthDelimited) {
+                            if (Profiles == null) {
+                                Profiles = new List<SocialNetworkProfile>();
                             }
-                            identifier723.Add(reader.ReadMessage<identifier713>(new identifier713()));
+                            Profiles.Add(reader.ReadMessage<SocialNetworkProfile>(new SocialNetworkProfile()));
                         } else {
-                            throw new identifier973.identifier974(1, "Profiles");
+                            throw new ProtocolBufferException.InvalidArgument(1, "Profiles");
                         }
                         break;
                     default:
@@ -192,10 +192,10 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (identifier723 != null && identifier723.Count > 0) {
-                    foreach (identifier713 i in identifier723) {
+                if (Profiles != null && Profiles.Count > 0) {
+                    foreach (SocialNetworkProfile i in Profiles) {
                         if (i != null) {
-                            size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(i, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -208,8 +208,8 @@ namespace PlayerIOClient.Internal {
         /// Constructing half of the 604 list handler (its OnReturn is in Channel.2.cs).
         /// </summary>
         private sealed partial class ListSuccessHandler {
-            private readonly Callback<List<identifier713>> onSuccess;
-            public ListSuccessHandler(Callback<List<identifier713>> onSuccess) {
+            private readonly Callback<List<SocialNetworkProfile>> onSuccess;
+            public ListSuccessHandler(Callback<List<SocialNetworkProfile>> onSuccess) {
                 this.onSuccess = onSuccess;
             }
         }

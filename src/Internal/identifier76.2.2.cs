@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier217 : identifier954
+		public partial class BigDBCreateObjectsSuccess : IMessageLite
 		{
 			/// <summary>
 			/// The token last passed to CalculateSize, and the size computed for it.
@@ -11,48 +11,48 @@ namespace PlayerIOClient.Internal
 			object cachedSizeId;
 			int cachedSize;
 			/* Name 218 : Objects */
-			System.Collections.Generic.List<identifier76.identifier219> objects;
+			System.Collections.Generic.List<Channel.BigDBObject> objects;
 			
 			/* Tag 1: repeated objects */
-			public System.Collections.Generic.List<identifier76.identifier219> identifier218
+			public System.Collections.Generic.List<Channel.BigDBObject> Objects
 			{
 				get { return objects; }
 				set { objects = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// One length-delimited tag 1 record per non-null entry, in list order. Null
 				// entries are skipped here and in CalculateSize alike.
-				if (identifier218 != null && identifier218.Count > 0) {
-					foreach(var element in identifier218) {
+				if (Objects != null && Objects.Count > 0) {
+					foreach(var element in Objects) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier958.LengthDelimited);
+							writer.WriteTag(1, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(1, "Objects");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(1, "Objects");
 					}
 					// If no tag 1 arrives, the list stays null, so readers must handle null as
 					// well as empty.
-					if (identifier218 == null) {
-						identifier218 = new global::System.Collections.Generic.List<identifier76.identifier219>();
+					if (Objects == null) {
+						Objects = new global::System.Collections.Generic.List<Channel.BigDBObject>();
 					}
-					identifier218.Add(reader.ReadMessage<identifier76.identifier219>(new identifier76.identifier219()));
+					Objects.Add(reader.ReadMessage<Channel.BigDBObject>(new Channel.BigDBObject()));
 					break;
 				}
 			}
@@ -63,13 +63,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier218 != null && identifier218.Count > 0) {
-					foreach (var element in identifier218) {
+				if (Objects != null && Objects.Count > 0) {
+					foreach (var element in Objects) {
 						if (element == null)	{
 							continue;
 						}
-						result += identifier979.GetTagSize(1) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(1) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
@@ -79,7 +79,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public partial class identifier219 : identifier954
+		public partial class BigDBObject : IMessageLite
 		{
 			/// <summary>
 			/// A stored object: key, version, a property list and a creator number.
@@ -91,100 +91,100 @@ namespace PlayerIOClient.Internal
 			/* Name 221 : Version */
 			string version;
 			/* Name 222 : Properties */
-			System.Collections.Generic.List<identifier198> properties;
+			System.Collections.Generic.List<ObjectProperty> properties;
 			/* Name 223 : Creator */
 			uint creator;
 			
 			/* Tag 1: optional string key */
-			public string identifier220
+			public string Key
 			{
 				get { return key; }
 				set { key = value; }
 			}
 			
 			/* Tag 2: optional string version */
-			public string identifier221
+			public string Version
 			{
 				get { return version; }
 				set { version = value; }
 			}
 			
 			/* Tag 3: repeated properties */
-			public System.Collections.Generic.List<identifier198> identifier222
+			public System.Collections.Generic.List<ObjectProperty> Properties
 			{
 				get { return properties; }
 				set { properties = value; }
 			}
 			
 			/* Tag 4: optional uint32 creator */
-			public uint identifier223
+			public uint Creator
 			{
 				get { return creator; }
 				set { creator = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// Null strings are omitted, but an empty key or version is still written and reads
 				// back as empty, not null.
-				if (identifier220 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(this.identifier220);
+				if (Key != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(this.Key);
 				}
-				if (identifier221 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(this.identifier221);
+				if (Version != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(this.Version);
 				}
-				if (identifier222 != null && identifier222.Count > 0) {
-					foreach(var element in identifier222) {
+				if (Properties != null && Properties.Count > 0) {
+					foreach(var element in Properties) {
 						if (element != null)	{
-							writer.WriteTag(3, identifier958.LengthDelimited);
+							writer.WriteTag(3, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 				// Creator 0 is not sent and reads back as 0.
-				if (identifier223 != 0) {
-					writer.WriteTag(4, identifier958.Varint);
-					writer.WriteUInt32(identifier223);
+				if (Creator != 0) {
+					writer.WriteTag(4, WireFormat.Varint);
+					writer.WriteUInt32(Creator);
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(1, "Key");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(1, "Key");
 					}
-					identifier220 = reader.ReadString();
+					Key = reader.ReadString();
 					break;
 				case 2:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(2, "Version");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(2, "Version");
 					}
-					identifier221 = reader.ReadString();
+					Version = reader.ReadString();
 					break;
 				case 3:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(3, "Properties");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(3, "Properties");
 					}
-					if (identifier222 == null) {
-						identifier222 = new global::System.Collections.Generic.List<identifier76.identifier198>();
+					if (Properties == null) {
+						Properties = new global::System.Collections.Generic.List<Channel.ObjectProperty>();
 					}
-					identifier222.Add(reader.ReadMessage<identifier76.identifier198>(new identifier76.identifier198()));
+					Properties.Add(reader.ReadMessage<Channel.ObjectProperty>(new Channel.ObjectProperty()));
 					break;
 				case 4:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(4, "Creator");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(4, "Creator");
 					}
-					identifier223 = reader.ReadUInt32();
+					Creator = reader.ReadUInt32();
 					break;
 				}
 			}
@@ -195,27 +195,27 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier220 != null) {
-					result += identifier979.GetTagSize(1) + 
-					identifier979.GetStringSize(this.identifier220);
+				if (Key != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(1) + 
+					CodedOutputStreamComputeSize.GetStringSize(this.Key);
 				}
-				if (identifier221 != null) {
-					result += identifier979.GetTagSize(2) + 
-					identifier979.GetStringSize(this.identifier221);
+				if (Version != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(2) + 
+					CodedOutputStreamComputeSize.GetStringSize(this.Version);
 				}
-				if (identifier222 != null && identifier222.Count > 0) {
-					foreach (var element in identifier222) {
+				if (Properties != null && Properties.Count > 0) {
+					foreach (var element in Properties) {
 						if (element == null)	{
 							continue;
 						}
-						result += identifier979.GetTagSize(3) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(3) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
-				if (identifier223 != 0) {
-					result += identifier979.GetTagSize(4) + 
-					identifier979.GetUInt32Size(identifier223);
+				if (Creator != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(4) + 
+					CodedOutputStreamComputeSize.GetUInt32Size(Creator);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
@@ -223,31 +223,31 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public abstract partial class identifier225<T>
+		public abstract partial class BigDBCreateObjectsCaller<T>
 		{
 			/// <summary>
 			/// Must be set before Call or CallAsync, because both dereference it.
 			/// </summary>
-			public identifier76 Channel;
+			public Channel Channel;
 			
 			bool inUse;
 			
 			Callback<T> onSuccess;
-			public System.Collections.Generic.List<identifier76.identifier194> Objects;
+			public System.Collections.Generic.List<Channel.NewBigDBObject> Objects;
 			public bool LoadExisting;
 
 			/// <summary>
 			/// Maps the raw response to the caller's result type. Both Call and the async success
 			/// path use it.
 			/// </summary>
-			public abstract T Convert(identifier76.identifier217 output);
+			public abstract T Convert(Channel.BigDBCreateObjectsSuccess output);
 
 			/* Method 82 : apicall */
 			public T Call()
 			{
 				// Method number 82 selects the remote operation. Objects and LoadExisting are read
 				// at the moment the request is built.
-				return Convert(Channel.Call<identifier76.identifier191, identifier76.identifier217, PlayerIOError>(82, new identifier76.identifier191{
+				return Convert(Channel.Call<Channel.BigDBCreateObjectsArguments, Channel.BigDBCreateObjectsSuccess, PlayerIOError>(82, new Channel.BigDBCreateObjectsArguments{
 Objects = Objects, 
 LoadExisting = LoadExisting,
 				}));
@@ -265,15 +265,15 @@ LoadExisting = LoadExisting,
 				// Kept in a field because the channel is handed the instance method success, which
 				// forwards to it.
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier76.identifier191, identifier76.identifier217, PlayerIOError>(82, 
-new identifier191
+				Channel.Call<Channel.BigDBCreateObjectsArguments, Channel.BigDBCreateObjectsSuccess, PlayerIOError>(82, 
+new BigDBCreateObjectsArguments
 {
 Objects=Objects,
 LoadExisting=LoadExisting,
 				}, success, onError);
 			}
 
-			void success(identifier76.identifier217 output)
+			void success(Channel.BigDBCreateObjectsSuccess output)
 			{
 				// Convert runs before the user callback, so if Convert throws, onSuccess is not
 				// called. A null onSuccess is allowed: the result is converted and then discarded.

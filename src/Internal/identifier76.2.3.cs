@@ -3,21 +3,21 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
 		/// <summary>
 		/// Caller for request 100, which sends a table, an index and start and stop index values.
 		/// The reply carries no data.
 		/// </summary>
-		public class identifier275
+		public class BigDBDeleteIndexRangeCaller
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 			public string Table;
 			public string Index;
-			public List<identifier76.identifier201> StartIndexValue;
-			public List<identifier76.identifier201> StopIndexValue;
+			public List<Channel.ValueObject> StartIndexValue;
+			public List<Channel.ValueObject> StopIndexValue;
 
 			/// <summary>
 			/// This blocking form neither checks nor sets inUse, so the one-use limit of CallAsync
@@ -25,12 +25,12 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Call()
 			{
-				Channel.Call<identifier76.identifier269, identifier76.identifier274, PlayerIOError>(100, new identifier76.identifier269
+				Channel.Call<Channel.BigDBDeleteIndexRangeArguments, Channel.BigDBDeleteIndexRangeSuccess, PlayerIOError>(100, new Channel.BigDBDeleteIndexRangeArguments
 				{
-					identifier270 = Table,
-					identifier271 = Index,
-					identifier272 = StartIndexValue,
-					identifier273 = StopIndexValue
+					Table = Table,
+					Index = Index,
+					StartIndexValue = StartIndexValue,
+					StopIndexValue = StopIndexValue
 				});
 			}
 
@@ -44,20 +44,20 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier76.identifier269 args = new identifier76.identifier269
+				Channel.BigDBDeleteIndexRangeArguments args = new Channel.BigDBDeleteIndexRangeArguments
 				{
-					identifier270 = Table,
-					identifier271 = Index,
-					identifier272 = StartIndexValue,
-					identifier273 = StopIndexValue
+					Table = Table,
+					Index = Index,
+					StartIndexValue = StartIndexValue,
+					StopIndexValue = StopIndexValue
 				};
-				Channel.Call<identifier76.identifier269, identifier76.identifier274, PlayerIOError>(100, args, new Callback<identifier76.identifier274>(success), onError);
+				Channel.Call<Channel.BigDBDeleteIndexRangeArguments, Channel.BigDBDeleteIndexRangeSuccess, PlayerIOError>(100, args, new Callback<Channel.BigDBDeleteIndexRangeSuccess>(success), onError);
 			}
 
 			/// <summary>
 			/// The reply is empty, so this only signals completion. A null callback is allowed.
 			/// </summary>
-			private void success(identifier76.identifier274 output)
+			private void success(Channel.BigDBDeleteIndexRangeSuccess output)
 			{
 				if (onSuccess != null)
 				{
@@ -69,16 +69,16 @@ namespace PlayerIOClient.Internal
 		/// Caller for request 103, which sends an empty request and passes the stored-object reply
 		/// to Convert.
 		/// </summary>
-		public abstract class identifier279<T>
+		public abstract class BigDBLoadMyPlayerObjectCaller<T>
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public abstract T Convert(identifier76.identifier277 output);
+			public abstract T Convert(Channel.BigDBLoadMyPlayerObjectSuccess output);
 
 			public T Call()
 			{
-				identifier76.identifier277 output = Channel.Call<identifier76.identifier276, identifier76.identifier277, PlayerIOError>(103, new identifier76.identifier276());
+				Channel.BigDBLoadMyPlayerObjectSuccess output = Channel.Call<Channel.BigDBLoadMyPlayerObjectArguments, Channel.BigDBLoadMyPlayerObjectSuccess, PlayerIOError>(103, new Channel.BigDBLoadMyPlayerObjectArguments());
 				return Convert(output);
 			}
 
@@ -92,10 +92,10 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier76.identifier276, identifier76.identifier277, PlayerIOError>(103, new identifier76.identifier276(), new Callback<identifier76.identifier277>(success), onError);
+				Channel.Call<Channel.BigDBLoadMyPlayerObjectArguments, Channel.BigDBLoadMyPlayerObjectSuccess, PlayerIOError>(103, new Channel.BigDBLoadMyPlayerObjectArguments(), new Callback<Channel.BigDBLoadMyPlayerObjectSuccess>(success), onError);
 			}
 
-			private void success(identifier76.identifier277 output)
+			private void success(Channel.BigDBLoadMyPlayerObjectSuccess output)
 			{
 				// Convert runs even when no success callback was given.
 				T result = Convert(output);
@@ -108,21 +108,21 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Caller for request 160. A Page or PageSize of zero is left off the wire.
 		/// </summary>
-		public abstract class identifier293<T>
+		public abstract class PayVaultReadHistoryCaller<T>
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public uint Page;
 			public uint PageSize;
-			public abstract T Convert(identifier76.identifier283 output);
+			public abstract T Convert(Channel.PayVaultReadHistorySuccess output);
 
 			public T Call()
 			{
-				identifier76.identifier283 output = Channel.Call<identifier76.identifier280, identifier76.identifier283, PlayerIOError>(160, new identifier76.identifier280
+				Channel.PayVaultReadHistorySuccess output = Channel.Call<Channel.PayVaultReadHistoryArguments, Channel.PayVaultReadHistorySuccess, PlayerIOError>(160, new Channel.PayVaultReadHistoryArguments
 				{
-					identifier281 = Page,
-					identifier282 = PageSize
+					Page = Page,
+					PageSize = PageSize
 				});
 				return Convert(output);
 			}
@@ -135,15 +135,15 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier76.identifier280 args = new identifier76.identifier280
+				Channel.PayVaultReadHistoryArguments args = new Channel.PayVaultReadHistoryArguments
 				{
-					identifier281 = Page,
-					identifier282 = PageSize
+					Page = Page,
+					PageSize = PageSize
 				};
-				Channel.Call<identifier76.identifier280, identifier76.identifier283, PlayerIOError>(160, args, new Callback<identifier76.identifier283>(success), onError);
+				Channel.Call<Channel.PayVaultReadHistoryArguments, Channel.PayVaultReadHistorySuccess, PlayerIOError>(160, args, new Callback<Channel.PayVaultReadHistorySuccess>(success), onError);
 			}
 
-			private void success(identifier76.identifier283 output)
+			private void success(Channel.PayVaultReadHistorySuccess output)
 			{
 				T result = Convert(output);
 				if (onSuccess != null)

@@ -1,75 +1,75 @@
 #pragma warning disable 0664, 0219
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{ 
-		public partial class identifier104: identifier954
+		public partial class AuthenticateArguments: IMessageLite
 		{
 			/// <summary>
-			/// Request for the connect call that identifier124 sends as method 13. Fields are
+			/// Request for the connect call that AuthenticateCaller sends as method 13. Fields are
 			/// written in field-number order. A null string or list is left out entirely, so the
 			/// reader keeps its default for it.
 			/// </summary>
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier105 != null)
+				if (GameId != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier105);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(GameId);
 				}
-				if (identifier106 != null)
+				if (ConnectionId != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier106);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(ConnectionId);
 				}
 				// Repeated fields go out as one tag per element, not as one packed block. An empty
 				// list writes nothing, just like null, so the receiver cannot tell the two apart.
 				// Null elements are dropped: a list of three with one null sends two entries.
-				if (identifier107 != null && identifier107.Count > 0)
+				if (AuthenticationArguments != null && AuthenticationArguments.Count > 0)
 				{
-					foreach (identifier87 _item in identifier107)
+					foreach (KeyValuePair _item in AuthenticationArguments)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(3, identifier958.LengthDelimited);
+							writer.WriteTag(3, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
-				if (identifier108 != null && identifier108.Count > 0)
+				if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
 				{
-					foreach (var item in identifier108)
+					foreach (var item in PlayerInsightSegments)
 					{
 						if (item != null)
 						{
-							writer.WriteTag(4, identifier958.LengthDelimited);
+							writer.WriteTag(4, WireFormat.LengthDelimited);
 							writer.WriteString(item);
 						} 
 					}
 				}
-				if (identifier109 != null)
+				if (ClientAPI != null)
 				{
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteString(identifier109);
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteString(ClientAPI);
 				}
-				if (identifier110 != null && identifier110.Count > 0)
+				if (ClientInfo != null && ClientInfo.Count > 0)
 				{
-					foreach (identifier87 _item in identifier110)
+					foreach (KeyValuePair _item in ClientInfo)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(6, identifier958.LengthDelimited);
+							writer.WriteTag(6, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
-				if (identifier111 != null && identifier111.Count > 0)
+				if (PlayCodes != null && PlayCodes.Count > 0)
 				{
-					foreach (var item in identifier111)
+					foreach (var item in PlayCodes)
 					{
 						if (item != null)
 						{
-							writer.WriteTag(7, identifier958.LengthDelimited);
+							writer.WriteTag(7, WireFormat.LengthDelimited);
 							writer.WriteString(item);
 						} 
 					} 
@@ -79,10 +79,10 @@ namespace PlayerIOClient.Internal
 			/// Reads until ReadHeader reports no further header. Field numbers are matched
 			/// directly, so they must stay in step with the tags Serialize writes.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -90,109 +90,109 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								// Scalar fields are assigned, not merged. If the same tag appears
 								// twice, the last value wins.
-								this.identifier105 = reader.ReadString();
+								this.GameId = reader.ReadString();
 							}
 							else
 							{
 								// A known field arriving with the wrong wire type aborts the whole
-								// read. identifier974 carries the field number and its name.
-								throw new identifier973.identifier974(1, "GameId");
+								// read. InvalidArgument carries the field number and its name.
+								throw new ProtocolBufferException.InvalidArgument(1, "GameId");
 							}
 							break;
 						
 						case 2:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier106 = reader.ReadString();
+								this.ConnectionId = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(2, "ConnectionId");
+								throw new ProtocolBufferException.InvalidArgument(2, "ConnectionId");
 							}
 							break;
 						
 						case 3:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								// The list is created on its first element and then appended to.
 								// Reading into an instance that already holds a list adds to it
 								// rather than replacing it. A field absent from the input leaves
 								// the list null, not empty.
-								if (identifier107 == null)
+								if (AuthenticationArguments == null)
 								{
-									identifier107 = new System.Collections.Generic.List<identifier87>();
+									AuthenticationArguments = new System.Collections.Generic.List<KeyValuePair>();
 								}
-								identifier107.Add(reader.ReadMessage<identifier87>(new identifier87()));
+								AuthenticationArguments.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(3, "AuthenticationArguments");
+								throw new ProtocolBufferException.InvalidArgument(3, "AuthenticationArguments");
 							} 
 							break;
 						
 						case 4:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								if (identifier108 == null)
+								if (PlayerInsightSegments == null)
 								{
-									identifier108 = new System.Collections.Generic.List<string>();
+									PlayerInsightSegments = new System.Collections.Generic.List<string>();
 								}
-								identifier108.Add(reader.ReadString());
+								PlayerInsightSegments.Add(reader.ReadString());
 							}
 							else
 							{
-								throw new identifier973.identifier974(4, "PlayerInsightSegments");
+								throw new ProtocolBufferException.InvalidArgument(4, "PlayerInsightSegments");
 							} 
 							break;
 						
 						case 5:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier109 = reader.ReadString();
+								this.ClientAPI = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(5, "ClientAPI");
+								throw new ProtocolBufferException.InvalidArgument(5, "ClientAPI");
 							}
 							break;
 						
 						case 6:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								if (identifier110 == null)
+								if (ClientInfo == null)
 								{
-									identifier110 = new System.Collections.Generic.List<identifier87>();
+									ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
 								}
-								identifier110.Add(reader.ReadMessage<identifier87>(new identifier87()));
+								ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(6, "ClientInfo");
+								throw new ProtocolBufferException.InvalidArgument(6, "ClientInfo");
 							} 
 							break;
 						
 						case 7:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								if (identifier111 == null)
+								if (PlayCodes == null)
 								{
-									identifier111 = new System.Collections.Generic.List<string>();
+									PlayCodes = new System.Collections.Generic.List<string>();
 								}
-								identifier111.Add(reader.ReadString());
+								PlayCodes.Add(reader.ReadString());
 							}
 							else
 							{
-								throw new identifier973.identifier974(7, "PlayCodes");
+								throw new ProtocolBufferException.InvalidArgument(7, "PlayCodes");
 							} 
 							break;
 						// Unknown field numbers are skipped with their wire type, so extra fields
@@ -218,48 +218,48 @@ namespace PlayerIOClient.Internal
 				// returns the stored size, which is 0 on a fresh instance.
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier105 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier105);
-				if (identifier106 != null) result += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier106);
-				if (identifier107 != null && identifier107.Count > 0)
+				if (GameId != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(GameId);
+				if (ConnectionId != null) result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(ConnectionId);
+				if (AuthenticationArguments != null && AuthenticationArguments.Count > 0)
 				{
-					foreach (identifier87 _item in identifier107)
+					foreach (KeyValuePair _item in AuthenticationArguments)
 					{
 						if (_item != null)
 						{
 							// Nested messages receive the same sizeCacheId, so their cached sizes
 							// belong to the same sizing pass.
-							result += identifier979.GetTagSize(3) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
-				if (identifier108 != null && identifier108.Count > 0)
+				if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
 				{
-					foreach (var item in identifier108)
+					foreach (var item in PlayerInsightSegments)
 					{
 						if (item != null)
 						{
-							result += identifier979.GetTagSize(4) + identifier979.GetStringSize(item);
+							result += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(item);
 						}
 					}
 				}
-				if (identifier109 != null) result += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier109);
-				if (identifier110 != null && identifier110.Count > 0)
+				if (ClientAPI != null) result += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
+				if (ClientInfo != null && ClientInfo.Count > 0)
 				{
-					foreach (identifier87 _item in identifier110)
+					foreach (KeyValuePair _item in ClientInfo)
 					{
 						if (_item != null)
 						{
-							result += identifier979.GetTagSize(6) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
-				if (identifier111 != null && identifier111.Count > 0)
+				if (PlayCodes != null && PlayCodes.Count > 0)
 				{
-					foreach (var item in identifier111)
+					foreach (var item in PlayCodes)
 					{
 						if (item != null)
 						{
-							result += identifier979.GetTagSize(7) + identifier979.GetStringSize(item);
+							result += CodedOutputStreamComputeSize.GetTagSize(7) + CodedOutputStreamComputeSize.GetStringSize(item);
 						}
 					}
 				}
@@ -269,10 +269,10 @@ namespace PlayerIOClient.Internal
 			}						
 		}
 		/// <summary>
-		/// Reply to the connect call, handed to identifier124.Convert. It holds strings, two bools,
-		/// a nested identifier97, a list of identifier121 and a list of strings.
+		/// Reply to the connect call, handed to AuthenticateCaller.Convert. It holds strings, two bools,
+		/// a nested PlayerInsightState, a list of StartDialog and a list of strings.
 		/// </summary>
-		public class identifier112: identifier954
+		public class AuthenticateSuccess: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -281,62 +281,62 @@ namespace PlayerIOClient.Internal
 			private string userId;
 			private bool showBranding;
 			private string gameFSRedirectMap;
-			private identifier97 playerInsightState;
-			private System.Collections.Generic.List<identifier121> startDialogs;
+			private PlayerInsightState playerInsightState;
+			private System.Collections.Generic.List<StartDialog> startDialogs;
 			private bool isSocialNetworkUser;
 			private System.Collections.Generic.List<string> newPlayCodes;
-			public string identifier113 { get { return authToken; } set { authToken = value; } }
-			public string identifier114 { get { return userId; } set { userId = value; } }
-			public bool identifier115 { get { return showBranding; } set { showBranding = value; } }
-			public string identifier116 { get { return gameFSRedirectMap; } set { gameFSRedirectMap = value; } }
-			public identifier97 identifier117 { get { return playerInsightState; } set { playerInsightState = value; } }
-			public System.Collections.Generic.List<identifier121> identifier118 { get { return startDialogs; } set { startDialogs = value; } }
-			public bool identifier119 { get { return isSocialNetworkUser; } set { isSocialNetworkUser = value; } }
-			public System.Collections.Generic.List<string> identifier120 { get { return newPlayCodes; } set { newPlayCodes = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public string Token { get { return authToken; } set { authToken = value; } }
+			public string UserId { get { return userId; } set { userId = value; } }
+			public bool ShowBranding { get { return showBranding; } set { showBranding = value; } }
+			public string GameFSRedirectMap { get { return gameFSRedirectMap; } set { gameFSRedirectMap = value; } }
+			public PlayerInsightState PlayerInsightState { get { return playerInsightState; } set { playerInsightState = value; } }
+			public System.Collections.Generic.List<StartDialog> StartDialogs { get { return startDialogs; } set { startDialogs = value; } }
+			public bool IsSocialNetworkUser { get { return isSocialNetworkUser; } set { isSocialNetworkUser = value; } }
+			public System.Collections.Generic.List<string> NewPlayCodes { get { return newPlayCodes; } set { newPlayCodes = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier113 != null)
+				if (Token != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier113);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Token);
 				}
-				if (identifier114 != null)
+				if (UserId != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier114);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(UserId);
 				}
 				// A false bool is not written at all. The reader then leaves the field at false,
 				// so false and absent read back the same.
-				if (identifier115)
+				if (ShowBranding)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteBool(identifier115);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteBool(ShowBranding);
 				}
-				if (identifier116 != null)
+				if (GameFSRedirectMap != null)
 				{
-					writer.WriteTag(4, identifier958.LengthDelimited);
-					writer.WriteString(identifier116);
+					writer.WriteTag(4, WireFormat.LengthDelimited);
+					writer.WriteString(GameFSRedirectMap);
 				}
-				if (identifier117 != null)
+				if (PlayerInsightState != null)
 				{
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteMessage(identifier117, sizeCacheId);
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteMessage(PlayerInsightState, sizeCacheId);
 				}
 				if (@startDialogs != null && @startDialogs.Count > 0)
 				{
-					foreach (identifier121 _item in @startDialogs)
+					foreach (StartDialog _item in @startDialogs)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(6, identifier958.LengthDelimited);
+							writer.WriteTag(6, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
-				if (identifier119)
+				if (IsSocialNetworkUser)
 				{
-					writer.WriteTag(7, identifier958.Varint);
-					writer.WriteBool(identifier119);
+					writer.WriteTag(7, WireFormat.Varint);
+					writer.WriteBool(IsSocialNetworkUser);
 				}
 				if (@newPlayCodes != null && @newPlayCodes.Count > 0)
 				{
@@ -344,16 +344,16 @@ namespace PlayerIOClient.Internal
 					{
 						if (item != null)
 						{
-							writer.WriteTag(8, identifier958.LengthDelimited);
+							writer.WriteTag(8, WireFormat.LengthDelimited);
 							writer.WriteString(item);
 						} 
 					}
 				}
 			}
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -361,97 +361,97 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier113 = reader.ReadString();
+								this.Token = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(1, "Token");
+								throw new ProtocolBufferException.InvalidArgument(1, "Token");
 							}
 							break;
 						
 						case 2:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier114 = reader.ReadString();
+								this.UserId = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(2, "UserId");
+								throw new ProtocolBufferException.InvalidArgument(2, "UserId");
 							}
 							break;
 						
 						case 3:
 						
-							if (type == identifier958.Varint)
+							if (type == WireFormat.Varint)
 							{
-								this.identifier115 = reader.ReadBool();
+								this.ShowBranding = reader.ReadBool();
 							}
 							else
 							{
-								throw new identifier973.identifier974(3, "ShowBranding");
+								throw new ProtocolBufferException.InvalidArgument(3, "ShowBranding");
 							}
 							break;
 						
 						case 4:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier116 = reader.ReadString();
+								this.GameFSRedirectMap = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(4, "GameFSRedirectMap");
+								throw new ProtocolBufferException.InvalidArgument(4, "GameFSRedirectMap");
 							}
 							break;
 						
 						case 5:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								// A second field 5 replaces the earlier message with a freshly
 								// read one instead of merging into it.
-								this.identifier117 = reader.ReadMessage<identifier97>(new identifier97());
+								this.PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 							}
 							else
 							{
-								throw new identifier973.identifier974(5, "PlayerInsightState");
+								throw new ProtocolBufferException.InvalidArgument(5, "PlayerInsightState");
 							}
 							break;
 						
 						case 6:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								if (@startDialogs == null)
 								{
-									@startDialogs = new System.Collections.Generic.List<identifier121>();
+									@startDialogs = new System.Collections.Generic.List<StartDialog>();
 								}
-								@startDialogs.Add(reader.ReadMessage<identifier121>(new identifier121()));
+								@startDialogs.Add(reader.ReadMessage<StartDialog>(new StartDialog()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(6, "StartDialogs");
+								throw new ProtocolBufferException.InvalidArgument(6, "StartDialogs");
 							} 
 							break;
 						
 						case 7:
 						
-							if (type == identifier958.Varint)
+							if (type == WireFormat.Varint)
 							{
-								this.identifier119 = reader.ReadBool();
+								this.IsSocialNetworkUser = reader.ReadBool();
 							}
 							else
 							{
-								throw new identifier973.identifier974(7, "IsSocialNetworkUser");
+								throw new ProtocolBufferException.InvalidArgument(7, "IsSocialNetworkUser");
 							}
 							break;
 						
 						case 8:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								if (@newPlayCodes == null)
 								{
@@ -461,7 +461,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier973.identifier974(8, "NewPlayCodes");
+								throw new ProtocolBufferException.InvalidArgument(8, "NewPlayCodes");
 							} 
 							break;
 						default:
@@ -474,29 +474,29 @@ namespace PlayerIOClient.Internal
 			{
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier113 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier113);
-				if (identifier114 != null) result += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier114);
-				if (identifier115) result += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier115);
-				if (identifier116 != null) result += identifier979.GetTagSize(4) + identifier979.GetStringSize(identifier116);
-				if (identifier117 != null) result += identifier979.GetTagSize(5) + identifier979.GetMessageSize(identifier117, sizeCacheId);
+				if (Token != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Token);
+				if (UserId != null) result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(UserId);
+				if (ShowBranding) result += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(ShowBranding);
+				if (GameFSRedirectMap != null) result += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(GameFSRedirectMap);
+				if (PlayerInsightState != null) result += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetMessageSize(PlayerInsightState, sizeCacheId);
 				if (@startDialogs != null && @startDialogs.Count > 0)
 				{
-					foreach (identifier121 _item in @startDialogs)
+					foreach (StartDialog _item in @startDialogs)
 					{
 						if (_item != null)
 						{
-							result += identifier979.GetTagSize(6) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
-				if (identifier119) result += identifier979.GetTagSize(7) + identifier979.GetBoolSize(identifier119);
+				if (IsSocialNetworkUser) result += CodedOutputStreamComputeSize.GetTagSize(7) + CodedOutputStreamComputeSize.GetBoolSize(IsSocialNetworkUser);
 				if (@newPlayCodes != null && @newPlayCodes.Count > 0)
 				{
 					foreach (var item in @newPlayCodes)
 					{
 						if (item != null)
 						{
-							result += identifier979.GetTagSize(8) + identifier979.GetStringSize(item);
+							result += CodedOutputStreamComputeSize.GetTagSize(8) + CodedOutputStreamComputeSize.GetStringSize(item);
 						}
 					}
 				}
@@ -506,41 +506,41 @@ namespace PlayerIOClient.Internal
 			}						
 		}
 		/// <summary>
-		/// A named entry with a list of identifier87 arguments, carried as repeated field 6 of
-		/// identifier112. Empty or null Arguments write only the name.
+		/// A named entry with a list of KeyValuePair arguments, carried as repeated field 6 of
+		/// AuthenticateSuccess. Empty or null Arguments write only the name.
 		/// </summary>
-		public class identifier121: identifier954
+		public class StartDialog: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			
 			private string name;
-			private System.Collections.Generic.List<identifier87> arguments;
-			public string identifier122 { get { return name; } set { name = value; } }
-			public System.Collections.Generic.List<identifier87> identifier123 { get { return arguments; } set { arguments = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			private System.Collections.Generic.List<KeyValuePair> arguments;
+			public string Name { get { return name; } set { name = value; } }
+			public System.Collections.Generic.List<KeyValuePair> Arguments { get { return arguments; } set { arguments = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier122 != null)
+				if (Name != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier122);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Name);
 				}
 				if (@arguments != null && @arguments.Count > 0)
 				{
-					foreach (identifier87 _item in @arguments)
+					foreach (KeyValuePair _item in @arguments)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(2, identifier958.LengthDelimited);
+							writer.WriteTag(2, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
 			}
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -548,29 +548,29 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier122 = reader.ReadString();
+								this.Name = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(1, "Name");
+								throw new ProtocolBufferException.InvalidArgument(1, "Name");
 							}
 							break;
 						
 						case 2:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								if (@arguments == null)
 								{
-									@arguments = new System.Collections.Generic.List<identifier87>();
+									@arguments = new System.Collections.Generic.List<KeyValuePair>();
 								}
-								@arguments.Add(reader.ReadMessage<identifier87>(new identifier87()));
+								@arguments.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(2, "Arguments");
+								throw new ProtocolBufferException.InvalidArgument(2, "Arguments");
 							} 
 							break;
 						default:
@@ -583,14 +583,14 @@ namespace PlayerIOClient.Internal
 			{
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier122 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier122);
+				if (Name != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Name);
 				if (@arguments != null && @arguments.Count > 0)
 				{
-					foreach (identifier87 _item in @arguments)
+					foreach (KeyValuePair _item in @arguments)
 					{
 						if (_item != null)
 						{
-							result += identifier979.GetTagSize(2) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
@@ -600,13 +600,13 @@ namespace PlayerIOClient.Internal
 			}						
 		}
 		/// <summary>
-		/// Caller for method 13. It builds an identifier104 from the public fields and turns the
-		/// identifier112 reply into T through Convert. Channel and the request fields must be set
+		/// Caller for method 13. It builds an AuthenticateArguments from the public fields and turns the
+		/// AuthenticateSuccess reply into T through Convert. Channel and the request fields must be set
 		/// before either call.
 		/// </summary>
-		public abstract class identifier124<T> 
+		public abstract class AuthenticateCaller<T> 
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string GameId;
@@ -616,14 +616,14 @@ namespace PlayerIOClient.Internal
 			public string ClientAPI;
 			public System.Collections.Generic.Dictionary<string, string> ClientInfo;
 			public System.Collections.Generic.List<string> PlayCodes;
-			public abstract T Convert(identifier112 @output);
+			public abstract T Convert(AuthenticateSuccess @output);
 			public T Call()
 			{
 				// The synchronous path neither checks nor sets inUse. It can run any number of
 				// times, including while a CallAsync on the same instance is still pending.
-				// Dictionaries pass through identifier0.Convert to become identifier87 lists. Both
+				// Dictionaries pass through Converter.Convert to become KeyValuePair lists. Both
 				// string lists are assigned by reference.
-				return Convert(Channel.Call<identifier104, identifier112, PlayerIOError>(13, new identifier104 {identifier105 = GameId, identifier106 = ConnectionId, identifier107 = identifier0.Convert(AuthenticationArguments), identifier108 = PlayerInsightSegments, identifier109 = ClientAPI, identifier110 = identifier0.Convert(ClientInfo), identifier111 = PlayCodes}));
+				return Convert(Channel.Call<AuthenticateArguments, AuthenticateSuccess, PlayerIOError>(13, new AuthenticateArguments {GameId = GameId, ConnectionId = ConnectionId, AuthenticationArguments = Converter.Convert(AuthenticationArguments), PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = Converter.Convert(ClientInfo), PlayCodes = PlayCodes}));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -636,12 +636,12 @@ namespace PlayerIOClient.Internal
 					// onSuccess is stored before the request is issued, because success reads this
 					// field when the reply arrives.
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier104, identifier112, PlayerIOError>(13, new identifier104 {identifier105 = GameId, identifier106 = ConnectionId, identifier107 = identifier0.Convert(AuthenticationArguments), identifier108 = PlayerInsightSegments, identifier109 = ClientAPI, identifier110 = identifier0.Convert(ClientInfo), identifier111 = PlayCodes}, success, onError);
+					Channel.Call<AuthenticateArguments, AuthenticateSuccess, PlayerIOError>(13, new AuthenticateArguments {GameId = GameId, ConnectionId = ConnectionId, AuthenticationArguments = Converter.Convert(AuthenticationArguments), PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = Converter.Convert(ClientInfo), PlayCodes = PlayCodes}, success, onError);
 				}else{
 					throw new System.Exception("Caller already in use");
 				}
 			}
-			private void success(identifier112 @output)
+			private void success(AuthenticateSuccess @output)
 			{
 				// Convert runs even when onSuccess is null. onError goes straight to the channel
 				// and never passes through this method.
@@ -650,10 +650,10 @@ namespace PlayerIOClient.Internal
 			}
 		} 
 		/// <summary>
-		/// Request for the create-room call that identifier133 sends as method 21. Visible and
-		/// IsDevRoom are written only when true, following the same bool rule as identifier112.
+		/// Request for the create-room call that MultiplayerCreateRoomCaller sends as method 21. Visible and
+		/// IsDevRoom are written only when true, following the same bool rule as AuthenticateSuccess.
 		/// </summary>
-		public class identifier125: identifier954
+		public class MultiplayerCreateRoomArguments: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -661,51 +661,51 @@ namespace PlayerIOClient.Internal
 			private string roomId;
 			private string roomType;
 			private bool visible;
-			private System.Collections.Generic.List<identifier87> roomData;
+			private System.Collections.Generic.List<KeyValuePair> roomData;
 			private bool isDevRoom;
-			public string identifier126 { get { return roomId; } set { roomId = value; } }
-			public string identifier127 { get { return roomType; } set { roomType = value; } }
-			public bool identifier128 { get { return visible; } set { visible = value; } }
-			public System.Collections.Generic.List<identifier87> identifier129 { get { return roomData; } set { roomData = value; } }
-			public bool identifier130 { get { return isDevRoom; } set { isDevRoom = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public string RoomId { get { return roomId; } set { roomId = value; } }
+			public string RoomType { get { return roomType; } set { roomType = value; } }
+			public bool Visible { get { return visible; } set { visible = value; } }
+			public System.Collections.Generic.List<KeyValuePair> RoomData { get { return roomData; } set { roomData = value; } }
+			public bool IsDevRoom { get { return isDevRoom; } set { isDevRoom = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier126 != null)
+				if (RoomId != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier126);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(RoomId);
 				}
-				if (identifier127 != null)
+				if (RoomType != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier127);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(RoomType);
 				}
-				if (identifier128)
+				if (Visible)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteBool(identifier128);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteBool(Visible);
 				}
 				if (@roomData != null && @roomData.Count > 0)
 				{
-					foreach (identifier87 _item in @roomData)
+					foreach (KeyValuePair _item in @roomData)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(4, identifier958.LengthDelimited);
+							writer.WriteTag(4, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
-				if (identifier130)
+				if (IsDevRoom)
 				{
-					writer.WriteTag(5, identifier958.Varint);
-					writer.WriteBool(identifier130);
+					writer.WriteTag(5, WireFormat.Varint);
+					writer.WriteBool(IsDevRoom);
 				}
 			}
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -713,65 +713,65 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier126 = reader.ReadString();
+								this.RoomId = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(1, "RoomId");
+								throw new ProtocolBufferException.InvalidArgument(1, "RoomId");
 							}
 							break;
 						
 						case 2:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier127 = reader.ReadString();
+								this.RoomType = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(2, "RoomType");
+								throw new ProtocolBufferException.InvalidArgument(2, "RoomType");
 							}
 							break;
 						
 						case 3:
 						
-							if (type == identifier958.Varint)
+							if (type == WireFormat.Varint)
 							{
-								this.identifier128 = reader.ReadBool();
+								this.Visible = reader.ReadBool();
 							}
 							else
 							{
-								throw new identifier973.identifier974(3, "Visible");
+								throw new ProtocolBufferException.InvalidArgument(3, "Visible");
 							}
 							break;
 						
 						case 4:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								if (@roomData == null)
 								{
-									@roomData = new System.Collections.Generic.List<identifier87>();
+									@roomData = new System.Collections.Generic.List<KeyValuePair>();
 								}
-								@roomData.Add(reader.ReadMessage<identifier87>(new identifier87()));
+								@roomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(4, "RoomData");
+								throw new ProtocolBufferException.InvalidArgument(4, "RoomData");
 							} 
 							break;
 						
 						case 5:
 						
-							if (type == identifier958.Varint)
+							if (type == WireFormat.Varint)
 							{
-								this.identifier130 = reader.ReadBool();
+								this.IsDevRoom = reader.ReadBool();
 							}
 							else
 							{
-								throw new identifier973.identifier974(5, "IsDevRoom");
+								throw new ProtocolBufferException.InvalidArgument(5, "IsDevRoom");
 							}
 							break;
 						default:
@@ -784,20 +784,20 @@ namespace PlayerIOClient.Internal
 			{
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier126 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier126);
-				if (identifier127 != null) result += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier127);
-				if (identifier128) result += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier128);
+				if (RoomId != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomId);
+				if (RoomType != null) result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(RoomType);
+				if (Visible) result += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(Visible);
 				if (@roomData != null && @roomData.Count > 0)
 				{
-					foreach (identifier87 _item in @roomData)
+					foreach (KeyValuePair _item in @roomData)
 					{
 						if (_item != null)
 						{
-							result += identifier979.GetTagSize(4) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
-				if (identifier130) result += identifier979.GetTagSize(5) + identifier979.GetBoolSize(identifier130);
+				if (IsDevRoom) result += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetBoolSize(IsDevRoom);
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
 				return result;
@@ -805,27 +805,27 @@ namespace PlayerIOClient.Internal
 		}
 		/// <summary>
 		/// Reply to the create-room call, holding only the room id. A reply without field 1 leaves
-		/// identifier132 null.
+		/// RoomId null.
 		/// </summary>
-		public class identifier131: identifier954
+		public class MultiplayerCreateRoomSuccess: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			
 			private string roomId;
-			public string identifier132 { get { return roomId; } set { roomId = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public string RoomId { get { return roomId; } set { roomId = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier132 != null)
+				if (RoomId != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier132);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(RoomId);
 				}
 			}
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -833,13 +833,13 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier132 = reader.ReadString();
+								this.RoomId = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(1, "RoomId");
+								throw new ProtocolBufferException.InvalidArgument(1, "RoomId");
 							}
 							break;
 						default:
@@ -852,19 +852,19 @@ namespace PlayerIOClient.Internal
 			{
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier132 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier132);
+				if (RoomId != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomId);
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
 				return result;
 			}						
 		}
 		/// <summary>
-		/// Caller for method 21. It follows the same pattern as identifier124: Call may repeat, but
-		/// CallAsync works once per instance, and RoomData goes through identifier0.Convert.
+		/// Caller for method 21. It follows the same pattern as AuthenticateCaller: Call may repeat, but
+		/// CallAsync works once per instance, and RoomData goes through Converter.Convert.
 		/// </summary>
-		public abstract class identifier133<T> 
+		public abstract class MultiplayerCreateRoomCaller<T> 
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -872,12 +872,12 @@ namespace PlayerIOClient.Internal
 			public bool Visible;
 			public System.Collections.Generic.Dictionary<string, string> RoomData;
 			public bool IsDevRoom;
-			public abstract T Convert(identifier131 @output);
+			public abstract T Convert(MultiplayerCreateRoomSuccess @output);
 			public T Call()
 			{
 				// Visible and IsDevRoom are copied as plain bools. A false value is then left out
-				// on the wire by identifier125.Serialize.
-				return Convert(Channel.Call<identifier125, identifier131, PlayerIOError>(21, new identifier125 {identifier126 = RoomId, identifier127 = RoomType, identifier128 = Visible, identifier129 = identifier0.Convert(RoomData), identifier130 = IsDevRoom}));
+				// on the wire by MultiplayerCreateRoomArguments.Serialize.
+				return Convert(Channel.Call<MultiplayerCreateRoomArguments, MultiplayerCreateRoomSuccess, PlayerIOError>(21, new MultiplayerCreateRoomArguments {RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Converter.Convert(RoomData), IsDevRoom = IsDevRoom}));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -885,62 +885,62 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier125, identifier131, PlayerIOError>(21, new identifier125 {identifier126 = RoomId, identifier127 = RoomType, identifier128 = Visible, identifier129 = identifier0.Convert(RoomData), identifier130 = IsDevRoom}, success, onError);
+					Channel.Call<MultiplayerCreateRoomArguments, MultiplayerCreateRoomSuccess, PlayerIOError>(21, new MultiplayerCreateRoomArguments {RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Converter.Convert(RoomData), IsDevRoom = IsDevRoom}, success, onError);
 				}else{
 					throw new System.Exception("Caller already in use");
 				}
 			}
-			private void success(identifier131 @output)
+			private void success(MultiplayerCreateRoomSuccess @output)
 			{
 				T a = Convert(@output);
 				if (onSuccess != null) onSuccess(a);
 			}
 		} 
 		/// <summary>
-		/// Request holding a room id, repeated identifier87 join data in field 2 and a dev-room
+		/// Request holding a room id, repeated KeyValuePair join data in field 2 and a dev-room
 		/// flag in field 3. Sizing and reading follow the same null, empty-list and false-bool
 		/// rules as the messages above.
 		/// </summary>
-		public class identifier134: identifier954
+		public class MultiplayerJoinRoomArguments: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			
 			private string roomId;
-			private System.Collections.Generic.List<identifier87> joinData;
+			private System.Collections.Generic.List<KeyValuePair> joinData;
 			private bool isDevRoom;
-			public string identifier135 { get { return roomId; } set { roomId = value; } }
-			public System.Collections.Generic.List<identifier87> identifier136 { get { return joinData; } set { joinData = value; } }
-			public bool identifier137 { get { return isDevRoom; } set { isDevRoom = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public string RoomId { get { return roomId; } set { roomId = value; } }
+			public System.Collections.Generic.List<KeyValuePair> JoinData { get { return joinData; } set { joinData = value; } }
+			public bool IsDevRoom { get { return isDevRoom; } set { isDevRoom = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier135 != null)
+				if (RoomId != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier135);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(RoomId);
 				}
 				if (@joinData != null && @joinData.Count > 0)
 				{
-					foreach (identifier87 _item in @joinData)
+					foreach (KeyValuePair _item in @joinData)
 					{
 						if (_item != null)
 						{
-							writer.WriteTag(2, identifier958.LengthDelimited);
+							writer.WriteTag(2, WireFormat.LengthDelimited);
 							writer.WriteMessage(_item, sizeCacheId);
 						} 
 					} 
 				}
 				// Sent only when true, so a reader cannot tell false from absent.
-				if (identifier137)
+				if (IsDevRoom)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteBool(identifier137);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteBool(IsDevRoom);
 				}
 			}
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int _tag, field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out _tag, out type))
 				{
 					field = _tag;
@@ -948,41 +948,41 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
-								this.identifier135 = reader.ReadString();
+								this.RoomId = reader.ReadString();
 							}
 							else
 							{
-								throw new identifier973.identifier974(1, "RoomId");
+								throw new ProtocolBufferException.InvalidArgument(1, "RoomId");
 							}
 							break;
 						
 						case 2:
 						
-							if (type == identifier958.LengthDelimited)
+							if (type == WireFormat.LengthDelimited)
 							{
 								if (@joinData == null)
 								{
-									@joinData = new System.Collections.Generic.List<identifier87>();
+									@joinData = new System.Collections.Generic.List<KeyValuePair>();
 								}
-								@joinData.Add(reader.ReadMessage<identifier87>(new identifier87()));
+								@joinData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 							{
-								throw new identifier973.identifier974(2, "JoinData");
+								throw new ProtocolBufferException.InvalidArgument(2, "JoinData");
 							} 
 							break;
 						
 						case 3:
 						
-							if (type == identifier958.Varint)
+							if (type == WireFormat.Varint)
 							{
-								this.identifier137 = reader.ReadBool();
+								this.IsDevRoom = reader.ReadBool();
 							}
 							else
 							{
-								throw new identifier973.identifier974(3, "IsDevRoom");
+								throw new ProtocolBufferException.InvalidArgument(3, "IsDevRoom");
 							}
 							break;
 						default:
@@ -995,31 +995,31 @@ namespace PlayerIOClient.Internal
 			{
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int result = 0;
-				if (identifier135 != null) result += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier135);
+				if (RoomId != null) result += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomId);
 				if (@joinData != null && @joinData.Count > 0)
 				{
-					foreach (identifier87 _item in @joinData)
+					foreach (KeyValuePair _item in @joinData)
 					{
 						if (_item != null)
 						{
-							result += identifier979.GetTagSize(2) + identifier979.GetMessageSize(_item, sizeCacheId);
+							result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(_item, sizeCacheId);
 						}
 					}
 				}
-				if (identifier137) result += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier137);
+				if (IsDevRoom) result += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(IsDevRoom);
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
 				return result;
 			}						
 		}
-		public partial class identifier138: identifier954
+		public partial class MultiplayerJoinRoomSuccess: IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			
 			private string gameFSId;
-			private System.Collections.Generic.List<identifier141> endpoints;
-			public string identifier139 { get { return gameFSId; } set { gameFSId = value; } }
+			private System.Collections.Generic.List<Endpoint> endpoints;
+			public string JoinKey { get { return gameFSId; } set { gameFSId = value; } }
 		}
 	}
 }

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier226 : identifier954
+		public partial class BigDBLoadObjectsArguments : IMessageLite
 		{
 			/// <summary>
 			/// Request body: a list of table and key lookups, each written as its own tag 1 record.
@@ -11,48 +11,48 @@ namespace PlayerIOClient.Internal
 			object cachedSizeId;
 			int cachedSize;
 			/* Name 227 : ObjectIds */
-			System.Collections.Generic.List<identifier76.identifier228> objectIds;
+			System.Collections.Generic.List<Channel.BigDBObjectId> objectIds;
 			
 			/* Tag 1: repeated objectIds */
-			public System.Collections.Generic.List<identifier76.identifier228> identifier227
+			public System.Collections.Generic.List<Channel.BigDBObjectId> ObjectIds
 			{
 				get { return objectIds; }
 				set { objectIds = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// Null lookups are skipped here and in CalculateSize, so they never reach the
 				// wire.
-				if (identifier227 != null && identifier227.Count > 0) {
-					foreach(var element in identifier227) {
+				if (ObjectIds != null && ObjectIds.Count > 0) {
+					foreach(var element in ObjectIds) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier958.LengthDelimited);
+							writer.WriteTag(1, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(1, "ObjectIds");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(1, "ObjectIds");
 					}
 					// The list is created lazily. An absent tag 1 leaves it null, and an existing
 					// list is appended to.
-					if (identifier227 == null) {
-						identifier227 = new global::System.Collections.Generic.List<identifier76.identifier228>();
+					if (ObjectIds == null) {
+						ObjectIds = new global::System.Collections.Generic.List<Channel.BigDBObjectId>();
 					}
-					identifier227.Add(reader.ReadMessage<identifier76.identifier228>(new identifier76.identifier228()));
+					ObjectIds.Add(reader.ReadMessage<Channel.BigDBObjectId>(new Channel.BigDBObjectId()));
 					break;
 				}
 			}
@@ -63,13 +63,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier227 != null && identifier227.Count > 0) {
-					foreach (var element in identifier227) {
+				if (ObjectIds != null && ObjectIds.Count > 0) {
+					foreach (var element in ObjectIds) {
 						if (element == null)	{
 							continue;
 						}
-						result += identifier979.GetTagSize(1) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(1) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
@@ -79,7 +79,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public partial class identifier228 : identifier954
+		public partial class BigDBObjectId : IMessageLite
 		{
 			/// <summary>
 			/// One lookup: a table name plus any number of keys. The keys keep their order on the
@@ -93,62 +93,62 @@ namespace PlayerIOClient.Internal
 			System.Collections.Generic.List<string> keys;
 			
 			/* Tag 1: optional string table */
-			public string identifier229
+			public string Table
 			{
 				get { return table; }
 				set { table = value; }
 			}
 			
 			/* Tag 2: repeated string keys */
-			public System.Collections.Generic.List<string> identifier230
+			public System.Collections.Generic.List<string> Keys
 			{
 				get { return keys; }
 				set { keys = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier229 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(this.identifier229);
+				if (Table != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(this.Table);
 				}
 				// Null keys are dropped here and in CalculateSize. An empty string is still sent
 				// as a key.
-				if (identifier230 != null && identifier230.Count > 0) {
-					foreach(var element in identifier230) {
+				if (Keys != null && Keys.Count > 0) {
+					foreach(var element in Keys) {
 						if (element != null)	{
-							writer.WriteTag(2, identifier958.LengthDelimited);
+							writer.WriteTag(2, WireFormat.LengthDelimited);
 							writer.WriteString(element);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(1, "Table");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(1, "Table");
 					}
-					identifier229 = reader.ReadString();
+					Table = reader.ReadString();
 					break;
 				case 2:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(2, "Keys");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(2, "Keys");
 					}
 					// Keys accumulate across repeated tag 2 records; each one adds a single
 					// string.
-					if (identifier230 == null) {
-						identifier230 = new global::System.Collections.Generic.List<string>();
+					if (Keys == null) {
+						Keys = new global::System.Collections.Generic.List<string>();
 					}
-					identifier230.Add(reader.ReadString());
+					Keys.Add(reader.ReadString());
 					break;
 				}
 			}
@@ -161,14 +161,14 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier229 != null) {
-					result += identifier979.GetTagSize(1) + 
-					identifier979.GetStringSize(this.identifier229);
+				if (Table != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(1) + 
+					CodedOutputStreamComputeSize.GetStringSize(this.Table);
 				}
-				if (identifier230 != null && identifier230.Count > 0) {
-					foreach (var item in identifier230) {
+				if (Keys != null && Keys.Count > 0) {
+					foreach (var item in Keys) {
 						if (item != null)	{
-							result += identifier979.GetTagSize(2) + identifier979.GetStringSize(item);
+							result += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(item);
 						}
 					}
 				}
@@ -178,54 +178,54 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public partial class identifier231 : identifier954
+		public partial class BigDBLoadObjectsSuccess : IMessageLite
 		{
 			/// <summary>
-			/// Response: a repeated list of stored objects (identifier219) under tag 1, in the same
-			/// layout as identifier217.
+			/// Response: a repeated list of stored objects (BigDBObject) under tag 1, in the same
+			/// layout as BigDBCreateObjectsSuccess.
 			/// </summary>
 			object cachedSizeId;
 			int cachedSize;
 			/* Name 232 : Objects */
-			System.Collections.Generic.List<identifier76.identifier219> objects;
+			System.Collections.Generic.List<Channel.BigDBObject> objects;
 			
 			/* Tag 1: repeated objects */
-			public System.Collections.Generic.List<identifier76.identifier219> identifier232
+			public System.Collections.Generic.List<Channel.BigDBObject> Objects
 			{
 				get { return objects; }
 				set { objects = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier232 != null && identifier232.Count > 0) {
-					foreach(var element in identifier232) {
+				if (Objects != null && Objects.Count > 0) {
+					foreach(var element in Objects) {
 						if (element != null)	{
-							writer.WriteTag(1, identifier958.LengthDelimited);
+							writer.WriteTag(1, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(1, "Objects");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(1, "Objects");
 					}
 					// A missing tag 1 leaves the list null, and Convert receives it that way.
-					if (identifier232 == null) {
-						identifier232 = new global::System.Collections.Generic.List<identifier76.identifier219>();
+					if (Objects == null) {
+						Objects = new global::System.Collections.Generic.List<Channel.BigDBObject>();
 					}
-					identifier232.Add(reader.ReadMessage<identifier76.identifier219>(new identifier76.identifier219()));
+					Objects.Add(reader.ReadMessage<Channel.BigDBObject>(new Channel.BigDBObject()));
 					break;
 				}
 			}
@@ -236,13 +236,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier232 != null && identifier232.Count > 0) {
-					foreach (var element in identifier232) {
+				if (Objects != null && Objects.Count > 0) {
+					foreach (var element in Objects) {
 						if (element == null)	{
 							continue;
 						}
-						result += identifier979.GetTagSize(1) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(1) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
@@ -252,26 +252,26 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public abstract partial class identifier233<T>
+		public abstract partial class BigDBLoadObjectsCaller<T>
 		{
 			/// <summary>
 			/// Must be assigned before Call or CallAsync.
 			/// </summary>
-			public identifier76 Channel;
+			public Channel Channel;
 			
 			bool inUse;
 			
 			Callback<T> onSuccess;
-			public System.Collections.Generic.List<identifier76.identifier228> ObjectIds;
+			public System.Collections.Generic.List<Channel.BigDBObjectId> ObjectIds;
 
-			public abstract T Convert(identifier76.identifier231 output);
+			public abstract T Convert(Channel.BigDBLoadObjectsSuccess output);
 
 			/* Method 85 : apicall */
 			public T Call()
 			{
 				// Method 85. The ObjectIds list is placed in the request by reference, not copied.
-				return Convert(Channel.Call<identifier76.identifier226, identifier76.identifier231, PlayerIOError>(85, new identifier76.identifier226{
-identifier227 = ObjectIds,
+				return Convert(Channel.Call<Channel.BigDBLoadObjectsArguments, Channel.BigDBLoadObjectsSuccess, PlayerIOError>(85, new Channel.BigDBLoadObjectsArguments{
+ObjectIds = ObjectIds,
 				}));
 			}
 
@@ -285,14 +285,14 @@ identifier227 = ObjectIds,
 				
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier76.identifier226, identifier76.identifier231, PlayerIOError>(85, 
-new identifier226
+				Channel.Call<Channel.BigDBLoadObjectsArguments, Channel.BigDBLoadObjectsSuccess, PlayerIOError>(85, 
+new BigDBLoadObjectsArguments
 {
-identifier227=ObjectIds,
+ObjectIds=ObjectIds,
 				}, success, onError);
 			}
 
-			void success(identifier76.identifier231 output)
+			void success(Channel.BigDBLoadObjectsSuccess output)
 			{
 				T result = Convert(output);
 				

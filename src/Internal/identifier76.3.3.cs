@@ -3,18 +3,18 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier269 : identifier954
+		public partial class BigDBDeleteIndexRangeArguments : IMessageLite
 		{
 			/// <summary>
 			/// Repeated fields 3 and 4 append to any existing lists, so deserializing into a used
 			/// instance adds to the old values instead of replacing them.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
@@ -22,40 +22,40 @@ namespace PlayerIOClient.Internal
 						case 1:
 							// A known field with the wrong wire type throws, naming the field
 							// number and name, rather than being skipped.
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(1, "Table");
+								throw new ProtocolBufferException.InvalidArgument(1, "Table");
 							}
-							identifier270 = reader.ReadString();
+							Table = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(2, "Index");
+								throw new ProtocolBufferException.InvalidArgument(2, "Index");
 							}
-							identifier271 = reader.ReadString();
+							Index = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(3, "StartIndexValue");
+								throw new ProtocolBufferException.InvalidArgument(3, "StartIndexValue");
 							}
-							if (identifier272 == null)
+							if (StartIndexValue == null)
 							{
-								identifier272 = new List<identifier76.identifier201>();
+								StartIndexValue = new List<Channel.ValueObject>();
 							}
-							identifier272.Add(reader.ReadMessage<identifier76.identifier201>(new identifier76.identifier201()));
+							StartIndexValue.Add(reader.ReadMessage<Channel.ValueObject>(new Channel.ValueObject()));
 							break;
 						case 4:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(4, "StopIndexValue");
+								throw new ProtocolBufferException.InvalidArgument(4, "StopIndexValue");
 							}
-							if (identifier273 == null)
+							if (StopIndexValue == null)
 							{
-								identifier273 = new List<identifier76.identifier201>();
+								StopIndexValue = new List<Channel.ValueObject>();
 							}
-							identifier273.Add(reader.ReadMessage<identifier76.identifier201>(new identifier76.identifier201()));
+							StopIndexValue.Add(reader.ReadMessage<Channel.ValueObject>(new Channel.ValueObject()));
 							break;
 						// Unknown field numbers are skipped, so a message carrying extra fields
 						// still parses.
@@ -78,34 +78,34 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier270 != null)
+				if (Table != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier270);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Table);
 				}
-				if (identifier271 != null)
+				if (Index != null)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier271);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(Index);
 				}
-				if (identifier272 != null)
+				if (StartIndexValue != null)
 				{
-					foreach (identifier76.identifier201 value in identifier272)
+					foreach (Channel.ValueObject value in StartIndexValue)
 					{
 						// Null list entries add nothing to the size. Writing must skip the same
 						// entries, or the length prefix written for this message will not match
 						// its bytes.
 						if (value != null)
 						{
-							size += identifier979.GetTagSize(3) + identifier979.GetMessageSize(value, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(value, sizeCacheId);
 						}
 					}
 				}
-				if (identifier273 != null)
+				if (StopIndexValue != null)
 				{
-					foreach (identifier76.identifier201 value in identifier273)
+					foreach (Channel.ValueObject value in StopIndexValue)
 					{
 						if (value != null)
 						{
-							size += identifier979.GetTagSize(4) + identifier979.GetMessageSize(value, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetMessageSize(value, sizeCacheId);
 						}
 					}
 				}
@@ -118,19 +118,19 @@ namespace PlayerIOClient.Internal
 		/// Empty reply to request 100. It writes nothing and skips every field it reads, so its
 		/// size is always 0.
 		/// </summary>
-		public class identifier274 : identifier954
+		public class BigDBDeleteIndexRangeSuccess : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					reader.Skip(fieldNumber, wireType);
@@ -151,19 +151,19 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Empty request for call 103, in the same empty form as the reply to request 100.
 		/// </summary>
-		public class identifier276 : identifier954
+		public class BigDBLoadMyPlayerObjectArguments : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					reader.Skip(fieldNumber, wireType);
@@ -184,28 +184,28 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply to request 103, holding one stored object in field 1.
 		/// </summary>
-		public class identifier277 : identifier954
+		public class BigDBLoadMyPlayerObjectSuccess : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get PlayerObject
 			/// </summary>
-			public identifier76.identifier219 identifier278 { get; set; }
+			public Channel.BigDBObject PlayerObject { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier278 != null)
+				if (PlayerObject != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteMessage(identifier278, sizeCacheId);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteMessage(PlayerObject, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					if (fieldNumber != 1)
@@ -213,13 +213,13 @@ namespace PlayerIOClient.Internal
 						reader.Skip(fieldNumber, wireType);
 						continue;
 					}
-					if (wireType != identifier958.LengthDelimited)
+					if (wireType != WireFormat.LengthDelimited)
 					{
-						throw new identifier973.identifier974(1, "PlayerObject");
+						throw new ProtocolBufferException.InvalidArgument(1, "PlayerObject");
 					}
 					// If field 1 occurs again, it replaces the earlier object instead of merging
 					// into it.
-					identifier278 = reader.ReadMessage<identifier76.identifier219>(new identifier76.identifier219());
+					PlayerObject = reader.ReadMessage<Channel.BigDBObject>(new Channel.BigDBObject());
 				}
 			}
 
@@ -230,9 +230,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier278 != null)
+				if (PlayerObject != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier278, sizeCacheId);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(PlayerObject, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -243,56 +243,56 @@ namespace PlayerIOClient.Internal
 		/// Request for the paged history. The page goes in field 1 and the page size in field 2,
 		/// both as unsigned varints.
 		/// </summary>
-		public class identifier280 : identifier954
+		public class PayVaultReadHistoryArguments : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get page
 			/// </summary>
-			public uint identifier281 { get; set; }
+			public uint Page { get; set; }
 			/// <summary>
 			/// Get pageSize
 			/// </summary>
-			public uint identifier282 { get; set; }
+			public uint PageSize { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// Zero is skipped. A reader that finds no field 1 leaves the page at 0, so the
 				// value round-trips.
-				if (identifier281 != 0u)
+				if (Page != 0u)
 				{
-					writer.WriteTag(1, identifier958.Varint);
-					writer.WriteUInt32(identifier281);
+					writer.WriteTag(1, WireFormat.Varint);
+					writer.WriteUInt32(Page);
 				}
-				if (identifier282 != 0u)
+				if (PageSize != 0u)
 				{
-					writer.WriteTag(2, identifier958.Varint);
-					writer.WriteUInt32(identifier282);
+					writer.WriteTag(2, WireFormat.Varint);
+					writer.WriteUInt32(PageSize);
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 						case 1:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(1, "Page");
+								throw new ProtocolBufferException.InvalidArgument(1, "Page");
 							}
-							identifier281 = reader.ReadUInt32();
+							Page = reader.ReadUInt32();
 							break;
 						case 2:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(2, "PageSize");
+								throw new ProtocolBufferException.InvalidArgument(2, "PageSize");
 							}
-							identifier282 = reader.ReadUInt32();
+							PageSize = reader.ReadUInt32();
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -310,13 +310,13 @@ namespace PlayerIOClient.Internal
 				// Example: page 2 and page size 20 each take a one-byte tag and a one-byte varint,
 				// 4 bytes in all. A page size of 200 needs a two-byte varint, which gives 5.
 				int size = 0;
-				if (identifier281 != 0u)
+				if (Page != 0u)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetUInt32Size(identifier281);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetUInt32Size(Page);
 				}
-				if (identifier282 != 0u)
+				if (PageSize != 0u)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetUInt32Size(identifier282);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetUInt32Size(PageSize);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -326,36 +326,36 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply for the paged history: zero or more entries, all in field 1.
 		/// </summary>
-		public class identifier283 : identifier954
+		public class PayVaultReadHistorySuccess : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get entries
 			/// </summary>
-			public List<identifier76.identifier285> identifier284 { get; set; }
+			public List<Channel.VaultHistoryEntry> Entries { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier284 != null)
+				if (Entries != null)
 				{
-					foreach (identifier76.identifier285 entry in identifier284)
+					foreach (Channel.VaultHistoryEntry entry in Entries)
 					{
 						// Null entries are skipped here and in CalculateSize, and both must keep
 						// the same rule.
 						if (entry != null)
 						{
-							writer.WriteTag(1, identifier958.LengthDelimited);
+							writer.WriteTag(1, WireFormat.LengthDelimited);
 							writer.WriteMessage(entry, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					if (fieldNumber != 1)
@@ -363,17 +363,17 @@ namespace PlayerIOClient.Internal
 						reader.Skip(fieldNumber, wireType);
 						continue;
 					}
-					if (wireType != identifier958.LengthDelimited)
+					if (wireType != WireFormat.LengthDelimited)
 					{
-						throw new identifier973.identifier974(1, "Entries");
+						throw new ProtocolBufferException.InvalidArgument(1, "Entries");
 					}
 					// The list is created on the first entry, so a reply with no entries leaves it
 					// null rather than empty.
-					if (identifier284 == null)
+					if (Entries == null)
 					{
-						identifier284 = new List<identifier76.identifier285>();
+						Entries = new List<Channel.VaultHistoryEntry>();
 					}
-					identifier284.Add(reader.ReadMessage<identifier76.identifier285>(new identifier76.identifier285()));
+					Entries.Add(reader.ReadMessage<Channel.VaultHistoryEntry>(new Channel.VaultHistoryEntry()));
 				}
 			}
 
@@ -384,13 +384,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier284 != null)
+				if (Entries != null)
 				{
-					foreach (identifier76.identifier285 entry in identifier284)
+					foreach (Channel.VaultHistoryEntry entry in Entries)
 					{
 						if (entry != null)
 						{
-							size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(entry, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(entry, sizeCacheId);
 						}
 					}
 				}
@@ -403,92 +403,92 @@ namespace PlayerIOClient.Internal
 		/// One history entry: amount, type, timestamp, item keys, reason, and the provider's
 		/// transaction id and price.
 		/// </summary>
-		public class identifier285 : identifier954
+		public class VaultHistoryEntry : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get amount
 			/// </summary>
-			public int identifier286 { get; set; }
+			public int Amount { get; set; }
 			/// <summary>
 			/// Get type
 			/// </summary>
-			public string identifier287 { get; set; }
+			public string Type { get; set; }
 			/// <summary>
 			/// Get timestamp
 			/// </summary>
-			public long identifier288 { get; set; }
+			public long Timestamp { get; set; }
 			/// <summary>
 			/// Get itemKeys
 			/// </summary>
-			public List<string> identifier289 { get; set; }
+			public List<string> ItemKeys { get; set; }
 			/// <summary>
 			/// Get reason
 			/// </summary>
-			public string identifier290 { get; set; }
+			public string Reason { get; set; }
 			/// <summary>
 			/// Get providerTransactionId
 			/// </summary>
-			public string identifier291 { get; set; }
+			public string ProviderTransactionId { get; set; }
 			/// <summary>
 			/// Get providerPrice
 			/// </summary>
-			public string identifier292 { get; set; }
+			public string ProviderPrice { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// Scalars are written only when non-zero and strings only when non-null. A zero
 				// amount or timestamp therefore reads back as the same default.
-				if (identifier286 != 0)
+				if (Amount != 0)
 				{
-					writer.WriteTag(1, identifier958.Varint);
-					writer.WriteInt32(identifier286);
+					writer.WriteTag(1, WireFormat.Varint);
+					writer.WriteInt32(Amount);
 				}
-				if (identifier287 != null)
+				if (Type != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier287);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(Type);
 				}
-				if (identifier288 != 0L)
+				if (Timestamp != 0L)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteInt64(identifier288);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteInt64(Timestamp);
 				}
 				// Item keys are the repeated field 4, with one tag per key in list order. Null
 				// keys are dropped on write.
-				if (identifier289 != null)
+				if (ItemKeys != null)
 				{
-					foreach (string itemKey in identifier289)
+					foreach (string itemKey in ItemKeys)
 					{
 						if (itemKey != null)
 						{
-							writer.WriteTag(4, identifier958.LengthDelimited);
+							writer.WriteTag(4, WireFormat.LengthDelimited);
 							writer.WriteString(itemKey);
 						}
 					}
 				}
-				if (identifier290 != null)
+				if (Reason != null)
 				{
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteString(identifier290);
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteString(Reason);
 				}
-				if (identifier291 != null)
+				if (ProviderTransactionId != null)
 				{
-					writer.WriteTag(6, identifier958.LengthDelimited);
-					writer.WriteString(identifier291);
+					writer.WriteTag(6, WireFormat.LengthDelimited);
+					writer.WriteString(ProviderTransactionId);
 				}
-				if (identifier292 != null)
+				if (ProviderPrice != null)
 				{
-					writer.WriteTag(7, identifier958.LengthDelimited);
-					writer.WriteString(identifier292);
+					writer.WriteTag(7, WireFormat.LengthDelimited);
+					writer.WriteString(ProviderPrice);
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				// Fields may arrive in any order. For single fields the last value wins, while
 				// item keys accumulate.
 				while (reader.ReadHeader(out fieldNumber, out wireType))
@@ -496,57 +496,57 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber)
 					{
 						case 1:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(1, "Amount");
+								throw new ProtocolBufferException.InvalidArgument(1, "Amount");
 							}
-							identifier286 = reader.ReadInt32();
+							Amount = reader.ReadInt32();
 							break;
 						case 2:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(2, "Type");
+								throw new ProtocolBufferException.InvalidArgument(2, "Type");
 							}
-							identifier287 = reader.ReadString();
+							Type = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(3, "Timestamp");
+								throw new ProtocolBufferException.InvalidArgument(3, "Timestamp");
 							}
-							identifier288 = reader.ReadInt64();
+							Timestamp = reader.ReadInt64();
 							break;
 						case 4:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(4, "ItemKeys");
+								throw new ProtocolBufferException.InvalidArgument(4, "ItemKeys");
 							}
-							if (identifier289 == null)
+							if (ItemKeys == null)
 							{
-								identifier289 = new List<string>();
+								ItemKeys = new List<string>();
 							}
-							identifier289.Add(reader.ReadString());
+							ItemKeys.Add(reader.ReadString());
 							break;
 						case 5:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(5, "Reason");
+								throw new ProtocolBufferException.InvalidArgument(5, "Reason");
 							}
-							identifier290 = reader.ReadString();
+							Reason = reader.ReadString();
 							break;
 						case 6:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(6, "ProviderTransactionId");
+								throw new ProtocolBufferException.InvalidArgument(6, "ProviderTransactionId");
 							}
-							identifier291 = reader.ReadString();
+							ProviderTransactionId = reader.ReadString();
 							break;
 						case 7:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(7, "ProviderPrice");
+								throw new ProtocolBufferException.InvalidArgument(7, "ProviderPrice");
 							}
-							identifier292 = reader.ReadString();
+							ProviderPrice = reader.ReadString();
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -569,39 +569,39 @@ namespace PlayerIOClient.Internal
 				// Each check here mirrors one in Serialize. If a field's skip rule changes in one
 				// place, it must change in the other, or an enclosing message's length prefix will
 				// be wrong.
-				if (identifier286 != 0)
+				if (Amount != 0)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetInt32Size(identifier286);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetInt32Size(Amount);
 				}
-				if (identifier287 != null)
+				if (Type != null)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier287);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(Type);
 				}
-				if (identifier288 != 0L)
+				if (Timestamp != 0L)
 				{
-					size += identifier979.GetTagSize(3) + identifier979.GetInt64Size(identifier288);
+					size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt64Size(Timestamp);
 				}
-				if (identifier289 != null)
+				if (ItemKeys != null)
 				{
-					foreach (string itemKey in identifier289)
+					foreach (string itemKey in ItemKeys)
 					{
 						if (itemKey != null)
 						{
-							size += identifier979.GetTagSize(4) + identifier979.GetStringSize(itemKey);
+							size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(itemKey);
 						}
 					}
 				}
-				if (identifier290 != null)
+				if (Reason != null)
 				{
-					size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier290);
+					size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(Reason);
 				}
-				if (identifier291 != null)
+				if (ProviderTransactionId != null)
 				{
-					size += identifier979.GetTagSize(6) + identifier979.GetStringSize(identifier291);
+					size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetStringSize(ProviderTransactionId);
 				}
-				if (identifier292 != null)
+				if (ProviderPrice != null)
 				{
-					size += identifier979.GetTagSize(7) + identifier979.GetStringSize(identifier292);
+					size += CodedOutputStreamComputeSize.GetTagSize(7) + CodedOutputStreamComputeSize.GetStringSize(ProviderPrice);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -612,28 +612,28 @@ namespace PlayerIOClient.Internal
 		/// Request carrying the last vault version seen, as a string in field 1. Null leaves it
 		/// off.
 		/// </summary>
-		public class identifier294 : identifier954
+		public class PayVaultRefreshArguments : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get lastVersion
 			/// </summary>
-			public string identifier295 { get; set; }
+			public string LastVersion { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier295 != null)
+				if (LastVersion != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier295);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(LastVersion);
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					if (fieldNumber != 1)
@@ -641,11 +641,11 @@ namespace PlayerIOClient.Internal
 						reader.Skip(fieldNumber, wireType);
 						continue;
 					}
-					if (wireType != identifier958.LengthDelimited)
+					if (wireType != WireFormat.LengthDelimited)
 					{
-						throw new identifier973.identifier974(1, "LastVersion");
+						throw new ProtocolBufferException.InvalidArgument(1, "LastVersion");
 					}
-					identifier295 = reader.ReadString();
+					LastVersion = reader.ReadString();
 				}
 			}
 
@@ -656,9 +656,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier295 != null)
+				if (LastVersion != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier295);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(LastVersion);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -669,28 +669,28 @@ namespace PlayerIOClient.Internal
 		/// Vault reply holding the contents in field 1. The contents stay null when the reply omits
 		/// the field.
 		/// </summary>
-		public class identifier296 : identifier954
+		public class PayVaultRefreshSuccess : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get vaultContents
 			/// </summary>
-			public identifier76.identifier298 identifier297 { get; set; }
+			public Channel.VaultContents VaultContents { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier297 != null)
+				if (VaultContents != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteMessage(identifier297, sizeCacheId);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteMessage(VaultContents, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					if (fieldNumber != 1)
@@ -698,13 +698,13 @@ namespace PlayerIOClient.Internal
 						reader.Skip(fieldNumber, wireType);
 						continue;
 					}
-					if (wireType != identifier958.LengthDelimited)
+					if (wireType != WireFormat.LengthDelimited)
 					{
-						throw new identifier973.identifier974(1, "VaultContents");
+						throw new ProtocolBufferException.InvalidArgument(1, "VaultContents");
 					}
 					// If field 1 occurs again, it replaces the earlier contents rather than
 					// merging with them.
-					identifier297 = reader.ReadMessage<identifier76.identifier298>(new identifier76.identifier298());
+					VaultContents = reader.ReadMessage<Channel.VaultContents>(new Channel.VaultContents());
 				}
 			}
 
@@ -715,9 +715,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier297 != null)
+				if (VaultContents != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(identifier297, sizeCacheId);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -727,83 +727,83 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Vault contents: a version string, the coin count and the items.
 		/// </summary>
-		public class identifier298 : identifier954
+		public class VaultContents : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get version
 			/// </summary>
-			public string identifier299 { get; set; }
+			public string Version { get; set; }
 			/// <summary>
 			/// Get coins
 			/// </summary>
-			public int identifier300 { get; set; }
+			public int Coins { get; set; }
 			/// <summary>
 			/// Get items
 			/// </summary>
-			public List<identifier76.identifier302> identifier301 { get; set; }
+			public List<Channel.PayVaultItem> Items { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier299 != null)
+				if (Version != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier299);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Version);
 				}
 				// A coin count of zero is not written, and it reads back as 0 either way.
-				if (identifier300 != 0)
+				if (Coins != 0)
 				{
-					writer.WriteTag(2, identifier958.Varint);
-					writer.WriteInt32(identifier300);
+					writer.WriteTag(2, WireFormat.Varint);
+					writer.WriteInt32(Coins);
 				}
-				if (identifier301 != null)
+				if (Items != null)
 				{
-					foreach (identifier76.identifier302 item in identifier301)
+					foreach (Channel.PayVaultItem item in Items)
 					{
 						if (item != null)
 						{
-							writer.WriteTag(3, identifier958.LengthDelimited);
+							writer.WriteTag(3, WireFormat.LengthDelimited);
 							writer.WriteMessage(item, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 						case 1:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(1, "Version");
+								throw new ProtocolBufferException.InvalidArgument(1, "Version");
 							}
-							identifier299 = reader.ReadString();
+							Version = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(2, "Coins");
+								throw new ProtocolBufferException.InvalidArgument(2, "Coins");
 							}
 							// Coins are read as a signed 32-bit varint.
-							identifier300 = reader.ReadInt32();
+							Coins = reader.ReadInt32();
 							break;
 						case 3:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(3, "Items");
+								throw new ProtocolBufferException.InvalidArgument(3, "Items");
 							}
 							// With no items on the wire, the list stays null, not empty.
-							if (identifier301 == null)
+							if (Items == null)
 							{
-								identifier301 = new List<identifier76.identifier302>();
+								Items = new List<Channel.PayVaultItem>();
 							}
-							identifier301.Add(reader.ReadMessage<identifier76.identifier302>(new identifier76.identifier302()));
+							Items.Add(reader.ReadMessage<Channel.PayVaultItem>(new Channel.PayVaultItem()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -819,21 +819,21 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier299 != null)
+				if (Version != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier299);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Version);
 				}
-				if (identifier300 != 0)
+				if (Coins != 0)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetInt32Size(identifier300);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetInt32Size(Coins);
 				}
-				if (identifier301 != null)
+				if (Items != null)
 				{
-					foreach (identifier76.identifier302 item in identifier301)
+					foreach (Channel.PayVaultItem item in Items)
 					{
 						if (item != null)
 						{
-							size += identifier979.GetTagSize(3) + identifier979.GetMessageSize(item, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(item, sizeCacheId);
 						}
 					}
 				}
@@ -845,99 +845,99 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// One vault item: its id, item key, purchase date and a list of properties.
 		/// </summary>
-		public class identifier302 : identifier954
+		public class PayVaultItem : IMessageLite
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			/// <summary>
 			/// Get id
 			/// </summary>
-			public string identifier303 { get; set; }
+			public string Id { get; set; }
 			/// <summary>
 			/// Get itemKey
 			/// </summary>
-			public string identifier304 { get; set; }
+			public string ItemKey { get; set; }
 			/// <summary>
 			/// Get purchaseDate
 			/// </summary>
-			public long identifier305 { get; set; }
+			public long PurchaseDate { get; set; }
 			/// <summary>
 			/// Get properties
 			/// </summary>
-			public List<identifier76.identifier198> identifier306 { get; set; }
+			public List<Channel.ObjectProperty> Properties { get; set; }
 
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier303 != null)
+				if (Id != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier303);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Id);
 				}
-				if (identifier304 != null)
+				if (ItemKey != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier304);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(ItemKey);
 				}
 				// A purchase date of 0 is not written and reads back as 0.
-				if (identifier305 != 0L)
+				if (PurchaseDate != 0L)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteInt64(identifier305);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteInt64(PurchaseDate);
 				}
-				if (identifier306 != null)
+				if (Properties != null)
 				{
-					foreach (identifier76.identifier198 property in identifier306)
+					foreach (Channel.ObjectProperty property in Properties)
 					{
 						if (property != null)
 						{
-							writer.WriteTag(4, identifier958.LengthDelimited);
+							writer.WriteTag(4, WireFormat.LengthDelimited);
 							writer.WriteMessage(property, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int fieldNumber;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 						case 1:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(1, "Id");
+								throw new ProtocolBufferException.InvalidArgument(1, "Id");
 							}
-							identifier303 = reader.ReadString();
+							Id = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(2, "ItemKey");
+								throw new ProtocolBufferException.InvalidArgument(2, "ItemKey");
 							}
-							identifier304 = reader.ReadString();
+							ItemKey = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier958.Varint)
+							if (wireType != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(3, "PurchaseDate");
+								throw new ProtocolBufferException.InvalidArgument(3, "PurchaseDate");
 							}
-							identifier305 = reader.ReadInt64();
+							PurchaseDate = reader.ReadInt64();
 							break;
 						case 4:
-							if (wireType != identifier958.LengthDelimited)
+							if (wireType != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(4, "Properties");
+								throw new ProtocolBufferException.InvalidArgument(4, "Properties");
 							}
 							// Properties accumulate across repeated occurrences of field 4. With
 							// none, the list stays null.
-							if (identifier306 == null)
+							if (Properties == null)
 							{
-								identifier306 = new List<identifier76.identifier198>();
+								Properties = new List<Channel.ObjectProperty>();
 							}
-							identifier306.Add(reader.ReadMessage<identifier76.identifier198>(new identifier76.identifier198()));
+							Properties.Add(reader.ReadMessage<Channel.ObjectProperty>(new Channel.ObjectProperty()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -953,27 +953,27 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier303 != null)
+				if (Id != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier303);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Id);
 				}
-				if (identifier304 != null)
+				if (ItemKey != null)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier304);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(ItemKey);
 				}
-				if (identifier305 != 0L)
+				if (PurchaseDate != 0L)
 				{
-					size += identifier979.GetTagSize(3) + identifier979.GetInt64Size(identifier305);
+					size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt64Size(PurchaseDate);
 				}
-				if (identifier306 != null)
+				if (Properties != null)
 				{
-					foreach (identifier76.identifier198 property in identifier306)
+					foreach (Channel.ObjectProperty property in Properties)
 					{
 						// Null properties add nothing here, matching Serialize, which skips them
 						// too.
 						if (property != null)
 						{
-							size += identifier979.GetTagSize(4) + identifier979.GetMessageSize(property, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetMessageSize(property, sizeCacheId);
 						}
 					}
 				}

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier76
+    public abstract partial class Channel
     {
-        public partial class identifier138 : identifier954
+        public partial class MultiplayerJoinRoomSuccess : IMessageLite
         {
             // Type:MESSAGE Field:endpoints
-            public List<identifier141> identifier140
+            public List<Endpoint> Endpoints
             {
                 get { return endpoints; }
                 set { endpoints = value; }
@@ -17,23 +17,23 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // Fields are written in ascending tag order. A null join key writes nothing, and a
                 // reader then leaves that field at its default.
-                if (identifier139 != null)
+                if (JoinKey != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier139);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(JoinKey);
                 }
 
-                if (identifier140 != null && identifier140.Count > 0)
+                if (Endpoints != null && Endpoints.Count > 0)
                 {
-                    foreach (identifier141 arrayItem in identifier140)
+                    foreach (Endpoint arrayItem in Endpoints)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
                             // Each non-null endpoint is written as its own tag 2 entry and null
                             // items are dropped. For example, a list of three with one null reads
                             // back as two.
@@ -44,10 +44,10 @@ namespace PlayerIOClient.Internal
              }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 // Reading continues until ReadHeader reports no further header. If a string field
                 // appears twice, the last value wins.
                 while (reader.ReadHeader(out tagNo, out wireType))
@@ -57,26 +57,26 @@ namespace PlayerIOClient.Internal
                         case 1:
                             // A known tag with the wrong wire type throws an exception that names
                             // the tag number and field. It is not skipped like an unknown tag.
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier139 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                JoinKey = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "JoinKey");
+                                throw new ProtocolBufferException.InvalidArgument(1, "JoinKey");
                             break;
                         case 2:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier140 == null) {
-                                    identifier140 = new List<identifier141>();
+                                if (Endpoints == null) {
+                                    Endpoints = new List<Endpoint>();
                                 }
                                 // This is a repeated field, so every tag 2 entry is appended. The
                                 // list is created only when the first entry arrives. With no
-                                // endpoints on the wire, identifier140 stays null rather than
+                                // endpoints on the wire, Endpoints stays null rather than
                                 // empty. Deserializing into an instance that already holds
                                 // endpoints adds to them.
-                                identifier140.Add(reader.ReadMessage<identifier141>(new identifier141()));
+                                Endpoints.Add(reader.ReadMessage<Endpoint>(new Endpoint()));
                             }
                             else
-                                throw new identifier973.identifier974(2, "Endpoints");
+                                throw new ProtocolBufferException.InvalidArgument(2, "Endpoints");
                             break;
                         default:
                             // Unknown tags are skipped rather than rejected, so fields added on
@@ -100,13 +100,13 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier139 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier139);
+                if (JoinKey != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(JoinKey);
                 }
 
-                if (identifier140 != null && identifier140.Count > 0)
+                if (Endpoints != null && Endpoints.Count > 0)
                 {
-                    foreach (identifier141 arrayItem in identifier140)
+                    foreach (Endpoint arrayItem in Endpoints)
                     {
                         if(arrayItem != null)
                         {
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal
                             // Otherwise the size computed here disagrees with the bytes actually
                             // written. The same token is passed to each endpoint here and in
                             // Serialize.
-                            size += identifier979.GetTagSize(2) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
@@ -129,13 +129,13 @@ namespace PlayerIOClient.Internal
     
         /// <summary>
         /// Endpoint entry holding an address string and a port number. It is nested under tag 2 of
-        /// identifier138 and tag 3 of identifier152.
+        /// MultiplayerJoinRoomSuccess and tag 3 of MultiplayerCreateJoinRoomSuccess.
         /// </summary>
-        public class identifier141 : identifier954
+        public class Endpoint : IMessageLite
         {
             // Type:STRING Field:address
             string address;
-            public string identifier142
+            public string Address
             {
                 get { return address; }
                 set { address = value; }
@@ -143,7 +143,7 @@ namespace PlayerIOClient.Internal
     
             // Type:INT32 Field:port
             int port;
-            public int identifier143
+            public int Port
             {
                 get { return port; }
                 set { port = value; }
@@ -153,44 +153,44 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier142 != null)
+                if (Address != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier142);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Address);
                 }
                 
                 // Port 0 is the default and is not written. A reader that sees no tag 2 leaves the
                 // port at 0, so 0 round-trips.
-                if (identifier143 != 0)
+                if (Port != 0)
                 {
-                    writer.WriteTag(2, identifier958.Varint);
-                    writer.WriteInt32(identifier143);
+                    writer.WriteTag(2, WireFormat.Varint);
+                    writer.WriteInt32(Port);
                 }
     
              }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier142 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                Address = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "Address");
+                                throw new ProtocolBufferException.InvalidArgument(1, "Address");
                             break;
                         case 2:
-                            if (wireType == identifier958.Varint)
-                                identifier143 = reader.ReadInt32();
+                            if (wireType == WireFormat.Varint)
+                                Port = reader.ReadInt32();
                             else
-                                throw new identifier973.identifier974(2, "Port");
+                                throw new ProtocolBufferException.InvalidArgument(2, "Port");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -214,14 +214,14 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier142 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier142);
+                if (Address != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Address);
                 }
     
                 // Example: a null address and port 0 give a size of 0. Any nonzero port adds
                 // GetTagSize(2) plus GetInt32Size of the port.
-                if (identifier143 != 0) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetInt32Size(identifier143);
+                if (Port != 0) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetInt32Size(Port);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -233,11 +233,11 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Base for a join-room call. Set RoomId, JoinData and IsDevRoom, then use Call or
-        /// CallAsync. A subclass turns the identifier138 response into T through Convert.
+        /// CallAsync. A subclass turns the MultiplayerJoinRoomSuccess response into T through Convert.
         /// </summary>
-        public abstract class identifier144<T>
+        public abstract class MultiplayerJoinRoomCaller<T>
         {
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
@@ -246,22 +246,22 @@ namespace PlayerIOClient.Internal
             public Dictionary<string, string> JoinData;
             public bool IsDevRoom;
     
-            public abstract T Convert(identifier138 output);
+            public abstract T Convert(MultiplayerJoinRoomSuccess output);
 
             public T Call()
             {
-                identifier134 request = new identifier134();
-                request.identifier135 = RoomId;
-                // JoinData is converted to the list form that identifier134 carries. Call and
+                MultiplayerJoinRoomArguments request = new MultiplayerJoinRoomArguments();
+                request.RoomId = RoomId;
+                // JoinData is converted to the list form that MultiplayerJoinRoomArguments carries. Call and
                 // CallAsync build the request the same way, so a change to one must be made to the
                 // other.
-                request.identifier136 = identifier0.Convert(JoinData);
-                request.identifier137 = IsDevRoom;
+                request.JoinData = Converter.Convert(JoinData);
+                request.IsDevRoom = IsDevRoom;
     
-                // Blocking call with number 24, which pairs an identifier134 request with an
-                // identifier138 response. CallAsync uses the same number and must stay in step
+                // Blocking call with number 24, which pairs an MultiplayerJoinRoomArguments request with an
+                // MultiplayerJoinRoomSuccess response. CallAsync uses the same number and must stay in step
                 // with this one.
-                identifier138 output = Channel.Call<identifier134, identifier138, PlayerIOError>(24, request);
+                MultiplayerJoinRoomSuccess output = Channel.Call<MultiplayerJoinRoomArguments, MultiplayerJoinRoomSuccess, PlayerIOError>(24, request);
                 return Convert(output);
             }
     
@@ -279,16 +279,16 @@ namespace PlayerIOClient.Internal
                 // This is one reason an instance cannot carry two pending calls.
                 this.onSuccess = onSuccess;
 
-                identifier134 request = new identifier134();
-                request.identifier135 = RoomId;
-                request.identifier136 = identifier0.Convert(JoinData);
-                request.identifier137 = IsDevRoom;
+                MultiplayerJoinRoomArguments request = new MultiplayerJoinRoomArguments();
+                request.RoomId = RoomId;
+                request.JoinData = Converter.Convert(JoinData);
+                request.IsDevRoom = IsDevRoom;
                 // onError goes to the channel unchanged. Only the success path passes through
                 // Convert.
-                Channel.Call<identifier134, identifier138, PlayerIOError>(24, request, success, onError);
+                Channel.Call<MultiplayerJoinRoomArguments, MultiplayerJoinRoomSuccess, PlayerIOError>(24, request, success, onError);
             }
             
-            private void success(identifier138 output) {
+            private void success(MultiplayerJoinRoomSuccess output) {
                 // Convert runs even when no success callback was given, so its work and any
                 // exception it throws still happen.
                 T result = Convert(output);
@@ -302,11 +302,11 @@ namespace PlayerIOClient.Internal
         /// Create-room request. Tag 1 is the room id, 2 the room type, 3 visible, 4 room data, 5
         /// join data and 6 the dev-room flag.
         /// </summary>
-        public class identifier145 : identifier954
+        public class MultiplayerCreateJoinRoomArguments : IMessageLite
         {
             // Type:STRING Field:roomId
             string roomId;
-            public string identifier146
+            public string RoomId
             {
                 get { return roomId; }
                 set { roomId = value; }
@@ -314,7 +314,7 @@ namespace PlayerIOClient.Internal
     
             // Type:STRING Field:roomType
             string roomType;
-            public string identifier147
+            public string RoomType
             {
                 get { return roomType; }
                 set { roomType = value; }
@@ -322,23 +322,23 @@ namespace PlayerIOClient.Internal
     
             // Type:BOOL Field:visible
             bool visible;
-            public bool identifier148
+            public bool Visible
             {
                 get { return visible; }
                 set { visible = value; }
             }
     
             // Type:MESSAGE Field:roomData
-            List<identifier87> roomData;
-            public List<identifier87> identifier149
+            List<KeyValuePair> roomData;
+            public List<KeyValuePair> RoomData
             {
                 get { return roomData; }
                 set { roomData = value; }
             }
     
             // Type:MESSAGE Field:joinData
-            List<identifier87> joinData;
-            public List<identifier87> identifier150
+            List<KeyValuePair> joinData;
+            public List<KeyValuePair> JoinData
             {
                 get { return joinData; }
                 set { joinData = value; }
@@ -346,7 +346,7 @@ namespace PlayerIOClient.Internal
     
             // Type:BOOL Field:isDevRoom
             bool isDevRoom;
-            public bool identifier151
+            public bool IsDevRoom
             {
                 get { return isDevRoom; }
                 set { isDevRoom = value; }
@@ -355,120 +355,120 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier146 != null)
+                if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier146);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(RoomId);
                 }
     
-                if (identifier147 != null)
+                if (RoomType != null)
                 {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier147);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(RoomType);
                 }
                
                 // A bool is written only when true. False and absent read back the same, so a
                 // reader cannot tell them apart.
-                if (identifier148)
+                if (Visible)
                 {
-                    writer.WriteTag(3, identifier958.Varint);
-                    writer.WriteBool(identifier148);
+                    writer.WriteTag(3, WireFormat.Varint);
+                    writer.WriteBool(Visible);
                 }
 
-                // RoomData and JoinData share the element type identifier87 and are kept apart
+                // RoomData and JoinData share the element type KeyValuePair and are kept apart
                 // only by their tags, 4 and 5. Swapping the tag numbers would swap the two lists
                 // on the reader's side.
-                if (identifier149 != null && identifier149.Count > 0)
+                if (RoomData != null && RoomData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier149)
+                    foreach (KeyValuePair arrayItem in RoomData)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(4, identifier958.LengthDelimited);
+                            writer.WriteTag(4, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
                 }
 
-                if (identifier150 != null && identifier150.Count > 0)
+                if (JoinData != null && JoinData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier150)
+                    foreach (KeyValuePair arrayItem in JoinData)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(5, identifier958.LengthDelimited);
+                            writer.WriteTag(5, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
                 }
     
-                if (identifier151)
+                if (IsDevRoom)
                 {
-                    writer.WriteTag(6, identifier958.Varint);
-                    writer.WriteBool(identifier151);
+                    writer.WriteTag(6, WireFormat.Varint);
+                    writer.WriteBool(IsDevRoom);
                 }
             }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier146 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                RoomId = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "RoomId");
+                                throw new ProtocolBufferException.InvalidArgument(1, "RoomId");
                             break;
                         case 2:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier147 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                RoomType = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(2, "RoomType");
+                                throw new ProtocolBufferException.InvalidArgument(2, "RoomType");
                             break;
                         case 3:
-                            if (wireType == identifier958.Varint)
-                                identifier148 = reader.ReadBool();
+                            if (wireType == WireFormat.Varint)
+                                Visible = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(3, "Visible");
+                                throw new ProtocolBufferException.InvalidArgument(3, "Visible");
                             break;
                         case 4:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier149 == null) {
-                                    identifier149 = new List<identifier87>();
+                                if (RoomData == null) {
+                                    RoomData = new List<KeyValuePair>();
                                 }
                                 // The list is created on the first tag 4 entry. With no room data
                                 // on the wire it stays null rather than empty.
-                                identifier149.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                                RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(4, "RoomData");
+                                throw new ProtocolBufferException.InvalidArgument(4, "RoomData");
                             break;
                         case 5:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier150 == null) {
-                                    identifier150 = new List<identifier87>();
+                                if (JoinData == null) {
+                                    JoinData = new List<KeyValuePair>();
                                 }
                                 // Join data entries append to their own list, which is separate
                                 // from room data even though the element type is the same.
-                                identifier150.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                                JoinData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(5, "JoinData");
+                                throw new ProtocolBufferException.InvalidArgument(5, "JoinData");
                             break;
                         case 6:
-                            if (wireType == identifier958.Varint)
-                                identifier151 = reader.ReadBool();
+                            if (wireType == WireFormat.Varint)
+                                IsDevRoom = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(6, "IsDevRoom");
+                                throw new ProtocolBufferException.InvalidArgument(6, "IsDevRoom");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -492,44 +492,44 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier146 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier146);
+                if (RoomId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomId);
                 }
     
-                if (identifier147 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier147);
+                if (RoomType != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(RoomType);
                 }
     
                 // Example: visible true with every other field null or false gives a size of
                 // GetTagSize(3) plus GetBoolSize(true).
-                if (identifier148) {
-                    size += identifier979.GetTagSize(3) + identifier979.GetBoolSize(identifier148);
+                if (Visible) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetBoolSize(Visible);
                 }
     
-                if (identifier149 != null && identifier149.Count > 0)
+                if (RoomData != null && RoomData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier149)
+                    foreach (KeyValuePair arrayItem in RoomData)
                     {
                         if(arrayItem != null)
                         {
-                            size += identifier979.GetTagSize(4) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
 
-                if (identifier150 != null && identifier150.Count > 0)
+                if (JoinData != null && JoinData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier150)
+                    foreach (KeyValuePair arrayItem in JoinData)
                     {
                         if(arrayItem != null)
                         {
-                            size += identifier979.GetTagSize(5) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
     
-                if (identifier151) {
-                    size += identifier979.GetTagSize(6) + identifier979.GetBoolSize(identifier151);
+                if (IsDevRoom) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetBoolSize(IsDevRoom);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -541,13 +541,13 @@ namespace PlayerIOClient.Internal
     
         /// <summary>
         /// Create-room response carrying the room id, join key and endpoints in tags 1 to 3. The
-        /// endpoints use the same identifier141 entries as identifier138.
+        /// endpoints use the same Endpoint entries as MultiplayerJoinRoomSuccess.
         /// </summary>
-        public class identifier152 : identifier954
+        public class MultiplayerCreateJoinRoomSuccess : IMessageLite
         {
             // Type:STRING Field:roomId
             string roomId;
-            public string identifier153
+            public string RoomId
             {
                 get { return roomId; }
                 set { roomId = value; }
@@ -555,15 +555,15 @@ namespace PlayerIOClient.Internal
     
             // Type:STRING Field:joinKey
             string joinKey;
-            public string identifier154
+            public string JoinKey
             {
                 get { return joinKey; }
                 set { joinKey = value; }
             }
     
             // Type:MESSAGE Field:endpoints
-            List<identifier141> endpoints;
-            public List<identifier141> identifier155
+            List<Endpoint> endpoints;
+            public List<Endpoint> Endpoints
             {
                 get { return endpoints; }
                 set { endpoints = value; }
@@ -572,27 +572,27 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier153 != null)
+                if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier153);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(RoomId);
                 }
     
-                if (identifier154 != null)
+                if (JoinKey != null)
                 {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier154);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(JoinKey);
                 }
 
-                if (identifier155 != null && identifier155.Count > 0)
+                if (Endpoints != null && Endpoints.Count > 0)
                 {
-                    foreach (identifier141 arrayItem in identifier155)
+                    foreach (Endpoint arrayItem in Endpoints)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(3, identifier958.LengthDelimited);
+                            writer.WriteTag(3, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
@@ -600,38 +600,38 @@ namespace PlayerIOClient.Internal
             }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier153 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                RoomId = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "RoomId");
+                                throw new ProtocolBufferException.InvalidArgument(1, "RoomId");
                             break;
                         case 2:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier154 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                JoinKey = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(2, "JoinKey");
+                                throw new ProtocolBufferException.InvalidArgument(2, "JoinKey");
                             break;
                         case 3:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier155 == null) {
-                                    identifier155 = new List<identifier141>();
+                                if (Endpoints == null) {
+                                    Endpoints = new List<Endpoint>();
                                 }
                                 // Endpoints append in wire order and the list is created only on
                                 // the first entry. The order of entries on the wire is kept.
-                                identifier155.Add(reader.ReadMessage<identifier141>(new identifier141()));
+                                Endpoints.Add(reader.ReadMessage<Endpoint>(new Endpoint()));
                             }
                             else
-                                throw new identifier973.identifier974(3, "Endpoints");
+                                throw new ProtocolBufferException.InvalidArgument(3, "Endpoints");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -651,23 +651,23 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier153 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier153);
+                if (RoomId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomId);
                 }
     
-                if (identifier154 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier154);
+                if (JoinKey != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(JoinKey);
                 }
 
-                if (identifier155 != null && identifier155.Count > 0)
+                if (Endpoints != null && Endpoints.Count > 0)
                 {
-                    foreach (identifier141 arrayItem in identifier155)
+                    foreach (Endpoint arrayItem in Endpoints)
                     {
                         if(arrayItem != null)
                         {
                             // Each endpoint adds the tag size plus its own nested size taken under
                             // the same token.
-                            size += identifier979.GetTagSize(3) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
@@ -681,12 +681,12 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Base for a create-room call. Set the fields, then use Call or CallAsync. Convert maps
-        /// identifier152 to T. The same rule applies as for the join caller: one CallAsync per
+        /// MultiplayerCreateJoinRoomSuccess to T. The same rule applies as for the join caller: one CallAsync per
         /// instance.
         /// </summary>
-        public abstract class identifier156<T>
+        public abstract class MultiplayerCreateJoinRoomCaller<T>
         {
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
@@ -698,23 +698,23 @@ namespace PlayerIOClient.Internal
             public Dictionary<string, string> JoinData;
             public bool IsDevRoom;
     
-            public abstract T Convert(identifier152 output);
+            public abstract T Convert(MultiplayerCreateJoinRoomSuccess output);
 
             public T Call()
             {
-                identifier145 request = new identifier145();
-                request.identifier146 = RoomId;
-                request.identifier147 = RoomType;
-                request.identifier148 = Visible;
+                MultiplayerCreateJoinRoomArguments request = new MultiplayerCreateJoinRoomArguments();
+                request.RoomId = RoomId;
+                request.RoomType = RoomType;
+                request.Visible = Visible;
                 // RoomData and JoinData are converted separately and land in tags 4 and 5 of the
                 // request.
-                request.identifier149 = identifier0.Convert(RoomData);
-                request.identifier150 = identifier0.Convert(JoinData);
-                request.identifier151 = IsDevRoom;
+                request.RoomData = Converter.Convert(RoomData);
+                request.JoinData = Converter.Convert(JoinData);
+                request.IsDevRoom = IsDevRoom;
     
-                // Call number 27 pairs an identifier145 request with an identifier152 response.
+                // Call number 27 pairs an MultiplayerCreateJoinRoomArguments request with an MultiplayerCreateJoinRoomSuccess response.
                 // CallAsync below must use the same number and types.
-                identifier152 output = Channel.Call<identifier145, identifier152, PlayerIOError>(27, request);
+                MultiplayerCreateJoinRoomSuccess output = Channel.Call<MultiplayerCreateJoinRoomArguments, MultiplayerCreateJoinRoomSuccess, PlayerIOError>(27, request);
                 return Convert(output);
             }
     
@@ -729,17 +729,17 @@ namespace PlayerIOClient.Internal
                 inUse = true;
                 this.onSuccess = onSuccess;
 
-                identifier145 request = new identifier145();
-                request.identifier146 = RoomId;
-                request.identifier147 = RoomType;
-                request.identifier148 = Visible;
-                request.identifier149 = identifier0.Convert(RoomData);
-                request.identifier150 = identifier0.Convert(JoinData);
-                request.identifier151 = IsDevRoom;
-                Channel.Call<identifier145, identifier152, PlayerIOError>(27, request, success, onError);
+                MultiplayerCreateJoinRoomArguments request = new MultiplayerCreateJoinRoomArguments();
+                request.RoomId = RoomId;
+                request.RoomType = RoomType;
+                request.Visible = Visible;
+                request.RoomData = Converter.Convert(RoomData);
+                request.JoinData = Converter.Convert(JoinData);
+                request.IsDevRoom = IsDevRoom;
+                Channel.Call<MultiplayerCreateJoinRoomArguments, MultiplayerCreateJoinRoomSuccess, PlayerIOError>(27, request, success, onError);
             }
             
-            private void success(identifier152 output) {
+            private void success(MultiplayerCreateJoinRoomSuccess output) {
                 // Conversion happens before the null check, so it runs even without a success
                 // callback.
                 T result = Convert(output);
@@ -753,19 +753,19 @@ namespace PlayerIOClient.Internal
         /// List-rooms request with room type, search criteria, result limit, result offset and a
         /// dev-only flag in tags 1 to 5.
         /// </summary>
-        public class identifier157 : identifier954
+        public class AvailableRoomsInput : IMessageLite
         {
             // Type:STRING Field:roomType
             string roomType;
-            public string identifier158
+            public string RoomType
             {
                 get { return roomType; }
                 set { roomType = value; }
             }
     
             // Type:MESSAGE Field:searchCriteria
-            List<identifier87> searchCriteria;
-            public List<identifier87> identifier159
+            List<KeyValuePair> searchCriteria;
+            public List<KeyValuePair> SearchCriteria
             {
                 get { return searchCriteria; }
                 set { searchCriteria = value; }
@@ -773,7 +773,7 @@ namespace PlayerIOClient.Internal
     
             // Type:INT32 Field:resultLimit
             int resultLimit;
-            public int identifier160
+            public int ResultLimit
             {
                 get { return resultLimit; }
                 set { resultLimit = value; }
@@ -781,7 +781,7 @@ namespace PlayerIOClient.Internal
     
             // Type:INT32 Field:resultOffset
             int resultOffset;
-            public int identifier161
+            public int ResultOffset
             {
                 get { return resultOffset; }
                 set { resultOffset = value; }
@@ -789,7 +789,7 @@ namespace PlayerIOClient.Internal
     
             // Type:BOOL Field:onlyDevRooms
             bool onlyDevRooms;
-            public bool identifier162
+            public bool OnlyDevRooms
             {
                 get { return onlyDevRooms; }
                 set { onlyDevRooms = value; }
@@ -798,92 +798,92 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier158 != null)
+                if (RoomType != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier158);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(RoomType);
                 }
 
-                if (identifier159 != null && identifier159.Count > 0)
+                if (SearchCriteria != null && SearchCriteria.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier159)
+                    foreach (KeyValuePair arrayItem in SearchCriteria)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
                 }
     
                 // A limit or offset of 0 is not written. On the wire, 0 and unset are the same.
-                if (identifier160 != 0)
+                if (ResultLimit != 0)
                 {
-                    writer.WriteTag(3, identifier958.Varint);
-                    writer.WriteInt32(identifier160);
+                    writer.WriteTag(3, WireFormat.Varint);
+                    writer.WriteInt32(ResultLimit);
                 }
                 
-                if (identifier161 != 0)
+                if (ResultOffset != 0)
                 {
-                    writer.WriteTag(4, identifier958.Varint);
-                    writer.WriteInt32(identifier161);
+                    writer.WriteTag(4, WireFormat.Varint);
+                    writer.WriteInt32(ResultOffset);
                 }
                
                 // The dev-only flag is sent only when true. When it is false, the field is absent.
-                if (identifier162)
+                if (OnlyDevRooms)
                 {
-                    writer.WriteTag(5, identifier958.Varint);
-                    writer.WriteBool(identifier162);
+                    writer.WriteTag(5, WireFormat.Varint);
+                    writer.WriteBool(OnlyDevRooms);
                 }
             }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier158 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                RoomType = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "RoomType");
+                                throw new ProtocolBufferException.InvalidArgument(1, "RoomType");
                             break;
                         case 2:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier159 == null) {
-                                    identifier159 = new List<identifier87>();
+                                if (SearchCriteria == null) {
+                                    SearchCriteria = new List<KeyValuePair>();
                                 }
                                 // Each search criterion arrives as its own tag 2 entry and is
                                 // appended. The list stays null when no entries are present.
-                                identifier159.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                                SearchCriteria.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(2, "SearchCriteria");
+                                throw new ProtocolBufferException.InvalidArgument(2, "SearchCriteria");
                             break;
                         case 3:
-                            if (wireType == identifier958.Varint)
-                                identifier160 = reader.ReadInt32();
+                            if (wireType == WireFormat.Varint)
+                                ResultLimit = reader.ReadInt32();
                             else
-                                throw new identifier973.identifier974(3, "ResultLimit");
+                                throw new ProtocolBufferException.InvalidArgument(3, "ResultLimit");
                             break;
                         case 4:
-                            if (wireType == identifier958.Varint)
-                                identifier161 = reader.ReadInt32();
+                            if (wireType == WireFormat.Varint)
+                                ResultOffset = reader.ReadInt32();
                             else
-                                throw new identifier973.identifier974(4, "ResultOffset");
+                                throw new ProtocolBufferException.InvalidArgument(4, "ResultOffset");
                             break;
                         case 5:
-                            if (wireType == identifier958.Varint)
-                                identifier162 = reader.ReadBool();
+                            if (wireType == WireFormat.Varint)
+                                OnlyDevRooms = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(5, "OnlyDevRooms");
+                                throw new ProtocolBufferException.InvalidArgument(5, "OnlyDevRooms");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -903,35 +903,35 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier158 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier158);
+                if (RoomType != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(RoomType);
                 }
     
-                if (identifier159 != null && identifier159.Count > 0)
+                if (SearchCriteria != null && SearchCriteria.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier159)
+                    foreach (KeyValuePair arrayItem in SearchCriteria)
                     {
                         if(arrayItem != null)
                         {
                             // The sizes of the criteria entries come from GetMessageSize under the
                             // same token. They must follow the null-item skip that Serialize uses.
-                            size += identifier979.GetTagSize(2) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
 
-                if (identifier160 != 0) {
+                if (ResultLimit != 0) {
                     // Example: ResultLimit 0 adds nothing. A nonzero limit adds GetTagSize(3) plus
                     // GetInt32Size of the limit. The offset under tag 4 is sized the same way.
-                    size += identifier979.GetTagSize(3) + identifier979.GetInt32Size(identifier160);
+                    size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt32Size(ResultLimit);
                 }
     
-                if (identifier161 != 0) {
-                    size += identifier979.GetTagSize(4) + identifier979.GetInt32Size(identifier161);
+                if (ResultOffset != 0) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetInt32Size(ResultOffset);
                 }
     
-                if (identifier162) {
-                    size += identifier979.GetTagSize(5) + identifier979.GetBoolSize(identifier162);
+                if (OnlyDevRooms) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetBoolSize(OnlyDevRooms);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -943,13 +943,13 @@ namespace PlayerIOClient.Internal
     
         /// <summary>
         /// List-rooms response that holds only repeated room entries under tag 1. A null or empty
-        /// list writes zero bytes, and reading zero bytes leaves identifier164 null.
+        /// list writes zero bytes, and reading zero bytes leaves Rooms null.
         /// </summary>
-        public class identifier163 : identifier954
+        public class AvailableRoomsOutput : IMessageLite
         {
             // Type:MESSAGE Field:rooms
-            List<identifier165> rooms;
-            public List<identifier165> identifier164
+            List<AvailableRoom> rooms;
+            public List<AvailableRoom> Rooms
             {
                 get { return rooms; }
                 set { rooms = value; }
@@ -958,15 +958,15 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier164 != null && identifier164.Count > 0)
+                if (Rooms != null && Rooms.Count > 0)
                 {
-                    foreach (identifier165 arrayItem in identifier164)
+                    foreach (AvailableRoom arrayItem in Rooms)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
@@ -974,26 +974,26 @@ namespace PlayerIOClient.Internal
             }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier164 == null) {
-                                    identifier164 = new List<identifier165>();
+                                if (Rooms == null) {
+                                    Rooms = new List<AvailableRoom>();
                                 }
                                 // Rooms append in the order received, so the list keeps the wire
                                 // order.
-                                identifier164.Add(reader.ReadMessage<identifier165>(new identifier165()));
+                                Rooms.Add(reader.ReadMessage<AvailableRoom>(new AvailableRoom()));
                             }
                             else
-                                throw new identifier973.identifier974(1, "Rooms");
+                                throw new ProtocolBufferException.InvalidArgument(1, "Rooms");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -1013,13 +1013,13 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
 
-                if (identifier164 != null && identifier164.Count > 0)
+                if (Rooms != null && Rooms.Count > 0)
                 {
-                    foreach (identifier165 arrayItem in identifier164)
+                    foreach (AvailableRoom arrayItem in Rooms)
                     {
                         if(arrayItem != null)
                         {
-                            size += identifier979.GetTagSize(1) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
@@ -1035,11 +1035,11 @@ namespace PlayerIOClient.Internal
         /// One room in a list response: id, room type, online user count and room data in tags 1 to
         /// 4.
         /// </summary>
-        public class identifier165 : identifier954
+        public class AvailableRoom : IMessageLite
         {
             // Type:STRING Field:id
             string id;
-            public string identifier166
+            public string Id
             {
                 get { return id; }
                 set { id = value; }
@@ -1047,7 +1047,7 @@ namespace PlayerIOClient.Internal
     
             // Type:STRING Field:roomType
             string roomType;
-            public string identifier167
+            public string RoomType
             {
                 get { return roomType; }
                 set { roomType = value; }
@@ -1055,15 +1055,15 @@ namespace PlayerIOClient.Internal
     
             // Type:INT32 Field:onlineUsers
             int onlineUsers;
-            public int identifier168
+            public int OnlineUsers
             {
                 get { return onlineUsers; }
                 set { onlineUsers = value; }
             }
     
             // Type:MESSAGE Field:roomData
-            List<identifier87> roomData;
-            public List<identifier87> identifier169
+            List<KeyValuePair> roomData;
+            public List<KeyValuePair> RoomData
             {
                 get { return roomData; }
                 set { roomData = value; }
@@ -1072,34 +1072,34 @@ namespace PlayerIOClient.Internal
             #region Serializer Methods
             
             //Serialize message
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier166 != null)
+                if (Id != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier166);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Id);
                 }
     
-                if (identifier167 != null)
+                if (RoomType != null)
                 {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier167);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(RoomType);
                 }
     
                 // A count of 0 is not written and reads back as 0.
-                if (identifier168 != 0)
+                if (OnlineUsers != 0)
                 {
-                    writer.WriteTag(3, identifier958.Varint);
-                    writer.WriteInt32(identifier168);
+                    writer.WriteTag(3, WireFormat.Varint);
+                    writer.WriteInt32(OnlineUsers);
                 }
 
-                if (identifier169 != null && identifier169.Count > 0)
+                if (RoomData != null && RoomData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier169)
+                    foreach (KeyValuePair arrayItem in RoomData)
                     {
                         if (arrayItem != null)
                         {
-                            writer.WriteTag(4, identifier958.LengthDelimited);
+                            writer.WriteTag(4, WireFormat.LengthDelimited);
                             writer.WriteMessage(arrayItem, sizeCacheId);
                         }
                     }
@@ -1107,44 +1107,44 @@ namespace PlayerIOClient.Internal
             }
             
             //Deserialize message
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tagNo;
-                identifier958 wireType;
+                WireFormat wireType;
                 while (reader.ReadHeader(out tagNo, out wireType))
                 {
                     switch(tagNo)
                     {
                         case 1:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier166 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                Id = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(1, "Id");
+                                throw new ProtocolBufferException.InvalidArgument(1, "Id");
                             break;
                         case 2:
-                            if (wireType == identifier958.LengthDelimited)
-                                identifier167 = reader.ReadString();
+                            if (wireType == WireFormat.LengthDelimited)
+                                RoomType = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(2, "RoomType");
+                                throw new ProtocolBufferException.InvalidArgument(2, "RoomType");
                             break;
                         case 3:
-                            if (wireType == identifier958.Varint)
-                                identifier168 = reader.ReadInt32();
+                            if (wireType == WireFormat.Varint)
+                                OnlineUsers = reader.ReadInt32();
                             else
-                                throw new identifier973.identifier974(3, "OnlineUsers");
+                                throw new ProtocolBufferException.InvalidArgument(3, "OnlineUsers");
                             break;
                         case 4:
-                            if (wireType == identifier958.LengthDelimited)
+                            if (wireType == WireFormat.LengthDelimited)
                             {
-                                if (identifier169 == null) {
-                                    identifier169 = new List<identifier87>();
+                                if (RoomData == null) {
+                                    RoomData = new List<KeyValuePair>();
                                 }
                                 // Room data entries append. The list is created only when the
                                 // first entry arrives.
-                                identifier169.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                                RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(4, "RoomData");
+                                throw new ProtocolBufferException.InvalidArgument(4, "RoomData");
                             break;
                         default:
                             reader.Skip(tagNo, wireType);
@@ -1164,27 +1164,27 @@ namespace PlayerIOClient.Internal
                 
                 int size = 0;
                 
-                if (identifier166 != null) {
-                    size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier166);
+                if (Id != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Id);
                 }
     
-                if (identifier167 != null) {
-                    size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier167);
+                if (RoomType != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(RoomType);
                 }
     
-                if (identifier168 != 0) {
-                    size += identifier979.GetTagSize(3) + identifier979.GetInt32Size(identifier168);
+                if (OnlineUsers != 0) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt32Size(OnlineUsers);
                 }
 
-                if (identifier169 != null && identifier169.Count > 0)
+                if (RoomData != null && RoomData.Count > 0)
                 {
-                    foreach (identifier87 arrayItem in identifier169)
+                    foreach (KeyValuePair arrayItem in RoomData)
                     {
                         if(arrayItem != null)
                         {
                             // Each non-null room data entry adds the tag size plus its nested
                             // size. Null entries add nothing, as in Serialize.
-                            size += identifier979.GetTagSize(4) + identifier979.GetMessageSize(arrayItem, sizeCacheId);
+                            size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetMessageSize(arrayItem, sizeCacheId);
                         }
                     }
                 }
@@ -1196,13 +1196,13 @@ namespace PlayerIOClient.Internal
             #endregion
         }
 
-        public abstract partial class identifier170<T>
+        public abstract partial class MultiplayerListRoomsCaller<T>
         {
             /// <summary>
             /// Base for a list-rooms call. Set RoomType, SearchCriteria, ResultLimit, ResultOffset
-            /// and OnlyDevRooms, then use Call. Convert maps identifier163 to T.
+            /// and OnlyDevRooms, then use Call. Convert maps AvailableRoomsOutput to T.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
@@ -1213,21 +1213,21 @@ namespace PlayerIOClient.Internal
             public int ResultOffset;
             public bool OnlyDevRooms;
     
-            public abstract T Convert(identifier163 output);
+            public abstract T Convert(AvailableRoomsOutput output);
 
             public T Call()
             {
-                identifier157 request = new identifier157();
-                request.identifier158 = RoomType;
-                request.identifier159 = identifier0.Convert(SearchCriteria);
-                // The limit and offset are copied as given. If either is 0, identifier157 leaves
+                AvailableRoomsInput request = new AvailableRoomsInput();
+                request.RoomType = RoomType;
+                request.SearchCriteria = Converter.Convert(SearchCriteria);
+                // The limit and offset are copied as given. If either is 0, AvailableRoomsInput leaves
                 // that field off the wire.
-                request.identifier160 = ResultLimit;
-                request.identifier161 = ResultOffset;
-                request.identifier162 = OnlyDevRooms;
+                request.ResultLimit = ResultLimit;
+                request.ResultOffset = ResultOffset;
+                request.OnlyDevRooms = OnlyDevRooms;
     
-                // Call number 30 pairs an identifier157 request with an identifier163 response.
-                identifier163 output = Channel.Call<identifier157, identifier163, PlayerIOError>(30, request);
+                // Call number 30 pairs an AvailableRoomsInput request with an AvailableRoomsOutput response.
+                AvailableRoomsOutput output = Channel.Call<AvailableRoomsInput, AvailableRoomsOutput, PlayerIOError>(30, request);
                 return Convert(output);
             }
         }

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier201 : identifier954
+		public partial class ValueObject : IMessageLite
 		{
 			/* Tag 10: optional DateTime */
-			public long identifier211
+			public long DateTimeValue
 			{
 				// A value of 0 is never written for tag 10, so after a round trip it cannot be
 				// told apart from an absent field.
@@ -15,7 +15,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			/* Tag 11: repeated ArrayProperties */
-			public System.Collections.Generic.List<identifier76.identifier214> identifier212
+			public System.Collections.Generic.List<Channel.ArrayProperty> ArrayProperties
 			{
 				// Null and empty lists both write nothing. A fresh object that reads no tag 11
 				// keeps this list null, not empty.
@@ -24,7 +24,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			/* Tag 12: repeated ObjectProperties */
-			public System.Collections.Generic.List<identifier76.identifier198> identifier213
+			public System.Collections.Generic.List<Channel.ObjectProperty> ObjectProperties
 			{
 				get { return objectValueField; }
 				set { objectValueField = value; }
@@ -35,69 +35,69 @@ namespace PlayerIOClient.Internal
 			/// in CalculateSize; change both together so the computed size matches the bytes
 			/// written.
 			/// </summary>
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// The enum is compared with its default, numeric 0. That member is never sent, and
 				// it is what a reader gets when tag 1 is absent.
-				if (identifier202 != default(DataType)) {
-					writer.WriteTag(1, identifier958.Varint);
-					writer.WriteInt32((int)this.identifier202);
+				if (ValueType != default(DataType)) {
+					writer.WriteTag(1, WireFormat.Varint);
+					writer.WriteInt32((int)this.ValueType);
 				}
-				if (identifier203 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(this.identifier203);
+				if (StringValue != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(this.StringValue);
 				}
-				if (identifier204 != 0) {
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteInt32(identifier204);
+				if (IntValue != 0) {
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteInt32(IntValue);
 				}
-				if (identifier205 != 0) {
-					writer.WriteTag(4, identifier958.Varint);
-					writer.WriteUInt32(identifier205);
+				if (UIntValue != 0) {
+					writer.WriteTag(4, WireFormat.Varint);
+					writer.WriteUInt32(UIntValue);
 				}
-				if (identifier206 != 0) {
-					writer.WriteTag(5, identifier958.Varint);
-					writer.WriteInt64(identifier206);
+				if (LongValue != 0) {
+					writer.WriteTag(5, WireFormat.Varint);
+					writer.WriteInt64(LongValue);
 				}
-				if (this.identifier207 != false) {
-					writer.WriteTag(6, identifier958.Varint);
-					writer.WriteBool(this.identifier207);
+				if (this.BoolValue != false) {
+					writer.WriteTag(6, WireFormat.Varint);
+					writer.WriteBool(this.BoolValue);
 				}
 				// Comparing with 0 also drops -0.0, which then reads back as +0.0. NaN is not
 				// equal to 0, so NaN is written.
-				if (this.identifier208 != 0) {
-					writer.WriteTag(7, identifier958.Fixed32);
-					writer.WriteFloat(this.identifier208);
+				if (this.FloatValue != 0) {
+					writer.WriteTag(7, WireFormat.Fixed32);
+					writer.WriteFloat(this.FloatValue);
 				}
-				if (identifier209 != 0) {
-					writer.WriteTag(8, identifier958.Fixed64);
-					writer.WriteDouble(this.identifier209);
+				if (DoubleValue != 0) {
+					writer.WriteTag(8, WireFormat.Fixed64);
+					writer.WriteDouble(this.DoubleValue);
 				}
 				// Only null is omitted. An empty byte array is still written and reads back as
 				// empty. The string at tag 2 follows the same rule.
-				if (this.identifier210 != null) {
-					writer.WriteTag(9, identifier958.LengthDelimited);
-					writer.WriteBytes(this.identifier210);
+				if (this.ByteArrayValue != null) {
+					writer.WriteTag(9, WireFormat.LengthDelimited);
+					writer.WriteBytes(this.ByteArrayValue);
 				}
-				if (this.identifier211 != 0) {
-					writer.WriteTag(10, identifier958.Varint);
-					writer.WriteInt64(this.identifier211);
+				if (this.DateTimeValue != 0) {
+					writer.WriteTag(10, WireFormat.Varint);
+					writer.WriteInt64(this.DateTimeValue);
 				}
 				// Each non-null element gets its own tag 11 record, in list order. Null entries
 				// are dropped, so a list of N items can read back with fewer.
-				if (identifier212 != null && identifier212.Count > 0) {
-					foreach(var element in identifier212) {
+				if (ArrayProperties != null && ArrayProperties.Count > 0) {
+					foreach(var element in ArrayProperties) {
 						if (element != null)	{
-							writer.WriteTag(11, identifier958.LengthDelimited);
+							writer.WriteTag(11, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 			
-				if (identifier213 != null && identifier213.Count > 0) {
-					foreach(var element in identifier213) {
+				if (ObjectProperties != null && ObjectProperties.Count > 0) {
+					foreach(var element in ObjectProperties) {
 						if (element != null)	{
-							writer.WriteTag(12, identifier958.LengthDelimited);
+							writer.WriteTag(12, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -108,10 +108,10 @@ namespace PlayerIOClient.Internal
 			/// Reads until ReadHeader reports no more fields. Tags may come in any order and may
 			/// repeat: a scalar keeps the last value seen, and a list field appends.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				// Unknown tags are skipped rather than rejected, so a message carrying fields this
@@ -122,86 +122,86 @@ namespace PlayerIOClient.Internal
 				case 1:
 					// A known tag with the wrong wire type throws, carrying the tag number and the
 					// field name.
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(1, "ValueType");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(1, "ValueType");
 					}
 					// The cast does not check the range, so an unrecognised number is kept as-is
 					// in the enum field.
-					identifier202 = (DataType)reader.ReadInt32();
+					ValueType = (DataType)reader.ReadInt32();
 					break;
 				case 2:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(2, "String");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(2, "String");
 					}
-					identifier203 = reader.ReadString();
+					StringValue = reader.ReadString();
 					break;
 				case 3:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(3, "Int");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(3, "Int");
 					}
-					identifier204 = reader.ReadInt32();
+					IntValue = reader.ReadInt32();
 					break;
 				case 4:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(4, "UInt");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(4, "UInt");
 					}
-					identifier205 = reader.ReadUInt32();
+					UIntValue = reader.ReadUInt32();
 					break;
 				case 5:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(5, "Long");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(5, "Long");
 					}
-					identifier206 = reader.ReadInt64();
+					LongValue = reader.ReadInt64();
 					break;
 				case 6:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(6, "Bool");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(6, "Bool");
 					}
-					identifier207 = reader.ReadBool();
+					BoolValue = reader.ReadBool();
 					break;
 				case 7:
-					if (type != identifier958.Fixed32) {
-						throw new identifier973.identifier974(7, "Float");
+					if (type != WireFormat.Fixed32) {
+						throw new ProtocolBufferException.InvalidArgument(7, "Float");
 					}
-					identifier208 = reader.ReadFloat();
+					FloatValue = reader.ReadFloat();
 					break;
 				case 8:
-					if (type != identifier958.Fixed64) {
-						throw new identifier973.identifier974(8, "Double");
+					if (type != WireFormat.Fixed64) {
+						throw new ProtocolBufferException.InvalidArgument(8, "Double");
 					}
-					identifier209 = reader.ReadDouble();
+					DoubleValue = reader.ReadDouble();
 					break;
 				case 9:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(9, "ByteArray");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(9, "ByteArray");
 					}
-					identifier210 = reader.ReadBytes();
+					ByteArrayValue = reader.ReadBytes();
 					break;
 				case 10:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(10, "DateTime");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(10, "DateTime");
 					}
-					identifier211 = reader.ReadInt64();
+					DateTimeValue = reader.ReadInt64();
 					break;
 				case 11:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(11, "ArrayProperties");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(11, "ArrayProperties");
 					}
 					// The list is created only when the first element arrives. Reading into an
 					// object that already has a list appends to that list.
-					if (identifier212 == null) {
-						identifier212 = new global::System.Collections.Generic.List<identifier76.identifier214>();
+					if (ArrayProperties == null) {
+						ArrayProperties = new global::System.Collections.Generic.List<Channel.ArrayProperty>();
 					}
-					identifier212.Add(reader.ReadMessage<identifier76.identifier214>(new identifier76.identifier214()));
+					ArrayProperties.Add(reader.ReadMessage<Channel.ArrayProperty>(new Channel.ArrayProperty()));
 					break;
 				case 12:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(12, "ObjectProperties");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(12, "ObjectProperties");
 					}
-					if (identifier213 == null) {
-						identifier213 = new global::System.Collections.Generic.List<identifier76.identifier198>();
+					if (ObjectProperties == null) {
+						ObjectProperties = new global::System.Collections.Generic.List<Channel.ObjectProperty>();
 					}
-					identifier213.Add(reader.ReadMessage<identifier76.identifier198>(new identifier76.identifier198()));
+					ObjectProperties.Add(reader.ReadMessage<Channel.ObjectProperty>(new Channel.ObjectProperty()));
 					break;
 				}
 			}
@@ -217,65 +217,65 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier202 != default(DataType)) {
-					result += identifier979.GetTagSize(1) + 
-					identifier979.GetInt32Size((int)this.identifier202);
+				if (ValueType != default(DataType)) {
+					result += CodedOutputStreamComputeSize.GetTagSize(1) + 
+					CodedOutputStreamComputeSize.GetInt32Size((int)this.ValueType);
 				}
-				if (identifier203 != null) {
-					result += identifier979.GetTagSize(2) + 
-					identifier979.GetStringSize(this.identifier203);
+				if (StringValue != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(2) + 
+					CodedOutputStreamComputeSize.GetStringSize(this.StringValue);
 				}
-				if (identifier204 != 0) {
-					result += identifier979.GetTagSize(3) + 
-					identifier979.GetInt32Size(identifier204);
+				if (IntValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(3) + 
+					CodedOutputStreamComputeSize.GetInt32Size(IntValue);
 				}
-				if (identifier205 != 0) {
-					result += identifier979.GetTagSize(4) + 
-					identifier979.GetUInt32Size(identifier205);
+				if (UIntValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(4) + 
+					CodedOutputStreamComputeSize.GetUInt32Size(UIntValue);
 				}
-				if (identifier206 != 0) {
-					result += identifier979.GetTagSize(5) + 
-					identifier979.GetInt64Size(identifier206);
+				if (LongValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(5) + 
+					CodedOutputStreamComputeSize.GetInt64Size(LongValue);
 				}
-				if (this.identifier207 != false) {
-					result += identifier979.GetTagSize(6) + 
-					identifier979.GetBoolSize(this.identifier207);
+				if (this.BoolValue != false) {
+					result += CodedOutputStreamComputeSize.GetTagSize(6) + 
+					CodedOutputStreamComputeSize.GetBoolSize(this.BoolValue);
 				}
-				if (this.identifier208 != 0) {
-					result += identifier979.GetTagSize(7) + 
-					identifier979.GetFloatSize(this.identifier208);
+				if (this.FloatValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(7) + 
+					CodedOutputStreamComputeSize.GetFloatSize(this.FloatValue);
 				}
-				if (identifier209 != 0) {
-					result += identifier979.GetTagSize(8) + 
-					identifier979.GetDoubleSize(this.identifier209);
+				if (DoubleValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(8) + 
+					CodedOutputStreamComputeSize.GetDoubleSize(this.DoubleValue);
 				}
-				if (this.identifier210 != null) {
-					result += identifier979.GetTagSize(9) + 
-					identifier979.GetBytesSize(this.identifier210);
+				if (this.ByteArrayValue != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(9) + 
+					CodedOutputStreamComputeSize.GetBytesSize(this.ByteArrayValue);
 				}
-				if (this.identifier211 != 0) {
-					result += identifier979.GetTagSize(10) + 
-					identifier979.GetInt64Size(this.identifier211);
+				if (this.DateTimeValue != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(10) + 
+					CodedOutputStreamComputeSize.GetInt64Size(this.DateTimeValue);
 				}
-				if (identifier212 != null && identifier212.Count > 0) {
-					foreach (var element in identifier212) {
+				if (ArrayProperties != null && ArrayProperties.Count > 0) {
+					foreach (var element in ArrayProperties) {
 						if (element == null)	{
 							continue;
 						}
 						// Children get the same token, so within one pass each nested size is
 						// computed once and then served from its cache.
-						result += identifier979.GetTagSize(11) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(11) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
-				if (identifier213 != null && identifier213.Count > 0) {
-					foreach (var element in identifier213) {
+				if (ObjectProperties != null && ObjectProperties.Count > 0) {
+					foreach (var element in ObjectProperties) {
 						if (element == null)	{
 							continue;
 						}
-						result += identifier979.GetTagSize(12) +
-						identifier979.GetMessageSize(element, sizeCacheId);
+						result += CodedOutputStreamComputeSize.GetTagSize(12) +
+						CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
 
@@ -285,10 +285,10 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
-		public partial class identifier214 : identifier954
+		public partial class ArrayProperty : IMessageLite
 		{
 			/// <summary>
-			/// Pairs an int index with a nested identifier201. That type can itself hold lists of
+			/// Pairs an int index with a nested ValueObject. That type can itself hold lists of
 			/// this type, so values can nest to any depth.
 			/// </summary>
 			object cachedSizeId;
@@ -296,58 +296,58 @@ namespace PlayerIOClient.Internal
 			/* Name 215 : Index */
 			int index;
 			/* Name 216 : Value */
-			identifier76.identifier201 entryValue;
+			Channel.ValueObject entryValue;
 			
 			/* Tag 1: optional int32 index */
-			public int identifier215
+			public int Index
 			{
 				get { return index; }
 				set { index = value; }
 			}
 			
 			/* Tag 2: optional value */
-			public identifier76.identifier201 identifier216
+			public Channel.ValueObject Value
 			{
 				get { return entryValue; }
 				set { entryValue = value; }
 			}
 			
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
 				// Index 0 is not written, but a reader gets 0 for a missing tag 1, so index 0
 				// still round-trips.
-				if (identifier215 != 0) {
-					writer.WriteTag(1, identifier958.Varint);
-					writer.WriteInt32(this.identifier215);
+				if (Index != 0) {
+					writer.WriteTag(1, WireFormat.Varint);
+					writer.WriteInt32(this.Index);
 				}
-				if (identifier216 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteMessage(this.identifier216, sizeCacheId);
+				if (Value != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteMessage(this.Value, sizeCacheId);
 				}
 			}
 			
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int field;
-				identifier958 type;
+				WireFormat type;
 				while (reader.ReadHeader(out field, out type))
 				switch (field) {
 				default:
 					reader.Skip(field, type);
 					break;
 				case 1:
-					if (type != identifier958.Varint) {
-						throw new identifier973.identifier974(1, "Index");
+					if (type != WireFormat.Varint) {
+						throw new ProtocolBufferException.InvalidArgument(1, "Index");
 					}
-					identifier215 = reader.ReadInt32();
+					Index = reader.ReadInt32();
 					break;
 				case 2:
-					if (type != identifier958.LengthDelimited) {
-						throw new identifier973.identifier974(2, "Value");
+					if (type != WireFormat.LengthDelimited) {
+						throw new ProtocolBufferException.InvalidArgument(2, "Value");
 					}
 					// A second tag 2 replaces the earlier value with a fresh object instead of
 					// merging into it.
-					identifier216 = reader.ReadMessage<identifier201>(new identifier201());
+					Value = reader.ReadMessage<ValueObject>(new ValueObject());
 					break;
 				}
 			}
@@ -358,13 +358,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int result = 0;
-				if (identifier215 != 0) {
-					result += identifier979.GetTagSize(1) + 
-					identifier979.GetInt32Size(this.identifier215);
+				if (Index != 0) {
+					result += CodedOutputStreamComputeSize.GetTagSize(1) + 
+					CodedOutputStreamComputeSize.GetInt32Size(this.Index);
 				}
-				if (identifier216 != null) {
-					result += identifier979.GetTagSize(2) + 
-					identifier979.GetMessageSize(this.identifier216, sizeCacheId);
+				if (Value != null) {
+					result += CodedOutputStreamComputeSize.GetTagSize(2) + 
+					CodedOutputStreamComputeSize.GetMessageSize(this.Value, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;

@@ -3,54 +3,54 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier76
+    public abstract partial class Channel
     {
-        public partial class identifier339 : identifier954
+        public partial class PayVaultPaymentInfoArguments : IMessageLite
         {
             /// <summary>
             /// Reads fields until the stream ends. The header's first value is the field number,
             /// despite its name. Unknown field numbers are skipped, and a known field with the
             /// wrong wire type throws.
             /// </summary>
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
                             // Only a length-delimited Provider is accepted. When it repeats, the
                             // last value read wins.
-                            if (type == identifier958.LengthDelimited)
-                                identifier340 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Provider = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Provider");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Provider");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
                                 // The list is created only when the first element arrives, so a
                                 // message with no arguments keeps this null rather than empty.
-                                if (identifier341 == null)
-                                    identifier341 = new List<identifier76.identifier87>();
+                                if (PurchaseArguments == null)
+                                    PurchaseArguments = new List<Channel.KeyValuePair>();
                                 // Each occurrence of field 2 appends one element, in stream order.
                                 // Existing elements are never cleared, so calling this on a
                                 // populated instance accumulates entries.
-                                identifier341.Add(reader.ReadMessage<identifier76.identifier87>(new identifier76.identifier87()));
+                                PurchaseArguments.Add(reader.ReadMessage<Channel.KeyValuePair>(new Channel.KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "PurchaseArguments");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "PurchaseArguments");
                             break;
                         case 3:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
-                                if (identifier342 == null)
-                                    identifier342 = new List<identifier76.identifier328>();
-                                identifier342.Add(reader.ReadMessage<identifier76.identifier328>(new identifier76.identifier328()));
+                                if (Items == null)
+                                    Items = new List<Channel.BuyItem>();
+                                Items.Add(reader.ReadMessage<Channel.BuyItem>(new Channel.BuyItem()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "Items");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Items");
                             break;
                         default:
                             // Skipping unknown fields lets newer server messages carry extra
@@ -70,19 +70,19 @@ namespace PlayerIOClient.Internal
                 // A null string adds nothing, and an empty string still costs a tag plus a length.
                 // With a one-byte tag and a one-byte length prefix, "abc" costs 1 + 1 + 3 = 5
                 // bytes.
-                if (identifier340 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier340);
+                if (Provider != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Provider);
                 // Null elements are skipped here, which must match the writer skipping them.
                 // Otherwise the computed length and the bytes written disagree.
-                if (identifier341 != null && identifier341.Count > 0) foreach (identifier76.identifier87 item_element___identifier339 in identifier341) if (item_element___identifier339 != null)
+                if (PurchaseArguments != null && PurchaseArguments.Count > 0) foreach (Channel.KeyValuePair item in PurchaseArguments) if (item != null)
                         {
                             // The same id is passed to nested sizing so each child's cached size
                             // stays consistent with what Serialize writes using that id.
-                            num += identifier979.GetTagSize(2) + identifier979.GetMessageSize(item_element___identifier339, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(item, sizeCacheId);
                         }
-                if (identifier342 != null && identifier342.Count > 0) foreach (identifier76.identifier328 item_element___identifier339 in identifier342) if (item_element___identifier339 != null)
+                if (Items != null && Items.Count > 0) foreach (Channel.BuyItem item in Items) if (item != null)
                         {
-                            num += identifier979.GetTagSize(3) + identifier979.GetMessageSize(item_element___identifier339, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(item, sizeCacheId);
                         }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -94,45 +94,45 @@ namespace PlayerIOClient.Internal
         /// Response to request 181. It only carries a repeated list of provider arguments in field
         /// 1.
         /// </summary>
-        public class identifier343 : identifier954
+        public class PayVaultPaymentInfoSuccess : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Private fields
-            private List<identifier76.identifier87> providerArguments;
+            private List<Channel.KeyValuePair> providerArguments;
             #endregion
 
             #region Public properties
-            public List<identifier76.identifier87> identifier344 { get { return providerArguments; } set { providerArguments = value; } }
+            public List<Channel.KeyValuePair> ProviderArguments { get { return providerArguments; } set { providerArguments = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // Elements are written in list order. Null entries are dropped, so the receiver
                 // sees fewer items than Count.
-                if (identifier344 != null && identifier344.Count > 0) foreach (identifier76.identifier87 member_element___identifier343 in identifier344) if (member_element___identifier343 != null)
+                if (ProviderArguments != null && ProviderArguments.Count > 0) foreach (Channel.KeyValuePair member in ProviderArguments) if (member != null)
                         {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier343, sizeCacheId);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     if ((field_id = tag_size) == 1)
                     {
-                        if (type == identifier958.LengthDelimited)
+                        if (type == WireFormat.LengthDelimited)
                         {
-                            if (identifier344 == null)
-                                identifier344 = new List<identifier76.identifier87>();
-                            identifier344.Add(reader.ReadMessage<identifier76.identifier87>(new identifier76.identifier87()));
+                            if (ProviderArguments == null)
+                                ProviderArguments = new List<Channel.KeyValuePair>();
+                            ProviderArguments.Add(reader.ReadMessage<Channel.KeyValuePair>(new Channel.KeyValuePair()));
                         }
                         else
-                            throw new identifier973.identifier974(field_id, "ProviderArguments");
+                            throw new ProtocolBufferException.InvalidArgument(field_id, "ProviderArguments");
                     }
                     else
                         reader.Skip(tag_size, type);
@@ -144,9 +144,9 @@ namespace PlayerIOClient.Internal
                 // identity keying above.
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier344 != null && identifier344.Count > 0) foreach (identifier76.identifier87 member_element___identifier343 in identifier344) if (member_element___identifier343 != null)
+                if (ProviderArguments != null && ProviderArguments.Count > 0) foreach (Channel.KeyValuePair member in ProviderArguments) if (member != null)
                         {
-                            num += identifier979.GetTagSize(1) + identifier979.GetMessageSize(member_element___identifier343, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(member, sizeCacheId);
                         }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -157,33 +157,33 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Caller for request 181. A subclass supplies Convert to turn the raw response into T.
         /// </summary>
-        public abstract class identifier345<T>
+        public abstract class PayVaultPaymentInfoCaller<T>
         {
             /// <summary>
             /// The channel to use for communication between the caller and the
             /// server.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
             public Dictionary<string, string> PurchaseArguments;
-            public List<identifier76.identifier328> Items;
+            public List<Channel.BuyItem> Items;
             /// <summary>
             /// Called on every successful response, on both the blocking and the async path.
             /// </summary>
-            public abstract T Convert(identifier76.identifier343 output);
+            public abstract T Convert(Channel.PayVaultPaymentInfoSuccess output);
 
             public T Call()
             {
                 // Blocking form. The request is rebuilt from the public fields on each call, so
                 // changing them between calls changes what is sent.
-                return Convert(Channel.Call<identifier76.identifier339, identifier76.identifier343, PlayerIOError>(181, new identifier76.identifier339()
+                return Convert(Channel.Call<Channel.PayVaultPaymentInfoArguments, Channel.PayVaultPaymentInfoSuccess, PlayerIOError>(181, new Channel.PayVaultPaymentInfoArguments()
                 {
-                    identifier340 = Provider,
-                    identifier341 = identifier0.Convert(PurchaseArguments),
-                    identifier342 = Items
+                    Provider = Provider,
+                    PurchaseArguments = Converter.Convert(PurchaseArguments),
+                    Items = Items
                 }));
             }
 
@@ -198,11 +198,11 @@ namespace PlayerIOClient.Internal
                     // Stored before the call starts, so a response that completes synchronously
                     // still finds the callback.
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier76.identifier339, identifier76.identifier343, PlayerIOError>(181, new identifier76.identifier339()
+                    Channel.Call<Channel.PayVaultPaymentInfoArguments, Channel.PayVaultPaymentInfoSuccess, PlayerIOError>(181, new Channel.PayVaultPaymentInfoArguments()
                     {
-                        identifier340 = Provider,
-                        identifier341 = identifier0.Convert(PurchaseArguments),
-                        identifier342 = Items
+                        Provider = Provider,
+                        PurchaseArguments = Converter.Convert(PurchaseArguments),
+                        Items = Items
                     }, success, onError);
                     return;
                 }
@@ -211,7 +211,7 @@ namespace PlayerIOClient.Internal
                 throw new Exception("Caller already in use");
             }
 
-            private void success(identifier76.identifier343 output)
+            private void success(Channel.PayVaultPaymentInfoSuccess output)
             {
                 // Convert runs even when no success callback was given, so its side effects always
                 // happen.
@@ -224,59 +224,59 @@ namespace PlayerIOClient.Internal
         /// Request for call 184: provider name in field 1 and repeated provider arguments in field
         /// 2.
         /// </summary>
-        public class identifier346 : identifier954
+        public class PayVaultUsePaymentInfoArguments : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Private fields
             private string provider;
-            private List<identifier76.identifier87> providerArguments;
+            private List<Channel.KeyValuePair> providerArguments;
             #endregion
 
             #region Public properties
-            public string identifier347 { get { return provider; } set { provider = value; } }
-            public List<identifier76.identifier87> identifier348 { get { return providerArguments; } set { providerArguments = value; } }
+            public string Provider { get { return provider; } set { provider = value; } }
+            public List<Channel.KeyValuePair> ProviderArguments { get { return providerArguments; } set { providerArguments = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // A null provider is omitted from the wire entirely. An empty string is still
                 // written.
-                if (identifier347 != null)
+                if (Provider != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier347);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Provider);
                 }
-                if (identifier348 != null && identifier348.Count > 0) foreach (identifier76.identifier87 member_element___identifier346 in identifier348) if (member_element___identifier346 != null)
+                if (ProviderArguments != null && ProviderArguments.Count > 0) foreach (Channel.KeyValuePair member in ProviderArguments) if (member != null)
                         {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier346, sizeCacheId);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier347 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Provider = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Provider");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Provider");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
-                                if (identifier348 == null)
-                                    identifier348 = new List<identifier76.identifier87>();
-                                identifier348.Add(reader.ReadMessage<identifier76.identifier87>(new identifier76.identifier87()));
+                                if (ProviderArguments == null)
+                                    ProviderArguments = new List<Channel.KeyValuePair>();
+                                ProviderArguments.Add(reader.ReadMessage<Channel.KeyValuePair>(new Channel.KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "ProviderArguments");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "ProviderArguments");
                             break;
                         default:
                             reader.Skip(tag_size, type);
@@ -288,11 +288,11 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier347 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier347);
-                if (identifier348 != null && identifier348.Count > 0) foreach (identifier76.identifier87 member_element___identifier346 in identifier348) if (member_element___identifier346 != null)
+                if (Provider != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Provider);
+                if (ProviderArguments != null && ProviderArguments.Count > 0) foreach (Channel.KeyValuePair member in ProviderArguments) if (member != null)
                         {
-                            num += identifier979.GetTagSize(2) + identifier979.GetMessageSize(member_element___identifier346, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(member, sizeCacheId);
                         }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -304,63 +304,63 @@ namespace PlayerIOClient.Internal
         /// Response to call 184: repeated provider results in field 1 and a single nested message
         /// in field 2.
         /// </summary>
-        public class identifier349 : identifier954
+        public class PayVaultUsePaymentInfoSuccess : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Private fields
-            private List<identifier76.identifier87> providerResults;
-            private identifier76.identifier298 vaultContents;
+            private List<Channel.KeyValuePair> providerResults;
+            private Channel.VaultContents vaultContents;
             #endregion
 
             #region Public properties
-            public List<identifier76.identifier87> identifier350 { get { return providerResults; } set { providerResults = value; } }
-            public identifier76.identifier298 identifier351 { get { return vaultContents; } set { vaultContents = value; } }
+            public List<Channel.KeyValuePair> ProviderResults { get { return providerResults; } set { providerResults = value; } }
+            public Channel.VaultContents VaultContents { get { return vaultContents; } set { vaultContents = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier350 != null && identifier350.Count > 0) foreach (identifier76.identifier87 member_element___identifier349 in identifier350) if (member_element___identifier349 != null)
+                if (ProviderResults != null && ProviderResults.Count > 0) foreach (Channel.KeyValuePair member in ProviderResults) if (member != null)
                         {
-                            writer.WriteTag(1, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier349, sizeCacheId);
+                            writer.WriteTag(1, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
                 // The nested message is written only when set. On read, its absence leaves the
                 // property null.
-                if (identifier351 != null)
+                if (VaultContents != null)
                 {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteMessage(identifier351, sizeCacheId);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
-                                if (identifier350 == null)
-                                    identifier350 = new List<identifier76.identifier87>();
-                                identifier350.Add(reader.ReadMessage<identifier76.identifier87>(new identifier76.identifier87()));
+                                if (ProviderResults == null)
+                                    ProviderResults = new List<Channel.KeyValuePair>();
+                                ProviderResults.Add(reader.ReadMessage<Channel.KeyValuePair>(new Channel.KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "ProviderResults");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "ProviderResults");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
                                 // A repeated field 2 replaces the earlier value instead of
                                 // merging, so the last occurrence wins.
-                                identifier351 = reader.ReadMessage<identifier76.identifier298>(new identifier76.identifier298());
+                                VaultContents = reader.ReadMessage<Channel.VaultContents>(new Channel.VaultContents());
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "VaultContents");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "VaultContents");
                             break;
                         default:
                             reader.Skip(tag_size, type);
@@ -372,12 +372,12 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier350 != null && identifier350.Count > 0) foreach (identifier76.identifier87 member_element___identifier349 in identifier350) if (member_element___identifier349 != null)
+                if (ProviderResults != null && ProviderResults.Count > 0) foreach (Channel.KeyValuePair member in ProviderResults) if (member != null)
                         {
-                            num += identifier979.GetTagSize(1) + identifier979.GetMessageSize(member_element___identifier349, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetMessageSize(member, sizeCacheId);
                         }
-                if (identifier351 != null)
-                    num += identifier979.GetTagSize(2) + identifier979.GetMessageSize(identifier351, sizeCacheId);
+                if (VaultContents != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(VaultContents, sizeCacheId);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -388,26 +388,26 @@ namespace PlayerIOClient.Internal
         /// Caller for request 184. It follows the same single-use async rule as the purchase
         /// caller.
         /// </summary>
-        public abstract class identifier352<T>
+        public abstract class PayVaultUsePaymentInfoCaller<T>
         {
             /// <summary>
             /// The channel to use for communication between the caller and the
             /// server.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
             public Dictionary<string, string> ProviderArguments;
-            public abstract T Convert(identifier76.identifier349 output);
+            public abstract T Convert(Channel.PayVaultUsePaymentInfoSuccess output);
 
             public T Call()
             {
-                return Convert(Channel.Call<identifier76.identifier346, identifier76.identifier349, PlayerIOError>(184, new identifier76.identifier346()
+                return Convert(Channel.Call<Channel.PayVaultUsePaymentInfoArguments, Channel.PayVaultUsePaymentInfoSuccess, PlayerIOError>(184, new Channel.PayVaultUsePaymentInfoArguments()
                 {
-                    identifier347 = Provider,
-                    identifier348 = identifier0.Convert(ProviderArguments)
+                    Provider = Provider,
+                    ProviderArguments = Converter.Convert(ProviderArguments)
                 }));
             }
 
@@ -418,17 +418,17 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier76.identifier346, identifier76.identifier349, PlayerIOError>(184, new identifier76.identifier346()
+                    Channel.Call<Channel.PayVaultUsePaymentInfoArguments, Channel.PayVaultUsePaymentInfoSuccess, PlayerIOError>(184, new Channel.PayVaultUsePaymentInfoArguments()
                     {
-                        identifier347 = Provider,
-                        identifier348 = identifier0.Convert(ProviderArguments)
+                        Provider = Provider,
+                        ProviderArguments = Converter.Convert(ProviderArguments)
                     }, success, onError);
                     return;
                 }
                 throw new Exception("Caller already in use");
             }
 
-            private void success(identifier76.identifier349 output)
+            private void success(Channel.PayVaultUsePaymentInfoSuccess output)
             {
                 T converted_output = Convert(output);
                 if (onSuccess != null) onSuccess(converted_output);
@@ -438,7 +438,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for call 200: a string key in field 1 and an unsigned count in field 2.
         /// </summary>
-        public class identifier353 : identifier954
+        public class PartnerPayTriggerArguments : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -449,46 +449,46 @@ namespace PlayerIOClient.Internal
             #endregion
 
             #region Public properties
-            public string identifier354 { get { return key; } set { key = value; } }
-            public uint identifier355 { get { return count; } set { count = value; } }
+            public string Key { get { return key; } set { key = value; } }
+            public uint Count { get { return count; } set { count = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier354 != null)
+                if (Key != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier354);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Key);
                 }
                 // Zero is not written, so the receiver cannot tell 0 from an absent count. Both
                 // read back as 0.
-                if (identifier355 != 0)
+                if (Count != 0)
                 {
-                    writer.WriteTag(2, identifier958.Varint);
+                    writer.WriteTag(2, WireFormat.Varint);
                     // Written as a varint: values below 128 take one byte, and 300 takes two.
-                    writer.WriteUInt32(identifier355);
+                    writer.WriteUInt32(Count);
                 }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier354 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Key = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Key");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Key");
                             break;
                         case 2:
                             // The count must arrive as a varint, and any other wire type throws.
-                            if (type == identifier958.Varint)
-                                identifier355 = reader.ReadUInt32();
+                            if (type == WireFormat.Varint)
+                                Count = reader.ReadUInt32();
                             else
-                                throw new identifier973.identifier974(field_id, "Count");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Count");
                             break;
                         default:
                             reader.Skip(tag_size, type);
@@ -500,10 +500,10 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier354 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier354);
-                if (identifier355 != 0)
-                    num += identifier979.GetTagSize(2) + identifier979.GetUInt32Size(identifier355);
+                if (Key != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Key);
+                if (Count != 0)
+                    num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetUInt32Size(Count);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -513,19 +513,19 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty response for call 200. Every incoming field is skipped and nothing is written.
         /// </summary>
-        public class identifier356 : identifier954
+        public class PartnerPayTriggerSuccess : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     reader.Skip(tag_size, type);
             }
@@ -545,13 +545,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Caller for request 200. The response carries no data, so success takes no arguments.
         /// </summary>
-        public class identifier357
+        public class PartnerPayTriggerCaller
         {
             /// <summary>
             /// The channel to use for communication between the caller and the
             /// server.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback onSuccess;
@@ -563,10 +563,10 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Call()
             {
-                Channel.Call<identifier76.identifier353, identifier76.identifier356, PlayerIOError>(200, new identifier76.identifier353()
+                Channel.Call<Channel.PartnerPayTriggerArguments, Channel.PartnerPayTriggerSuccess, PlayerIOError>(200, new Channel.PartnerPayTriggerArguments()
                 {
-                    identifier354 = Key,
-                    identifier355 = Count
+                    Key = Key,
+                    Count = Count
                 });
             }
 
@@ -577,17 +577,17 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier76.identifier353, identifier76.identifier356, PlayerIOError>(200, new identifier76.identifier353()
+                    Channel.Call<Channel.PartnerPayTriggerArguments, Channel.PartnerPayTriggerSuccess, PlayerIOError>(200, new Channel.PartnerPayTriggerArguments()
                     {
-                        identifier354 = Key,
-                        identifier355 = Count
+                        Key = Key,
+                        Count = Count
                     }, success, onError);
                     return;
                 }
                 throw new Exception("Caller already in use");
             }
 
-            private void success(identifier76.identifier356 output)
+            private void success(Channel.PartnerPayTriggerSuccess output)
             {
                 // No response data is passed on. Success just means the server accepted the
                 // request.
@@ -598,7 +598,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for call 203, with only a partner id string in field 1.
         /// </summary>
-        public class identifier358 : identifier954
+        public class PartnerPaySetTagArguments : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -608,30 +608,30 @@ namespace PlayerIOClient.Internal
             #endregion
 
             #region Public properties
-            public string identifier359 { get { return partnerId; } set { partnerId = value; } }
+            public string PartnerId { get { return partnerId; } set { partnerId = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // Null omits the field, while an empty id is still sent as a zero-length string.
-                if (identifier359 != null)
+                if (PartnerId != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier359);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(PartnerId);
                 }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     if ((field_id = tag_size) == 1)
                     {
-                        if (type == identifier958.LengthDelimited)
-                            identifier359 = reader.ReadString();
+                        if (type == WireFormat.LengthDelimited)
+                            PartnerId = reader.ReadString();
                         else
-                            throw new identifier973.identifier974(field_id, "PartnerId");
+                            throw new ProtocolBufferException.InvalidArgument(field_id, "PartnerId");
                     }
                     else
                         reader.Skip(tag_size, type);
@@ -641,8 +641,8 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier359 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier359);
+                if (PartnerId != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(PartnerId);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -652,19 +652,19 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty response for call 203. All fields are skipped on read.
         /// </summary>
-        public class identifier360 : identifier954
+        public class PartnerPaySetTagSuccess : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     reader.Skip(tag_size, type);
             }
@@ -683,13 +683,13 @@ namespace PlayerIOClient.Internal
         /// Caller for request 203. It has no response payload and follows the single-use async
         /// rule.
         /// </summary>
-        public class identifier361
+        public class PartnerPaySetTagCaller
         {
             /// <summary>
             /// The channel to use for communication between the caller and the
             /// server.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback onSuccess;
@@ -697,9 +697,9 @@ namespace PlayerIOClient.Internal
 
             public void Call()
             {
-                Channel.Call<identifier76.identifier358, identifier76.identifier360, PlayerIOError>(203, new identifier76.identifier358()
+                Channel.Call<Channel.PartnerPaySetTagArguments, Channel.PartnerPaySetTagSuccess, PlayerIOError>(203, new Channel.PartnerPaySetTagArguments()
                 {
-                    identifier359 = PartnerId
+                    PartnerId = PartnerId
                 });
             }
 
@@ -710,16 +710,16 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier76.identifier358, identifier76.identifier360, PlayerIOError>(203, new identifier76.identifier358()
+                    Channel.Call<Channel.PartnerPaySetTagArguments, Channel.PartnerPaySetTagSuccess, PlayerIOError>(203, new Channel.PartnerPaySetTagArguments()
                     {
-                        identifier359 = PartnerId
+                        PartnerId = PartnerId
                     }, success, onError);
                     return;
                 }
                 throw new Exception("Caller already in use");
             }
 
-            private void success(identifier76.identifier360 output)
+            private void success(Channel.PartnerPaySetTagSuccess output)
             {
                 if (onSuccess != null) onSuccess();
             }
@@ -728,7 +728,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for call 213, with the client's last known version string in field 1.
         /// </summary>
-        public class identifier362 : identifier954
+        public class NotificationsRefreshArguments : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -738,30 +738,30 @@ namespace PlayerIOClient.Internal
             #endregion
 
             #region Public properties
-            public string identifier363 { get { return lastVersion; } set { lastVersion = value; } }
+            public string LastVersion { get { return lastVersion; } set { lastVersion = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 // Leaving LastVersion null sends no version field at all.
-                if (identifier363 != null)
+                if (LastVersion != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier363);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(LastVersion);
                 }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     if ((field_id = tag_size) == 1)
                     {
-                        if (type == identifier958.LengthDelimited)
-                            identifier363 = reader.ReadString();
+                        if (type == WireFormat.LengthDelimited)
+                            LastVersion = reader.ReadString();
                         else
-                            throw new identifier973.identifier974(field_id, "LastVersion");
+                            throw new ProtocolBufferException.InvalidArgument(field_id, "LastVersion");
                     }
                     else
                         reader.Skip(tag_size, type);
@@ -771,8 +771,8 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier363 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier363);
+                if (LastVersion != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(LastVersion);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -783,60 +783,60 @@ namespace PlayerIOClient.Internal
         /// Response to call 213: a version string in field 1 and repeated endpoint entries in field
         /// 2.
         /// </summary>
-        public class identifier364 : identifier954
+        public class NotificationsRefreshSuccess : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Private fields
             private string version;
-            private List<identifier76.identifier367> endpoints;
+            private List<Channel.Reachable> endpoints;
             #endregion
 
             #region Public properties
-            public string identifier365 { get { return version; } set { version = value; } }
-            public List<identifier76.identifier367> identifier366 { get { return endpoints; } set { endpoints = value; } }
+            public string Version { get { return version; } set { version = value; } }
+            public List<Channel.Reachable> Endpoints { get { return endpoints; } set { endpoints = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier365 != null)
+                if (Version != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier365);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Version);
                 }
                 // Endpoints are written in list order, skipping null entries.
-                if (identifier366 != null && identifier366.Count > 0) foreach (identifier76.identifier367 member_element___identifier364 in identifier366) if (member_element___identifier364 != null)
+                if (Endpoints != null && Endpoints.Count > 0) foreach (Channel.Reachable member in Endpoints) if (member != null)
                         {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier364, sizeCacheId);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier365 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Version = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Version");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Version");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
                                 // With no endpoints in the stream, the list stays null rather than
                                 // empty. Callers must handle null.
-                                if (identifier366 == null)
-                                    identifier366 = new List<identifier76.identifier367>();
-                                identifier366.Add(reader.ReadMessage<identifier76.identifier367>(new identifier76.identifier367()));
+                                if (Endpoints == null)
+                                    Endpoints = new List<Channel.Reachable>();
+                                Endpoints.Add(reader.ReadMessage<Channel.Reachable>(new Channel.Reachable()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "Endpoints");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Endpoints");
                             break;
                         default:
                             reader.Skip(tag_size, type);
@@ -848,11 +848,11 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier365 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier365);
-                if (identifier366 != null && identifier366.Count > 0) foreach (identifier76.identifier367 member_element___identifier364 in identifier366) if (member_element___identifier364 != null)
+                if (Version != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Version);
+                if (Endpoints != null && Endpoints.Count > 0) foreach (Channel.Reachable member in Endpoints) if (member != null)
                         {
-                            num += identifier979.GetTagSize(2) + identifier979.GetMessageSize(member_element___identifier364, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetMessageSize(member, sizeCacheId);
                         }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal
         /// One endpoint entry with two strings, repeated configuration arguments and an enabled
         /// flag in fields 1 to 4.
         /// </summary>
-        public class identifier367 : identifier954
+        public class Reachable : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -872,79 +872,79 @@ namespace PlayerIOClient.Internal
             #region Private fields
             private string type;
             private string identifier;
-            private List<identifier76.identifier87> configuration;
+            private List<Channel.KeyValuePair> configuration;
             private bool enabled;
             #endregion
 
             #region Public properties
-            public string identifier368 { get { return type; } set { type = value; } }
-            public string identifier369 { get { return identifier; } set { identifier = value; } }
-            public List<identifier76.identifier87> identifier370 { get { return configuration; } set { configuration = value; } }
-            public bool identifier371 { get { return enabled; } set { enabled = value; } }
+            public string Type { get { return type; } set { type = value; } }
+            public string Identifier { get { return identifier; } set { identifier = value; } }
+            public List<Channel.KeyValuePair> Configuration { get { return configuration; } set { configuration = value; } }
+            public bool Enabled { get { return enabled; } set { enabled = value; } }
             #endregion
 
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier368 != null)
+                if (Type != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier368);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Type);
                 }
-                if (identifier369 != null)
+                if (Identifier != null)
                 {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier369);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(Identifier);
                 }
-                if (identifier370 != null && identifier370.Count > 0) foreach (identifier76.identifier87 member_element___identifier367 in identifier370) if (member_element___identifier367 != null)
+                if (Configuration != null && Configuration.Count > 0) foreach (Channel.KeyValuePair member in Configuration) if (member != null)
                         {
-                            writer.WriteTag(3, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier367, sizeCacheId);
+                            writer.WriteTag(3, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
                 // Only true is written. False is the wire default, so a disabled entry carries no
                 // field 4.
-                if (identifier371 == true)
+                if (Enabled == true)
                 {
-                    writer.WriteTag(4, identifier958.Varint);
-                    writer.WriteBool(identifier371);
+                    writer.WriteTag(4, WireFormat.Varint);
+                    writer.WriteBool(Enabled);
                 }
             }
 
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int tag_size, field_id;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out tag_size, out type))
                     switch (field_id = tag_size)
                     {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier368 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Type = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Type");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Type");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
-                                identifier369 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Identifier = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(field_id, "Identifier");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Identifier");
                             break;
                         case 3:
-                            if (type == identifier958.LengthDelimited)
+                            if (type == WireFormat.LengthDelimited)
                             {
-                                if (identifier370 == null)
-                                    identifier370 = new List<identifier76.identifier87>();
-                                identifier370.Add(reader.ReadMessage<identifier76.identifier87>(new identifier76.identifier87()));
+                                if (Configuration == null)
+                                    Configuration = new List<Channel.KeyValuePair>();
+                                Configuration.Add(reader.ReadMessage<Channel.KeyValuePair>(new Channel.KeyValuePair()));
                             }
                             else
-                                throw new identifier973.identifier974(field_id, "Configuration");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Configuration");
                             break;
                         case 4:
                             // The flag must be a varint, and when it is absent the value stays
                             // false.
-                            if (type == identifier958.Varint)
-                                identifier371 = reader.ReadBool();
+                            if (type == WireFormat.Varint)
+                                Enabled = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(field_id, "Enabled");
+                                throw new ProtocolBufferException.InvalidArgument(field_id, "Enabled");
                             break;
                         default:
                             reader.Skip(tag_size, type);
@@ -956,16 +956,16 @@ namespace PlayerIOClient.Internal
             {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int num = 0;
-                if (identifier368 != null)
-                    num += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier368);
-                if (identifier369 != null)
-                    num += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier369);
-                if (identifier370 != null && identifier370.Count > 0) foreach (identifier76.identifier87 member_element___identifier367 in identifier370) if (member_element___identifier367 != null)
+                if (Type != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(Type);
+                if (Identifier != null)
+                    num += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(Identifier);
+                if (Configuration != null && Configuration.Count > 0) foreach (Channel.KeyValuePair member in Configuration) if (member != null)
                         {
-                            num += identifier979.GetTagSize(3) + identifier979.GetMessageSize(member_element___identifier367, sizeCacheId);
+                            num += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetMessageSize(member, sizeCacheId);
                         }
-                if (identifier371 == true)
-                    num += identifier979.GetTagSize(4) + identifier979.GetBoolSize(identifier371);
+                if (Enabled == true)
+                    num += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetBoolSize(Enabled);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -975,25 +975,25 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Caller for request 213. Convert maps the endpoint response to T.
         /// </summary>
-        public abstract class identifier372<T>
+        public abstract class NotificationsRefreshCaller<T>
         {
             /// <summary>
             /// The channel to use for communication between the caller and the
             /// server.
             /// </summary>
-            public identifier76 Channel;
+            public Channel Channel;
 
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
-            public abstract T Convert(identifier76.identifier364 output);
+            public abstract T Convert(Channel.NotificationsRefreshSuccess output);
 
             public T Call()
             {
                 // Blocking form. LastVersion is read at call time.
-                return Convert(Channel.Call<identifier76.identifier362, identifier76.identifier364, PlayerIOError>(213, new identifier76.identifier362()
+                return Convert(Channel.Call<Channel.NotificationsRefreshArguments, Channel.NotificationsRefreshSuccess, PlayerIOError>(213, new Channel.NotificationsRefreshArguments()
                 {
-                    identifier363 = LastVersion
+                    LastVersion = LastVersion
                 }));
             }
 
@@ -1004,16 +1004,16 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier76.identifier362, identifier76.identifier364, PlayerIOError>(213, new identifier76.identifier362()
+                    Channel.Call<Channel.NotificationsRefreshArguments, Channel.NotificationsRefreshSuccess, PlayerIOError>(213, new Channel.NotificationsRefreshArguments()
                     {
-                        identifier363 = LastVersion
+                        LastVersion = LastVersion
                     }, success, onError);
                     return;
                 }
                 throw new Exception("Caller already in use");
             }
 
-            private void success(identifier76.identifier364 output)
+            private void success(Channel.NotificationsRefreshSuccess output)
             {
                 // Convert also runs when onSuccess is null.
                 T converted_output = Convert(output);
@@ -1021,38 +1021,38 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class GetHostsForIdInput : identifier954
+        public partial class GetHostsForIdInput : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Private fields
             private string version;
-            private List<identifier76.identifier367> endpoints;
+            private List<Channel.Reachable> endpoints;
             #endregion
 
             #region Public properties
             public string LastVersion { get { return version; } set { version = value; } }
-            public List<identifier76.identifier367> Endpoints { get { return endpoints; } set { endpoints = value; } }
+            public List<Channel.Reachable> Endpoints { get { return endpoints; } set { endpoints = value; } }
             #endregion
 
             /// <summary>
             /// Same field layout as the call 213 response: version in field 1 and endpoints in
             /// field 2.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 if (LastVersion != null)
                 {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 // Null endpoint entries are dropped. Sizing must skip the same entries for the
                 // lengths to match.
-                if (Endpoints != null && Endpoints.Count > 0) foreach (identifier76.identifier367 member_element___identifier373 in Endpoints) if (member_element___identifier373 != null)
+                if (Endpoints != null && Endpoints.Count > 0) foreach (Channel.Reachable member in Endpoints) if (member != null)
                         {
-                            writer.WriteTag(2, identifier958.LengthDelimited);
-                            writer.WriteMessage(member_element___identifier373, sizeCacheId);
+                            writer.WriteTag(2, WireFormat.LengthDelimited);
+                            writer.WriteMessage(member, sizeCacheId);
                         }
             }
         }

@@ -4,13 +4,13 @@ using PlayerIOClient.Internal;
 namespace PlayerIOClient.Internal {
     /* Messages */
     #region Messages
-    public abstract partial class identifier76 {
+    public abstract partial class Channel {
         #region PlayerIOMessage
-        public partial class identifier406 : identifier954
+        public partial class GameRequestsSendArguments : IMessageLite
         {
             #region Public
 
-            public List<string/*string*/> identifier409 { get { return _recipients; } set { _recipients = value;} }
+            public List<string/*string*/> RequestRecipients { get { return _recipients; } set { _recipients = value;} }
             #endregion
 
             #region Serialize
@@ -19,29 +19,29 @@ namespace PlayerIOClient.Internal {
             /// does; if the two disagree, the sizes computed for enclosing length prefixes no
             /// longer match the bytes written.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier407 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier407);
+                if (RequestType != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(RequestType);
                 }
                 // Each non-null entry becomes its own field-2 record. A null or empty list writes
                 // nothing, so the receiver sees it as absent rather than empty.
-                if (identifier408 != null && identifier408.Count > 0) {
-                    foreach (var tmp in identifier408) {
+                if (RequestData != null && RequestData.Count > 0) {
+                    foreach (var tmp in RequestData) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(2, identifier958.LengthDelimited);
+                        writer.WriteTag(2, WireFormat.LengthDelimited);
                         writer.WriteMessage(tmp, sizeCacheId);
                     }
                 }
                 // Null recipients are dropped, not sent. For example, ["a", null, "b"] goes out as
                 // two field-3 strings.
-                if (identifier409 != null && identifier409.Count > 0) {
-                    foreach (var tmp in identifier409) {
+                if (RequestRecipients != null && RequestRecipients.Count > 0) {
+                    foreach (var tmp in RequestRecipients) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(3, identifier958.LengthDelimited);
+                        writer.WriteTag(3, WireFormat.LengthDelimited);
                         writer.WriteString(tmp);
                     }
                 }
@@ -52,37 +52,37 @@ namespace PlayerIOClient.Internal {
             /// Reads until ReadHeader reports no more fields. Repeated fields append to their list,
             /// so a list built earlier by the caller is extended rather than replaced.
             /// </summary>
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
                             // A known field number with the wrong wire type throws and names the
                             // field, instead of being skipped like an unknown field.
-                            if (type == identifier958.LengthDelimited)
-                                identifier407 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                RequestType = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "RequestType");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "RequestType");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited) {
+                            if (type == WireFormat.LengthDelimited) {
                                 // The list is created only when the first entry arrives, so a
                                 // message without field 2 leaves it null.
-                                if (identifier408 == null)
-                                    identifier408 = new List<identifier87>();
-                                identifier408.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                                if (RequestData == null)
+                                    RequestData = new List<KeyValuePair>();
+                                RequestData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             } else
-                                throw new identifier973.identifier974(fieldNum, "RequestData");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "RequestData");
                             break;
                         case 3:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier409 == null)
-                                    identifier409 = new List<string/*string*/>();
-                                identifier409.Add(reader.ReadString());
+                            if (type == WireFormat.LengthDelimited) {
+                                if (RequestRecipients == null)
+                                    RequestRecipients = new List<string/*string*/>();
+                                RequestRecipients.Add(reader.ReadString());
                             } else
-                                throw new identifier973.identifier974(fieldNum, "RequestRecipients");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "RequestRecipients");
                             break;
                         // Unknown field numbers are skipped. This lets the reader accept messages
                         // that carry fields it does not define.
@@ -104,26 +104,26 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier407 != null) {
-                    size += identifier979.GetTagSize(1);
-                    size += identifier979.GetStringSize(identifier407);
+                if (RequestType != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1);
+                    size += CodedOutputStreamComputeSize.GetStringSize(RequestType);
                 }
-                if (identifier408 != null && identifier408.Count > 0) {
-                    foreach (var tmp in identifier408) {
+                if (RequestData != null && RequestData.Count > 0) {
+                    foreach (var tmp in RequestData) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(2);
+                        size += CodedOutputStreamComputeSize.GetTagSize(2);
                         // The nested size uses the same sizeCacheId, so each nested message caches
                         // under the same pass as this one.
-                        size += identifier979.GetMessageSize(tmp, sizeCacheId);
+                        size += CodedOutputStreamComputeSize.GetMessageSize(tmp, sizeCacheId);
                     }
                 }
-                if (identifier409 != null && identifier409.Count > 0) {
-                    foreach (var tmp in identifier409) {
+                if (RequestRecipients != null && RequestRecipients.Count > 0) {
+                    foreach (var tmp in RequestRecipients) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(3);
-                        size += identifier979.GetStringSize(tmp);
+                        size += CodedOutputStreamComputeSize.GetTagSize(3);
+                        size += CodedOutputStreamComputeSize.GetStringSize(tmp);
                     }
                 }
                 // The id and size are stored together so that a later call with this id can return
@@ -138,22 +138,22 @@ namespace PlayerIOClient.Internal {
         /// This message has no fields. It serializes to nothing, skips everything it reads, and its
         /// size is always 0.
         /// </summary>
-        public class identifier410 : identifier954
+        public class GameRequestsSendSuccess : IMessageLite
         {
             #region Public
 
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     reader.Skip(fieldNum, type);
                 }
@@ -180,8 +180,8 @@ namespace PlayerIOClient.Internal {
         /// calling. The dictionary is converted into a list of entry messages when each request is
         /// built.
         /// </summary>
-        public class identifier411 {
-            public identifier76 Channel;
+        public class GameRequestsSendCaller {
+            public Channel Channel;
             bool inUse;
             Callback onSuccess;
             #region In/out
@@ -195,10 +195,10 @@ namespace PlayerIOClient.Internal {
                 // The blocking call returns nothing to the caller. Errors surface through the
                 // PlayerIOError type parameter of Channel.Call. This uses the same number as
                 // CallAsync, so change both together.
-                Channel.Call<identifier406, identifier410, PlayerIOError>(241, new identifier406 {
-                        identifier407 = RequestType,
-                        identifier408 = identifier0.Convert(RequestData),
-                        identifier409 = RequestRecipients
+                Channel.Call<GameRequestsSendArguments, GameRequestsSendSuccess, PlayerIOError>(241, new GameRequestsSendArguments {
+                        RequestType = RequestType,
+                        RequestData = Converter.Convert(RequestData),
+                        RequestRecipients = RequestRecipients
                     });
             }
             #endregion
@@ -216,13 +216,13 @@ namespace PlayerIOClient.Internal {
                 // during the call also throws.
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier406, identifier410, PlayerIOError>(241, new identifier406 {
-                        identifier407 = RequestType,
-                        identifier408 = identifier0.Convert(RequestData),
-                        identifier409 = RequestRecipients
+                Channel.Call<GameRequestsSendArguments, GameRequestsSendSuccess, PlayerIOError>(241, new GameRequestsSendArguments {
+                        RequestType = RequestType,
+                        RequestData = Converter.Convert(RequestData),
+                        RequestRecipients = RequestRecipients
                     }, success, onError);
             }
-            void success(identifier410 output)
+            void success(GameRequestsSendSuccess output)
             {
                 // A null success callback is allowed; the result is then ignored.
                 if (onSuccess != null)
@@ -236,40 +236,40 @@ namespace PlayerIOClient.Internal {
         /// Request holding play codes. Null codes are not sent, and a null or empty list produces
         /// an empty message.
         /// </summary>
-        public class identifier412 : identifier954
+        public class GameRequestsRefreshArguments : IMessageLite
         {
             List<string/*string*/> playCodes;
             #region Public
-            public List<string/*string*/> identifier413 { get { return playCodes; } set { playCodes = value;} }
+            public List<string/*string*/> PlayCodes { get { return playCodes; } set { playCodes = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier413 != null && identifier413.Count > 0) {
-                    foreach (var tmp in identifier413) {
+                if (PlayCodes != null && PlayCodes.Count > 0) {
+                    foreach (var tmp in PlayCodes) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(1, identifier958.LengthDelimited);
+                        writer.WriteTag(1, WireFormat.LengthDelimited);
                         writer.WriteString(tmp);
                     }
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier413 == null)
-                                    identifier413 = new List<string/*string*/>();
-                                identifier413.Add(reader.ReadString());
+                            if (type == WireFormat.LengthDelimited) {
+                                if (PlayCodes == null)
+                                    PlayCodes = new List<string/*string*/>();
+                                PlayCodes.Add(reader.ReadString());
                             } else
-                                throw new identifier973.identifier974(fieldNum, "PlayCodes");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "PlayCodes");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -286,12 +286,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier413 != null && identifier413.Count > 0) {
-                    foreach (var tmp in identifier413) {
+                if (PlayCodes != null && PlayCodes.Count > 0) {
+                    foreach (var tmp in PlayCodes) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(1);
-                        size += identifier979.GetStringSize(tmp);
+                        size += CodedOutputStreamComputeSize.GetTagSize(1);
+                        size += CodedOutputStreamComputeSize.GetStringSize(tmp);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -304,74 +304,74 @@ namespace PlayerIOClient.Internal {
         /// Response to the play-codes request: pending requests, a more-waiting flag, and new play
         /// codes.
         /// </summary>
-        public class identifier414 : identifier954
+        public class GameRequestsRefreshSuccess : IMessageLite
         {
-            List<identifier418> requests;
+            List<PendingGameRequest> requests;
             bool moreRequestsWaiting;
             List<string/*string*/> newPlayCodes;
             #region Public
-            public List<identifier418> identifier415 { get { return requests; } set { requests = value;} }
-            public bool identifier416 { get { return moreRequestsWaiting; } set { moreRequestsWaiting = value;} }
-            public List<string/*string*/> identifier417 { get { return newPlayCodes; } set { newPlayCodes = value;} }
+            public List<PendingGameRequest> Requests { get { return requests; } set { requests = value;} }
+            public bool MoreRequestsWaiting { get { return moreRequestsWaiting; } set { moreRequestsWaiting = value;} }
+            public List<string/*string*/> NewPlayCodes { get { return newPlayCodes; } set { newPlayCodes = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier415 != null && identifier415.Count > 0) {
-                    foreach (var tmp in identifier415) {
+                if (Requests != null && Requests.Count > 0) {
+                    foreach (var tmp in Requests) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(1, identifier958.LengthDelimited);
+                        writer.WriteTag(1, WireFormat.LengthDelimited);
                         writer.WriteMessage(tmp, sizeCacheId);
                     }
                 }
                 // False is the default and is not written. A reader that finds no field 2 keeps
                 // false, so the result is the same.
-                if (identifier416 != default(bool)) {
-                    writer.WriteTag(2, identifier958.Varint);
-                    writer.WriteBool(identifier416);
+                if (MoreRequestsWaiting != default(bool)) {
+                    writer.WriteTag(2, WireFormat.Varint);
+                    writer.WriteBool(MoreRequestsWaiting);
                 }
-                if (identifier417 != null && identifier417.Count > 0) {
-                    foreach (var tmp in identifier417) {
+                if (NewPlayCodes != null && NewPlayCodes.Count > 0) {
+                    foreach (var tmp in NewPlayCodes) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(3, identifier958.LengthDelimited);
+                        writer.WriteTag(3, WireFormat.LengthDelimited);
                         writer.WriteString(tmp);
                     }
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier415 == null)
-                                    identifier415 = new List<identifier418>();
-                                identifier415.Add(reader.ReadMessage<identifier418>(new identifier418()));
+                            if (type == WireFormat.LengthDelimited) {
+                                if (Requests == null)
+                                    Requests = new List<PendingGameRequest>();
+                                Requests.Add(reader.ReadMessage<PendingGameRequest>(new PendingGameRequest()));
                             } else
-                                throw new identifier973.identifier974(fieldNum, "Requests");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Requests");
                             break;
                         case 2:
                             // Booleans must arrive as varints; any other wire type for field 2
                             // throws.
-                            if (type == identifier958.Varint)
-                                identifier416 = reader.ReadBool();
+                            if (type == WireFormat.Varint)
+                                MoreRequestsWaiting = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(fieldNum, "MoreRequestsWaiting");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "MoreRequestsWaiting");
                             break;
                         case 3:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier417 == null)
-                                    identifier417 = new List<string/*string*/>();
-                                identifier417.Add(reader.ReadString());
+                            if (type == WireFormat.LengthDelimited) {
+                                if (NewPlayCodes == null)
+                                    NewPlayCodes = new List<string/*string*/>();
+                                NewPlayCodes.Add(reader.ReadString());
                             } else
-                                throw new identifier973.identifier974(fieldNum, "NewPlayCodes");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "NewPlayCodes");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -388,24 +388,24 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier415 != null && identifier415.Count > 0) {
-                    foreach (var tmp in identifier415) {
+                if (Requests != null && Requests.Count > 0) {
+                    foreach (var tmp in Requests) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(1);
-                        size += identifier979.GetMessageSize(tmp, sizeCacheId);
+                        size += CodedOutputStreamComputeSize.GetTagSize(1);
+                        size += CodedOutputStreamComputeSize.GetMessageSize(tmp, sizeCacheId);
                     }
                 }
-                if (identifier416 != default(bool)) {
-                    size += identifier979.GetTagSize(2);
-                    size += identifier979.GetBoolSize(identifier416);
+                if (MoreRequestsWaiting != default(bool)) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2);
+                    size += CodedOutputStreamComputeSize.GetBoolSize(MoreRequestsWaiting);
                 }
-                if (identifier417 != null && identifier417.Count > 0) {
-                    foreach (var tmp in identifier417) {
+                if (NewPlayCodes != null && NewPlayCodes.Count > 0) {
+                    foreach (var tmp in NewPlayCodes) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(3);
-                        size += identifier979.GetStringSize(tmp);
+                        size += CodedOutputStreamComputeSize.GetTagSize(3);
+                        size += CodedOutputStreamComputeSize.GetStringSize(tmp);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -417,90 +417,90 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// One pending request. Absent strings stay null, and an absent Created stays 0.
         /// </summary>
-        public class identifier418 : identifier954
+        public class PendingGameRequest : IMessageLite
         {
             string id;
             string type;
             string senderUserId;
             long created;
-            List<identifier87> data;
+            List<KeyValuePair> data;
             #region Public
-            public string identifier419 { get { return id; } set { id = value;} }
-            public string identifier420 { get { return type; } set { type = value;} }
-            public string identifier421 { get { return senderUserId; } set { senderUserId = value;} }
-            public long identifier422 { get { return created; } set { created = value;} }
-            public List<identifier87> identifier423 { get { return data; } set { data = value;} }
+            public string Id { get { return id; } set { id = value;} }
+            public string Type { get { return type; } set { type = value;} }
+            public string SenderUserId { get { return senderUserId; } set { senderUserId = value;} }
+            public long Created { get { return created; } set { created = value;} }
+            public List<KeyValuePair> Data { get { return data; } set { data = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier419 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier419);
+                if (Id != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Id);
                 }
-                if (identifier420 != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
-                    writer.WriteString(identifier420);
+                if (Type != null) {
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
+                    writer.WriteString(Type);
                 }
-                if (identifier421 != null) {
-                    writer.WriteTag(3, identifier958.LengthDelimited);
-                    writer.WriteString(identifier421);
+                if (SenderUserId != null) {
+                    writer.WriteTag(3, WireFormat.LengthDelimited);
+                    writer.WriteString(SenderUserId);
                 }
                 // Zero is treated as unset and omitted, so a Created value of 0 cannot be told
                 // apart from a missing one after a round trip.
-                if (identifier422 != default(long)) {
-                    writer.WriteTag(4, identifier958.Varint);
-                    writer.WriteInt64(identifier422);
+                if (Created != default(long)) {
+                    writer.WriteTag(4, WireFormat.Varint);
+                    writer.WriteInt64(Created);
                 }
-                if (identifier423 != null && identifier423.Count > 0) {
-                    foreach (var tmp in identifier423) {
+                if (Data != null && Data.Count > 0) {
+                    foreach (var tmp in Data) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(5, identifier958.LengthDelimited);
+                        writer.WriteTag(5, WireFormat.LengthDelimited);
                         writer.WriteMessage(tmp, sizeCacheId);
                     }
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier419 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Id = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "Id");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Id");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited)
-                                identifier420 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Type = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "Type");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Type");
                             break;
                         case 3:
-                            if (type == identifier958.LengthDelimited)
-                                identifier421 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                SenderUserId = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "SenderUserId");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "SenderUserId");
                             break;
                         case 4:
-                            if (type == identifier958.Varint)
-                                identifier422 = reader.ReadInt64();
+                            if (type == WireFormat.Varint)
+                                Created = reader.ReadInt64();
                             else
-                                throw new identifier973.identifier974(fieldNum, "Created");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Created");
                             break;
                         case 5:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier423 == null)
-                                    identifier423 = new List<identifier87>();
-                                identifier423.Add(reader.ReadMessage<identifier87>(new identifier87()));
+                            if (type == WireFormat.LengthDelimited) {
+                                if (Data == null)
+                                    Data = new List<KeyValuePair>();
+                                Data.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             } else
-                                throw new identifier973.identifier974(fieldNum, "Data");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Data");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -517,28 +517,28 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier419 != null) {
-                    size += identifier979.GetTagSize(1);
-                    size += identifier979.GetStringSize(identifier419);
+                if (Id != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1);
+                    size += CodedOutputStreamComputeSize.GetStringSize(Id);
                 }
-                if (identifier420 != null) {
-                    size += identifier979.GetTagSize(2);
-                    size += identifier979.GetStringSize(identifier420);
+                if (Type != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2);
+                    size += CodedOutputStreamComputeSize.GetStringSize(Type);
                 }
-                if (identifier421 != null) {
-                    size += identifier979.GetTagSize(3);
-                    size += identifier979.GetStringSize(identifier421);
+                if (SenderUserId != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(3);
+                    size += CodedOutputStreamComputeSize.GetStringSize(SenderUserId);
                 }
-                if (identifier422 != default(long)) {
-                    size += identifier979.GetTagSize(4);
-                    size += identifier979.GetInt64Size(identifier422);
+                if (Created != default(long)) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(4);
+                    size += CodedOutputStreamComputeSize.GetInt64Size(Created);
                 }
-                if (identifier423 != null && identifier423.Count > 0) {
-                    foreach (var tmp in identifier423) {
+                if (Data != null && Data.Count > 0) {
+                    foreach (var tmp in Data) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(5);
-                        size += identifier979.GetMessageSize(tmp, sizeCacheId);
+                        size += CodedOutputStreamComputeSize.GetTagSize(5);
+                        size += CodedOutputStreamComputeSize.GetMessageSize(tmp, sizeCacheId);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -551,8 +551,8 @@ namespace PlayerIOClient.Internal {
         /// Base caller for the play-codes request. Subclasses decide the result type through
         /// Convert, which runs for both blocking and asynchronous results.
         /// </summary>
-        public abstract class identifier424<T> {
-            public identifier76 Channel;
+        public abstract class GameRequestsRefreshCaller<T> {
+            public Channel Channel;
             bool inUse;
             Callback<T> onSuccess;
             #region In/out
@@ -560,7 +560,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Converts the output message to the output type of this method
             /// </summary>
-            public abstract T Convert(identifier414 output);
+            public abstract T Convert(GameRequestsRefreshSuccess output);
             #endregion
             #region Blocking call
             public T Call()
@@ -568,8 +568,8 @@ namespace PlayerIOClient.Internal {
                 // The response is converted before it is returned, so Convert sees the raw message
                 // even when the server sends no requests. Lists in that message may then be null
                 // rather than empty.
-                return Convert(Channel.Call<identifier412, identifier414, PlayerIOError>(244, new identifier412 {
-                        identifier413 = PlayCodes
+                return Convert(Channel.Call<GameRequestsRefreshArguments, GameRequestsRefreshSuccess, PlayerIOError>(244, new GameRequestsRefreshArguments {
+                        PlayCodes = PlayCodes
                     }));
             }
             #endregion
@@ -584,11 +584,11 @@ namespace PlayerIOClient.Internal {
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier412, identifier414, PlayerIOError>(244, new identifier412 {
-                        identifier413 = PlayCodes
+                Channel.Call<GameRequestsRefreshArguments, GameRequestsRefreshSuccess, PlayerIOError>(244, new GameRequestsRefreshArguments {
+                        PlayCodes = PlayCodes
                     }, success, onError);
             }
-            void success(identifier414 output)
+            void success(GameRequestsRefreshSuccess output)
             {
                 // Convert runs before the null check on onSuccess, so it executes even when no
                 // callback was supplied.
@@ -603,40 +603,40 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request naming the request ids to pull. Null ids are dropped.
         /// </summary>
-        public class identifier425 : identifier954
+        public class GameRequestsDeleteArguments : IMessageLite
         {
             List<string/*string*/> requestIds;
             #region Public
-            public List<string/*string*/> identifier426 { get { return requestIds; } set { requestIds = value;} }
+            public List<string/*string*/> RequestIds { get { return requestIds; } set { requestIds = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier426 != null && identifier426.Count > 0) {
-                    foreach (var tmp in identifier426) {
+                if (RequestIds != null && RequestIds.Count > 0) {
+                    foreach (var tmp in RequestIds) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(1, identifier958.LengthDelimited);
+                        writer.WriteTag(1, WireFormat.LengthDelimited);
                         writer.WriteString(tmp);
                     }
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier426 == null)
-                                    identifier426 = new List<string/*string*/>();
-                                identifier426.Add(reader.ReadString());
+                            if (type == WireFormat.LengthDelimited) {
+                                if (RequestIds == null)
+                                    RequestIds = new List<string/*string*/>();
+                                RequestIds.Add(reader.ReadString());
                             } else
-                                throw new identifier973.identifier974(fieldNum, "RequestIds");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "RequestIds");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -653,12 +653,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier426 != null && identifier426.Count > 0) {
-                    foreach (var tmp in identifier426) {
+                if (RequestIds != null && RequestIds.Count > 0) {
+                    foreach (var tmp in RequestIds) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(1);
-                        size += identifier979.GetStringSize(tmp);
+                        size += CodedOutputStreamComputeSize.GetTagSize(1);
+                        size += CodedOutputStreamComputeSize.GetStringSize(tmp);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -671,53 +671,53 @@ namespace PlayerIOClient.Internal {
         /// Pull response. Its field numbers 1 and 2 match the play-codes response, but it has no
         /// field 3.
         /// </summary>
-        public class identifier427 : identifier954
+        public class GameRequestsDeleteSuccess : IMessageLite
         {
-            List<identifier418> requests;
+            List<PendingGameRequest> requests;
             bool moreRequestsWaiting;
             #region Public
-            public List<identifier418> identifier428 { get { return requests; } set { requests = value;} }
-            public bool identifier429 { get { return moreRequestsWaiting; } set { moreRequestsWaiting = value;} }
+            public List<PendingGameRequest> Requests { get { return requests; } set { requests = value;} }
+            public bool MoreRequestsWaiting { get { return moreRequestsWaiting; } set { moreRequestsWaiting = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier428 != null && identifier428.Count > 0) {
-                    foreach (var tmp in identifier428) {
+                if (Requests != null && Requests.Count > 0) {
+                    foreach (var tmp in Requests) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(1, identifier958.LengthDelimited);
+                        writer.WriteTag(1, WireFormat.LengthDelimited);
                         writer.WriteMessage(tmp, sizeCacheId);
                     }
                 }
                 // Only true is written, as in the play-codes response.
-                if (identifier429 != default(bool)) {
-                    writer.WriteTag(2, identifier958.Varint);
-                    writer.WriteBool(identifier429);
+                if (MoreRequestsWaiting != default(bool)) {
+                    writer.WriteTag(2, WireFormat.Varint);
+                    writer.WriteBool(MoreRequestsWaiting);
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier428 == null)
-                                    identifier428 = new List<identifier418>();
-                                identifier428.Add(reader.ReadMessage<identifier418>(new identifier418()));
+                            if (type == WireFormat.LengthDelimited) {
+                                if (Requests == null)
+                                    Requests = new List<PendingGameRequest>();
+                                Requests.Add(reader.ReadMessage<PendingGameRequest>(new PendingGameRequest()));
                             } else
-                                throw new identifier973.identifier974(fieldNum, "Requests");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Requests");
                             break;
                         case 2:
-                            if (type == identifier958.Varint)
-                                identifier429 = reader.ReadBool();
+                            if (type == WireFormat.Varint)
+                                MoreRequestsWaiting = reader.ReadBool();
                             else
-                                throw new identifier973.identifier974(fieldNum, "MoreRequestsWaiting");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "MoreRequestsWaiting");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -734,17 +734,17 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier428 != null && identifier428.Count > 0) {
-                    foreach (var tmp in identifier428) {
+                if (Requests != null && Requests.Count > 0) {
+                    foreach (var tmp in Requests) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(1);
-                        size += identifier979.GetMessageSize(tmp, sizeCacheId);
+                        size += CodedOutputStreamComputeSize.GetTagSize(1);
+                        size += CodedOutputStreamComputeSize.GetMessageSize(tmp, sizeCacheId);
                     }
                 }
-                if (identifier429 != default(bool)) {
-                    size += identifier979.GetTagSize(2);
-                    size += identifier979.GetBoolSize(identifier429);
+                if (MoreRequestsWaiting != default(bool)) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(2);
+                    size += CodedOutputStreamComputeSize.GetBoolSize(MoreRequestsWaiting);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -756,8 +756,8 @@ namespace PlayerIOClient.Internal {
         /// Base caller for pulling requests by id, with the same Convert and single-use rules as
         /// the play-codes caller.
         /// </summary>
-        public abstract class identifier430<T> {
-            public identifier76 Channel;
+        public abstract class GameRequestsDeleteCaller<T> {
+            public Channel Channel;
             bool inUse;
             Callback<T> onSuccess;
             #region In/out
@@ -765,15 +765,15 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Converts the output message to the output type of this method
             /// </summary>
-            public abstract T Convert(identifier427 output);
+            public abstract T Convert(GameRequestsDeleteSuccess output);
             #endregion
             #region Blocking call
             public T Call()
             {
                 // Uses a different call number from the play-codes caller. Keep the blocking and
                 // asynchronous versions on the same number.
-                return Convert(Channel.Call<identifier425, identifier427, PlayerIOError>(247, new identifier425 {
-                        identifier426 = RequestIds
+                return Convert(Channel.Call<GameRequestsDeleteArguments, GameRequestsDeleteSuccess, PlayerIOError>(247, new GameRequestsDeleteArguments {
+                        RequestIds = RequestIds
                     }));
             }
             #endregion
@@ -784,15 +784,15 @@ namespace PlayerIOClient.Internal {
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier425, identifier427, PlayerIOError>(247, new identifier425 {
-                        identifier426 = RequestIds
+                Channel.Call<GameRequestsDeleteArguments, GameRequestsDeleteSuccess, PlayerIOError>(247, new GameRequestsDeleteArguments {
+                        RequestIds = RequestIds
                     }, success, onError);
             }
             /// <summary>
             /// Runs on the asynchronous path only. The conversion happens here rather than in
             /// CallAsync because the output exists only once the call completes.
             /// </summary>
-            void success(identifier427 output)
+            void success(GameRequestsDeleteSuccess output)
             {
                 T result = Convert(output);
                 if (onSuccess != null)
@@ -805,35 +805,35 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request carrying the last known version string. A null version sends an empty message.
         /// </summary>
-        public class identifier431 : identifier954
+        public class AchievementsRefreshArguments : IMessageLite
         {
             string lastVersion;
             #region Public
 
-            public string identifier432 { get { return lastVersion; } set { lastVersion = value;} }
+            public string LastVersion { get { return lastVersion; } set { lastVersion = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier432 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier432);
+                if (LastVersion != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(LastVersion);
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier432 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                LastVersion = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "LastVersion");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "LastVersion");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -850,9 +850,9 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier432 != null) {
-                    size += identifier979.GetTagSize(1);
-                    size += identifier979.GetStringSize(identifier432);
+                if (LastVersion != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1);
+                    size += CodedOutputStreamComputeSize.GetStringSize(LastVersion);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -863,54 +863,54 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Achievement response: a version string plus a repeated list of achievement entries.
         /// </summary>
-        public class identifier433 : identifier954
+        public class AchievementsRefreshSuccess : IMessageLite
         {
             string version;
-            List<identifier436> achievements;
+            List<Achievement> achievements;
             #region Public
 
-            public string identifier434 { get { return version; } set { version = value;} }
-            public List<identifier436> identifier435 { get { return achievements; } set { achievements = value;} }
+            public string Version { get { return version; } set { version = value;} }
+            public List<Achievement> Achievements { get { return achievements; } set { achievements = value;} }
             #endregion
 
             #region Serialize
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
-                if (identifier434 != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
-                    writer.WriteString(identifier434);
+                if (Version != null) {
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
+                    writer.WriteString(Version);
                 }
                 // Null achievement entries are skipped, the same as in CalculateSize.
-                if (identifier435 != null && identifier435.Count > 0) {
-                    foreach (var tmp in identifier435) {
+                if (Achievements != null && Achievements.Count > 0) {
+                    foreach (var tmp in Achievements) {
                         if (tmp == null)
                             continue;
-                        writer.WriteTag(2, identifier958.LengthDelimited);
+                        writer.WriteTag(2, WireFormat.LengthDelimited);
                         writer.WriteMessage(tmp, sizeCacheId);
                     }
                 }
             }
             #endregion
             #region Deserialize
-            public void Deserialize(identifier978 reader)
+            public void Deserialize(CodedInputStream reader)
             {
                 int fieldNum;
-                identifier958 type;
+                WireFormat type;
                 while (reader.ReadHeader(out fieldNum, out type)) {
                     switch (fieldNum) {
                         case 1:
-                            if (type == identifier958.LengthDelimited)
-                                identifier434 = reader.ReadString();
+                            if (type == WireFormat.LengthDelimited)
+                                Version = reader.ReadString();
                             else
-                                throw new identifier973.identifier974(fieldNum, "Version");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Version");
                             break;
                         case 2:
-                            if (type == identifier958.LengthDelimited) {
-                                if (identifier435 == null)
-                                    identifier435 = new List<identifier436>();
-                                identifier435.Add(reader.ReadMessage<identifier436>(new identifier436()));
+                            if (type == WireFormat.LengthDelimited) {
+                                if (Achievements == null)
+                                    Achievements = new List<Achievement>();
+                                Achievements.Add(reader.ReadMessage<Achievement>(new Achievement()));
                             } else
-                                throw new identifier973.identifier974(fieldNum, "Achievements");
+                                throw new ProtocolBufferException.InvalidArgument(fieldNum, "Achievements");
                             break;
                         default:
                             reader.Skip(fieldNum, type);
@@ -931,16 +931,16 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier434 != null) {
-                    size += identifier979.GetTagSize(1);
-                    size += identifier979.GetStringSize(identifier434);
+                if (Version != null) {
+                    size += CodedOutputStreamComputeSize.GetTagSize(1);
+                    size += CodedOutputStreamComputeSize.GetStringSize(Version);
                 }
-                if (identifier435 != null && identifier435.Count > 0) {
-                    foreach (var tmp in identifier435) {
+                if (Achievements != null && Achievements.Count > 0) {
+                    foreach (var tmp in Achievements) {
                         if (tmp == null)
                             continue;
-                        size += identifier979.GetTagSize(2);
-                        size += identifier979.GetMessageSize(tmp, sizeCacheId);
+                        size += CodedOutputStreamComputeSize.GetTagSize(2);
+                        size += CodedOutputStreamComputeSize.GetMessageSize(tmp, sizeCacheId);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -949,7 +949,7 @@ namespace PlayerIOClient.Internal {
             }
             #endregion
         }
-        public partial class Achievement : identifier954
+        public partial class Achievement : IMessageLite
         {
             /// <summary>
             /// These fields back the public properties below. The properties are exposed through
@@ -979,36 +979,36 @@ namespace PlayerIOClient.Internal {
             /// Fields 5 to 7 are omitted when zero, so zero and absent are read back the same way.
             /// Strings are omitted only when null, so an empty string is still written.
             /// </summary>
-            public void Serialize(identifier980 writer, object sizeCacheId)
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
             {
                 if (Identifier != null) {
-                    writer.WriteTag(1, identifier958.LengthDelimited);
+                    writer.WriteTag(1, WireFormat.LengthDelimited);
                     writer.WriteString(Identifier);
                 }
                 if (Title != null) {
-                    writer.WriteTag(2, identifier958.LengthDelimited);
+                    writer.WriteTag(2, WireFormat.LengthDelimited);
                     writer.WriteString(Title);
                 }
                 if (Description != null) {
-                    writer.WriteTag(3, identifier958.LengthDelimited);
+                    writer.WriteTag(3, WireFormat.LengthDelimited);
                     writer.WriteString(Description);
                 }
                 if (ImageUrl != null) {
-                    writer.WriteTag(4, identifier958.LengthDelimited);
+                    writer.WriteTag(4, WireFormat.LengthDelimited);
                     writer.WriteString(ImageUrl);
                 }
                 // The unsigned values are written as varints under tags 5 and 6, and the long is
                 // written under tag 7.
                 if (ProgressGoal != default(uint)) {
-                    writer.WriteTag(5, identifier958.Varint);
+                    writer.WriteTag(5, WireFormat.Varint);
                     writer.WriteUInt32(ProgressGoal);
                 }
                 if (Progress != default(uint)) {
-                    writer.WriteTag(6, identifier958.Varint);
+                    writer.WriteTag(6, WireFormat.Varint);
                     writer.WriteUInt32(Progress);
                 }
                 if (LastUpdated != default(long)) {
-                    writer.WriteTag(7, identifier958.Varint);
+                    writer.WriteTag(7, WireFormat.Varint);
                     writer.WriteInt64(LastUpdated);
                 }
             }

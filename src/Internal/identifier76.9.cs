@@ -1,8 +1,8 @@
 using System;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier76 {
-		public partial class identifier506 : identifier954 {
+	public abstract partial class Channel {
+		public partial class SimpleConnectArguments : IMessageLite {
 			/// <summary>
 			/// Sums the encoded length of each field Serialize would write, so the enclosing writer
 			/// can prefix this message with its length. It must skip exactly what Serialize skips,
@@ -17,18 +17,18 @@ namespace PlayerIOClient.Internal {
 				int size = 0;
 				
 				if (GameId != null) {
-					size += identifier979.GetTagSize(1);
-					size += identifier979.GetStringSize(GameId);
+					size += CodedOutputStreamComputeSize.GetTagSize(1);
+					size += CodedOutputStreamComputeSize.GetStringSize(GameId);
 				}
 
 				if (UsernameOrEmail != null) {
-					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(UsernameOrEmail);
+					size += CodedOutputStreamComputeSize.GetTagSize(2);
+					size += CodedOutputStreamComputeSize.GetStringSize(UsernameOrEmail);
 				}
 
 				if (Password != null) {
-					size += identifier979.GetTagSize(3);
-					size += identifier979.GetStringSize(Password);
+					size += CodedOutputStreamComputeSize.GetTagSize(3);
+					size += CodedOutputStreamComputeSize.GetStringSize(Password);
 				}
 
 				// An empty or null list adds nothing. Null elements are skipped one by one, and
@@ -37,25 +37,25 @@ namespace PlayerIOClient.Internal {
 					foreach (global::System.String repeatedValue in PlayerInsightSegments)
 					{
 						if (repeatedValue != null) {
-							size += identifier979.GetTagSize(4);
-							size += identifier979.GetStringSize(repeatedValue);
+							size += CodedOutputStreamComputeSize.GetTagSize(4);
+							size += CodedOutputStreamComputeSize.GetStringSize(repeatedValue);
 						}
 					} 
 				}
 
 				if (ClientAPI != null) {
-					size += identifier979.GetTagSize(5);
-					size += identifier979.GetStringSize(ClientAPI);
+					size += CodedOutputStreamComputeSize.GetTagSize(5);
+					size += CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
 				}
 
 				if (ClientInfo != null && ClientInfo.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 repeatedValue in ClientInfo)
+					foreach (global::PlayerIOClient.Internal.Channel.KeyValuePair repeatedValue in ClientInfo)
 					{
 						if (repeatedValue != null) {
-							size += identifier979.GetTagSize(6);
+							size += CodedOutputStreamComputeSize.GetTagSize(6);
 							// Passing the same sizeCacheId down lets nested messages reuse their
 							// cached sizes within this pass.
-							size += identifier979.GetMessageSize(repeatedValue, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetMessageSize(repeatedValue, sizeCacheId);
 						}
 					} 
 				}
@@ -70,38 +70,38 @@ namespace PlayerIOClient.Internal {
 		}
 
 		/// <summary>
-		/// Reply to the sign-in request sent by identifier520. Tags 1 to 6 and their wire types
-		/// must match the server's encoding. identifier533 uses the same layout.
+		/// Reply to the sign-in request sent by SimpleConnectCaller. Tags 1 to 6 and their wire types
+		/// must match the server's encoding. SimpleRegisterSuccess uses the same layout.
 		/// </summary>
-		public class identifier513 : identifier954 {
+		public class SimpleConnectSuccess : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			public string identifier514 {
+			public string Token {
 				get;
 				set;
 			}
 
-			public string identifier515 {
+			public string UserId {
 				get;
 				set;
 			}
 
-			public bool identifier516 {
+			public bool ShowBranding {
 				get;
 				set;
 			}
 
-			public string identifier517 {
+			public string GameFSRedirectMap {
 				get;
 				set;
 			}
 
-			public string identifier518 {
+			public string PartnerId {
 				get;
 				set;
 			}
 
-			public identifier97 identifier519 {
+			public PlayerInsightState PlayerInsightState {
 				get;
 				set;
 			}
@@ -111,99 +111,99 @@ namespace PlayerIOClient.Internal {
 			/// Writes fields in tag order, leaving out null strings and messages and a false bool.
 			/// Any condition changed here must also change in CalculateSize.
 			/// </summary>
-			public void Serialize(identifier980 writer, object sizeCacheId) {
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
-				if (identifier514 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier514);
+				if (Token != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Token);
 				}
 
-				if (identifier515 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier515);
+				if (UserId != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(UserId);
 				}
 
 				// False is the default, so it is left off the wire. A reader that never sees tag 3
 				// keeps false, so the round trip still holds.
-				if (identifier516 != false) {
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteBool(identifier516);
+				if (ShowBranding != false) {
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteBool(ShowBranding);
 				}
 
-				if (identifier517 != null) {
-					writer.WriteTag(4, identifier958.LengthDelimited);
-					writer.WriteString(identifier517);
+				if (GameFSRedirectMap != null) {
+					writer.WriteTag(4, WireFormat.LengthDelimited);
+					writer.WriteString(GameFSRedirectMap);
 				}
 
-				if (identifier518 != null) {
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteString(identifier518);
+				if (PartnerId != null) {
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteString(PartnerId);
 				}
 
-				if (identifier519 != null) {
-					writer.WriteTag(6, identifier958.LengthDelimited);
-					writer.WriteMessage(identifier519, sizeCacheId);
+				if (PlayerInsightState != null) {
+					writer.WriteTag(6, WireFormat.LengthDelimited);
+					writer.WriteMessage(PlayerInsightState, sizeCacheId);
 				}
 			}
 
 			/// <summary>
 			/// Reads until ReadHeader reports no more fields. When a tag repeats, the later value
-			/// replaces the earlier one. A known tag with the wrong wire type throws identifier974,
+			/// replaces the earlier one. A known tag with the wrong wire type throws InvalidArgument,
 			/// carrying the tag and the name used in the message.
 			/// </summary>
-			public void Deserialize(identifier978 reader) {
+			public void Deserialize(CodedInputStream reader) {
 				int tag;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch (tag) {
 						case 1: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier514 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Token = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(1, "Token");
+								throw new ProtocolBufferException.InvalidArgument(1, "Token");
 							}
 						}
 						break;
 						case 2: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier515 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								UserId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(2, "UserId");
+								throw new ProtocolBufferException.InvalidArgument(2, "UserId");
 							}
 						}
 						break;
 						case 3: {
-							if (wireType == identifier958.Varint) {
-								identifier516 = reader.ReadBool();
+							if (wireType == WireFormat.Varint) {
+								ShowBranding = reader.ReadBool();
 							} else {
-								throw new identifier973.identifier974(3, "ShowBranding");
+								throw new ProtocolBufferException.InvalidArgument(3, "ShowBranding");
 							}
 						}
 						break;
 						case 4: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier517 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								GameFSRedirectMap = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(4, "GameFSRedirectMap");
+								throw new ProtocolBufferException.InvalidArgument(4, "GameFSRedirectMap");
 							}
 						}
 						break;
 						case 5: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier518 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								PartnerId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(5, "PartnerId");
+								throw new ProtocolBufferException.InvalidArgument(5, "PartnerId");
 							}
 						}
 						break;
 						case 6: {
-							if (wireType == identifier958.LengthDelimited) {
-								// A fresh identifier97 is filled for each occurrence, so a
+							if (wireType == WireFormat.LengthDelimited) {
+								// A fresh PlayerInsightState is filled for each occurrence, so a
 								// repeated tag 6 replaces the whole nested message rather than
 								// merging into it.
-								identifier519 = reader.ReadMessage(new identifier97());
+								PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 							} else {
-								throw new identifier973.identifier974(6, "PlayerInsightState");
+								throw new ProtocolBufferException.InvalidArgument(6, "PlayerInsightState");
 							}
 						}
 						break;
@@ -227,34 +227,34 @@ namespace PlayerIOClient.Internal {
 				}
 				
 				int size = 0;
-				if (identifier514 != null) {
-					size += identifier979.GetTagSize(1);
-					size += identifier979.GetStringSize(identifier514);
+				if (Token != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(1);
+					size += CodedOutputStreamComputeSize.GetStringSize(Token);
 				}
 
-				if (identifier515 != null) {
-					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(identifier515);
+				if (UserId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(2);
+					size += CodedOutputStreamComputeSize.GetStringSize(UserId);
 				}
 
-			    if (identifier516 != false) {
-					size += identifier979.GetTagSize(3);
-					size += identifier979.GetBoolSize(identifier516);
+			    if (ShowBranding != false) {
+					size += CodedOutputStreamComputeSize.GetTagSize(3);
+					size += CodedOutputStreamComputeSize.GetBoolSize(ShowBranding);
 			    }
 
-				if (identifier517 != null) {
-					size += identifier979.GetTagSize(4);
-					size += identifier979.GetStringSize(identifier517);
+				if (GameFSRedirectMap != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(4);
+					size += CodedOutputStreamComputeSize.GetStringSize(GameFSRedirectMap);
 				}
 
-				if (identifier518 != null) {
-					size += identifier979.GetTagSize(5);
-					size += identifier979.GetStringSize(identifier518);
+				if (PartnerId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(5);
+					size += CodedOutputStreamComputeSize.GetStringSize(PartnerId);
 				}
 
-				if (identifier519 != null) {
-					size += identifier979.GetTagSize(6);
-					size += identifier979.GetMessageSize(identifier519, sizeCacheId);
+				if (PlayerInsightState != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(6);
+					size += CodedOutputStreamComputeSize.GetMessageSize(PlayerInsightState, sizeCacheId);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -267,8 +267,8 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Helper class to make it easy to call the Service asyncronously
 		/// </summary>
-		public abstract class identifier520<T> {
-			public identifier76 Channel;
+		public abstract class SimpleConnectCaller<T> {
+			public Channel Channel;
 			/// <summary>
 			/// Guards only CallAsync, and nothing in this class clears it. Each instance therefore
 			/// accepts one CallAsync; a second one throws even after the first has finished. Call
@@ -297,23 +297,23 @@ namespace PlayerIOClient.Internal {
 			/// Maps the raw reply to the caller's result type. Both Call and the async success path
 			/// go through it.
 			/// </summary>
-			public abstract T Convert(identifier513 output);
+			public abstract T Convert(SimpleConnectSuccess output);
 
 			/// <summary>
 			/// Blocking form. The request built here must stay in step with the one in CallAsync.
 			/// </summary>
 			public T Call() {
-				var data = new identifier506();
+				var data = new SimpleConnectArguments();
 				data.GameId = GameId;
 				data.UsernameOrEmail = UsernameOrEmail;
 				data.Password = Password;
 				data.PlayerInsightSegments = PlayerInsightSegments;
 				data.ClientAPI = ClientAPI;
-				data.ClientInfo = identifier0.Convert(ClientInfo);
+				data.ClientInfo = Converter.Convert(ClientInfo);
 
 				// 400 selects the sign-in method on the channel. The request and reply types must
 				// match what the server expects for that number.
-				identifier513 output = Channel.Call<identifier506, identifier513, PlayerIOError>(400, data);
+				SimpleConnectSuccess output = Channel.Call<SimpleConnectArguments, SimpleConnectSuccess, PlayerIOError>(400, data);
 
 				return Convert(output);
 			}
@@ -326,21 +326,21 @@ namespace PlayerIOClient.Internal {
 					// Stored before the request is sent, because the reply arrives through
 					// success, which reads this field.
 					this.onSuccess = onSuccess;
-					var data = new identifier506();
+					var data = new SimpleConnectArguments();
 					data.GameId = GameId;
 					data.UsernameOrEmail = UsernameOrEmail;
 					data.Password = Password;
 					data.PlayerInsightSegments = PlayerInsightSegments;
 					data.ClientAPI = ClientAPI;
-					data.ClientInfo = identifier0.Convert(ClientInfo);
+					data.ClientInfo = Converter.Convert(ClientInfo);
 					
 					// onError goes straight to the channel, while success is wrapped so the reply
 					// can pass through Convert first.
-					Channel.Call<identifier506, identifier513, PlayerIOError>(400, data, success, onError);
+					Channel.Call<SimpleConnectArguments, SimpleConnectSuccess, PlayerIOError>(400, data, success, onError);
 				}
 			}
 
-			void success(identifier513 output) {
+			void success(SimpleConnectSuccess output) {
 				T msg = Convert(output);
 				// A null onSuccess is allowed; the reply is still converted, then dropped.
 				if (this.onSuccess != null) this.onSuccess(msg);
@@ -351,95 +351,95 @@ namespace PlayerIOClient.Internal {
 		/// Registration request. Tag 5 is a repeated message, while tags 9 and 11 are repeated too.
 		/// All tags are length-delimited.
 		/// </summary>
-		public class identifier521 : identifier954 {
+		public class SimpleRegisterArguments : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			public global::System.String identifier522 {get;set;}
-			public global::System.String identifier523 {get;set;}
-			public global::System.String identifier524 {get;set;}
-			public global::System.String identifier525 {get;set;}
-			public global::System.String identifier526 {get;set;}
-			public global::System.String identifier527 {get;set;}
-			public global::System.Collections.Generic.List<identifier87> identifier528 {get;set;}
-			public global::System.String identifier529 {get;set;}
-			public global::System.Collections.Generic.List<global::System.String> identifier530 {get;set;}
-			public global::System.String identifier531 {get;set;}
-			public global::System.Collections.Generic.List<identifier87> identifier532 {get;set;}
+			public global::System.String GameId {get;set;}
+			public global::System.String Username {get;set;}
+			public global::System.String Password {get;set;}
+			public global::System.String Email {get;set;}
+			public global::System.String CaptchaKey {get;set;}
+			public global::System.String CaptchaValue {get;set;}
+			public global::System.Collections.Generic.List<KeyValuePair> ExtraData {get;set;}
+			public global::System.String PartnerId {get;set;}
+			public global::System.Collections.Generic.List<global::System.String> PlayerInsightSegments {get;set;}
+			public global::System.String ClientAPI {get;set;}
+			public global::System.Collections.Generic.List<KeyValuePair> ClientInfo {get;set;}
 
 			/// <summary>
 			/// Tag 5 is written after tags 6 and 7. The order is harmless because Deserialize
 			/// dispatches by tag and CalculateSize only sums, but tag numbers must stay as they
 			/// are.
 			/// </summary>
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier522 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier522);
+				if (GameId != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(GameId);
 				}
 
-				if (identifier523 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier523);
+				if (Username != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(Username);
 				}
 
-				if (identifier524 != null) {
-					writer.WriteTag(3, identifier958.LengthDelimited);
-					writer.WriteString(identifier524);
+				if (Password != null) {
+					writer.WriteTag(3, WireFormat.LengthDelimited);
+					writer.WriteString(Password);
 				}
 
-				if (identifier525 != null) {
-					writer.WriteTag(4, identifier958.LengthDelimited);
-					writer.WriteString(identifier525);
+				if (Email != null) {
+					writer.WriteTag(4, WireFormat.LengthDelimited);
+					writer.WriteString(Email);
 				}
 
-				if (identifier526 != null) {
-					writer.WriteTag(6, identifier958.LengthDelimited);
-					writer.WriteString(identifier526);
+				if (CaptchaKey != null) {
+					writer.WriteTag(6, WireFormat.LengthDelimited);
+					writer.WriteString(CaptchaKey);
 				}
 
-				if (identifier527 != null) {
-					writer.WriteTag(7, identifier958.LengthDelimited);
-					writer.WriteString(identifier527);
+				if (CaptchaValue != null) {
+					writer.WriteTag(7, WireFormat.LengthDelimited);
+					writer.WriteString(CaptchaValue);
 				}
 
 				// Each element of a repeated field gets its own tag, and null elements are
 				// dropped. An empty list writes nothing, so it reads back as null.
-				if (identifier528 != null && identifier528.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 element in identifier528)
+				if (ExtraData != null && ExtraData.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.Channel.KeyValuePair element in ExtraData)
 					{
 						if (element != null) {
-							writer.WriteTag(5, identifier958.LengthDelimited);
+							writer.WriteTag(5, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
 				}
 
-				if (identifier529 != null) {
-					writer.WriteTag(8, identifier958.LengthDelimited);
-					writer.WriteString(identifier529);
+				if (PartnerId != null) {
+					writer.WriteTag(8, WireFormat.LengthDelimited);
+					writer.WriteString(PartnerId);
 				}
 
-				if (identifier530 != null && identifier530.Count > 0) {
-					foreach (global::System.String element in identifier530)
+				if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+					foreach (global::System.String element in PlayerInsightSegments)
 					{
 						if (element != null) {
-							writer.WriteTag(9, identifier958.LengthDelimited);
+							writer.WriteTag(9, WireFormat.LengthDelimited);
 							writer.WriteString(element);
 						}
 					}
 				}
 
-				if (identifier531 != null) {
-					writer.WriteTag(10, identifier958.LengthDelimited);
-					writer.WriteString(identifier531);
+				if (ClientAPI != null) {
+					writer.WriteTag(10, WireFormat.LengthDelimited);
+					writer.WriteString(ClientAPI);
 				}
 
-				if (identifier532 != null && identifier532.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 element in identifier532)
+				if (ClientInfo != null && ClientInfo.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.Channel.KeyValuePair element in ClientInfo)
 					{
 						if (element != null) {
-							writer.WriteTag(11, identifier958.LengthDelimited);
+							writer.WriteTag(11, WireFormat.LengthDelimited);
 							writer.WriteMessage(element, sizeCacheId);
 						}
 					}
@@ -451,99 +451,99 @@ namespace PlayerIOClient.Internal {
 			/// Cases follow the write order, not numeric order. The switch matches by tag, so case
 			/// order does not affect the result.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int tag;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch (tag) {
 						case 1: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier522 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								GameId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(1, "GameId");
+								throw new ProtocolBufferException.InvalidArgument(1, "GameId");
 							}
 							break;  
 						case 2: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier523 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Username = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(2, "Username");
+								throw new ProtocolBufferException.InvalidArgument(2, "Username");
 							}
 							break;  
 						case 3: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier524 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Password = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(3, "Password");
+								throw new ProtocolBufferException.InvalidArgument(3, "Password");
 							}
 							break;  
 						case 4: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier525 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Email = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(4, "Email");
+								throw new ProtocolBufferException.InvalidArgument(4, "Email");
 							}
 							break;  
 						case 6: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier526 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								CaptchaKey = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(6, "CaptchaKey");
+								throw new ProtocolBufferException.InvalidArgument(6, "CaptchaKey");
 							}
 							break;  
 						case 7: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier527 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								CaptchaValue = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(7, "CaptchaValue");
+								throw new ProtocolBufferException.InvalidArgument(7, "CaptchaValue");
 							}
 							break;  
 						case 5: 
-							if (wireType == identifier958.LengthDelimited) {
+							if (wireType == WireFormat.LengthDelimited) {
 								// Lists are created only when their first element arrives. An
 								// absent repeated field stays null, not empty, and callers must
 								// allow for that.
-								if (identifier528 == null) {
-									identifier528 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier76.identifier87>();
+								if (ExtraData == null) {
+									ExtraData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.KeyValuePair>();
 								}
-								identifier528.Add(reader.ReadMessage(new identifier87()));
+								ExtraData.Add(reader.ReadMessage(new KeyValuePair()));
 							} else {
-								throw new identifier973.identifier974(5, "ExtraData");
+								throw new ProtocolBufferException.InvalidArgument(5, "ExtraData");
 							}
 							break;  
 						case 8: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier529 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								PartnerId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(8, "PartnerId");
+								throw new ProtocolBufferException.InvalidArgument(8, "PartnerId");
 							}
 							break;  
 						case 9: 
-							if (wireType == identifier958.LengthDelimited) {
-								if (identifier530 == null) {
-									identifier530 = new System.Collections.Generic.List<global::System.String>();
+							if (wireType == WireFormat.LengthDelimited) {
+								if (PlayerInsightSegments == null) {
+									PlayerInsightSegments = new System.Collections.Generic.List<global::System.String>();
 								}
-								identifier530.Add(reader.ReadString());
+								PlayerInsightSegments.Add(reader.ReadString());
 							} else {
-								throw new identifier973.identifier974(9, "PlayerInsightSegments");
+								throw new ProtocolBufferException.InvalidArgument(9, "PlayerInsightSegments");
 							}
 							break;  
 						case 10: 
-							if (wireType == identifier958.LengthDelimited) {
-								identifier531 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								ClientAPI = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(10, "ClientAPI");
+								throw new ProtocolBufferException.InvalidArgument(10, "ClientAPI");
 							}
 							break;  
 						case 11: 
-							if (wireType == identifier958.LengthDelimited) {
-								if (identifier532 == null) {
-									identifier532 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier76.identifier87>();
+							if (wireType == WireFormat.LengthDelimited) {
+								if (ClientInfo == null) {
+									ClientInfo = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.KeyValuePair>();
 								}
-								identifier532.Add(reader.ReadMessage(new identifier87()));
+								ClientInfo.Add(reader.ReadMessage(new KeyValuePair()));
 							} else {
-								throw new identifier973.identifier974(11, "ClientInfo");
+								throw new ProtocolBufferException.InvalidArgument(11, "ClientInfo");
 							}
 							break;  
 						// Unknown tags are skipped, keeping this reader tolerant of extra fields.
@@ -564,72 +564,72 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier522 != null) {
-					size += identifier979.GetTagSize(1);
-					size += identifier979.GetStringSize(identifier522);
+				if (GameId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(1);
+					size += CodedOutputStreamComputeSize.GetStringSize(GameId);
 				}
 
-				if (identifier523 != null) {
-					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(identifier523);
+				if (Username != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(2);
+					size += CodedOutputStreamComputeSize.GetStringSize(Username);
 				}
 
-				if (identifier524 != null) {
-					size += identifier979.GetTagSize(3);
-					size += identifier979.GetStringSize(identifier524);
+				if (Password != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(3);
+					size += CodedOutputStreamComputeSize.GetStringSize(Password);
 				}
 
-				if (identifier525 != null) {
-					size += identifier979.GetTagSize(4);
-					size += identifier979.GetStringSize(identifier525);
+				if (Email != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(4);
+					size += CodedOutputStreamComputeSize.GetStringSize(Email);
 				}
 
-				if (identifier526 != null) {
-					size += identifier979.GetTagSize(6);
-					size += identifier979.GetStringSize(identifier526);
+				if (CaptchaKey != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(6);
+					size += CodedOutputStreamComputeSize.GetStringSize(CaptchaKey);
 				}
 
-				if (identifier527 != null) {
-					size += identifier979.GetTagSize(7);
-					size += identifier979.GetStringSize(identifier527);
+				if (CaptchaValue != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(7);
+					size += CodedOutputStreamComputeSize.GetStringSize(CaptchaValue);
 				}
 
-				if (identifier528 != null && identifier528.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 element in identifier528)
+				if (ExtraData != null && ExtraData.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.Channel.KeyValuePair element in ExtraData)
 					{
 						if (element != null) {
-							size += identifier979.GetTagSize(5);
-							size += identifier979.GetMessageSize(element, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(5);
+							size += CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 						}
 					}
 				}
 
-				if (identifier529 != null) {
-					size += identifier979.GetTagSize(8);
-					size += identifier979.GetStringSize(identifier529);
+				if (PartnerId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(8);
+					size += CodedOutputStreamComputeSize.GetStringSize(PartnerId);
 				}
 
-				if (identifier530 != null && identifier530.Count > 0) {
-					foreach (global::System.String element in identifier530)
+				if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
+					foreach (global::System.String element in PlayerInsightSegments)
 					{
 						if (element != null) {
-							size += identifier979.GetTagSize(9);
-							size += identifier979.GetStringSize(element);
+							size += CodedOutputStreamComputeSize.GetTagSize(9);
+							size += CodedOutputStreamComputeSize.GetStringSize(element);
 						}
 					}
 				}
 
-				if (identifier531 != null) {
-					size += identifier979.GetTagSize(10);
-					size += identifier979.GetStringSize(identifier531);
+				if (ClientAPI != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(10);
+					size += CodedOutputStreamComputeSize.GetStringSize(ClientAPI);
 				}
 
-				if (identifier532 != null && identifier532.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier76.identifier87 element in identifier532)
+				if (ClientInfo != null && ClientInfo.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.Channel.KeyValuePair element in ClientInfo)
 					{
 						if (element != null) {
-							size += identifier979.GetTagSize(11);
-							size += identifier979.GetMessageSize(element, sizeCacheId);
+							size += CodedOutputStreamComputeSize.GetTagSize(11);
+							size += CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 						}
 					}
 				}
@@ -642,126 +642,126 @@ namespace PlayerIOClient.Internal {
 		}
 
 		/// <summary>
-		/// Same fields, tags and wire types as identifier513. An edit to one layout needs the same
+		/// Same fields, tags and wire types as SimpleConnectSuccess. An edit to one layout needs the same
 		/// edit to the other.
 		/// </summary>
-		public class identifier533 : identifier954 {
+		public class SimpleRegisterSuccess : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			public string identifier534 {
+			public string Token {
 				get;
 				set;
 			}
 
-			public string identifier535 {
+			public string UserId {
 				get;
 				set;
 			}
 
-			public bool identifier536 {
+			public bool ShowBranding {
 				get;
 				set;
 			}
 
-			public string identifier537 {
+			public string GameFSRedirectMap {
 				get;
 				set;
 			}
 
-			public string identifier538 {
+			public string PartnerId {
 				get;
 				set;
 			}
 
-			public identifier97 identifier539 {
+			public PlayerInsightState PlayerInsightState {
 				get;
 				set;
 			}
 
 
-			public void Serialize(identifier980 writer, object sizeCacheId) {
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
-				if (identifier534 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier534);
+				if (Token != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Token);
 				}
 
-				if (identifier535 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier535);
+				if (UserId != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(UserId);
 				}
 
-				if (identifier536 != false) {
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteBool(identifier536);
+				if (ShowBranding != false) {
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteBool(ShowBranding);
 				}
 
-				if (identifier537 != null) {
-					writer.WriteTag(4, identifier958.LengthDelimited);
-					writer.WriteString(identifier537);
+				if (GameFSRedirectMap != null) {
+					writer.WriteTag(4, WireFormat.LengthDelimited);
+					writer.WriteString(GameFSRedirectMap);
 				}
 
-				if (identifier538 != null) {
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteString(identifier538);
+				if (PartnerId != null) {
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteString(PartnerId);
 				}
 
-				if (identifier539 != null) {
-					writer.WriteTag(6, identifier958.LengthDelimited);
-					writer.WriteMessage(identifier539, sizeCacheId);
+				if (PlayerInsightState != null) {
+					writer.WriteTag(6, WireFormat.LengthDelimited);
+					writer.WriteMessage(PlayerInsightState, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier978 reader) {
+			public void Deserialize(CodedInputStream reader) {
 				int tag;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch (tag) {
 						case 1: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier534 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Token = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(1, "Token");
+								throw new ProtocolBufferException.InvalidArgument(1, "Token");
 							}
 						}
 						break;
 						case 2: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier535 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								UserId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(2, "UserId");
+								throw new ProtocolBufferException.InvalidArgument(2, "UserId");
 							}
 						}
 						break;
 						case 3: {
-							if (wireType == identifier958.Varint) {
-								identifier536 = reader.ReadBool();
+							if (wireType == WireFormat.Varint) {
+								ShowBranding = reader.ReadBool();
 							} else {
-								throw new identifier973.identifier974(3, "ShowBranding");
+								throw new ProtocolBufferException.InvalidArgument(3, "ShowBranding");
 							}
 						}
 						break;
 						case 4: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier537 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								GameFSRedirectMap = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(4, "GameFSRedirectMap");
+								throw new ProtocolBufferException.InvalidArgument(4, "GameFSRedirectMap");
 							}
 						}
 						break;
 						case 5: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier538 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								PartnerId = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(5, "PartnerId");
+								throw new ProtocolBufferException.InvalidArgument(5, "PartnerId");
 							}
 						}
 						break;
 						case 6: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier539 = reader.ReadMessage(new identifier97());
+							if (wireType == WireFormat.LengthDelimited) {
+								PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 							} else {
-								throw new identifier973.identifier974(6, "PlayerInsightState");
+								throw new ProtocolBufferException.InvalidArgument(6, "PlayerInsightState");
 							}
 						}
 						break;
@@ -779,34 +779,34 @@ namespace PlayerIOClient.Internal {
 				}
 				
 				int size = 0;
-				if (identifier534 != null) {
-					size += identifier979.GetTagSize(1);
-					size += identifier979.GetStringSize(identifier534);
+				if (Token != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(1);
+					size += CodedOutputStreamComputeSize.GetStringSize(Token);
 				}
 
-				if (identifier535 != null) {
-					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(identifier535);
+				if (UserId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(2);
+					size += CodedOutputStreamComputeSize.GetStringSize(UserId);
 				}
 
-			    if (identifier536 != false) {
-					size += identifier979.GetTagSize(3);
-					size += identifier979.GetBoolSize(identifier536);
+			    if (ShowBranding != false) {
+					size += CodedOutputStreamComputeSize.GetTagSize(3);
+					size += CodedOutputStreamComputeSize.GetBoolSize(ShowBranding);
 			    }
 
-				if (identifier537 != null) {
-					size += identifier979.GetTagSize(4);
-					size += identifier979.GetStringSize(identifier537);
+				if (GameFSRedirectMap != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(4);
+					size += CodedOutputStreamComputeSize.GetStringSize(GameFSRedirectMap);
 				}
 
-				if (identifier538 != null) {
-					size += identifier979.GetTagSize(5);
-					size += identifier979.GetStringSize(identifier538);
+				if (PartnerId != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(5);
+					size += CodedOutputStreamComputeSize.GetStringSize(PartnerId);
 				}
 
-				if (identifier539 != null) {
-					size += identifier979.GetTagSize(6);
-					size += identifier979.GetMessageSize(identifier539, sizeCacheId);
+				if (PlayerInsightState != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(6);
+					size += CodedOutputStreamComputeSize.GetMessageSize(PlayerInsightState, sizeCacheId);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -818,124 +818,124 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Error reply: an int at tag 1, then five optional strings at tags 2 to 6.
 		/// </summary>
-		public class identifier540 : identifier954 {
+		public class RegistrationError : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			public int identifier541 {
+			public int ErrorCode {
 				get;
 				set;
 			}
 
-			public string identifier542 {
+			public string Message {
 				get;
 				set;
 			}
 
-			public string identifier543 {
+			public string UsernameError {
 				get;
 				set;
 			}
 
-			public string identifier544 {
+			public string PasswordError {
 				get;
 				set;
 			}
 
-			public string identifier545 {
+			public string EmailError {
 				get;
 				set;
 			}
 
-			public string identifier546 {
+			public string CaptchaError {
 				get;
 				set;
 			}
 
 
-			public void Serialize(identifier980 writer, object sizeCacheId) {
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 				// Zero is the default and is not written. A reader that never sees tag 1 keeps 0,
 				// so a zero value cannot be told apart from an absent one.
-				if (identifier541 != 0) {
-					writer.WriteTag(1, identifier958.Varint);
-					writer.WriteInt32(identifier541);
+				if (ErrorCode != 0) {
+					writer.WriteTag(1, WireFormat.Varint);
+					writer.WriteInt32(ErrorCode);
 				}
 
-				if (identifier542 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier542);
+				if (Message != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(Message);
 				}
 
-				if (identifier543 != null) {
-					writer.WriteTag(3, identifier958.LengthDelimited);
-					writer.WriteString(identifier543);
+				if (UsernameError != null) {
+					writer.WriteTag(3, WireFormat.LengthDelimited);
+					writer.WriteString(UsernameError);
 				}
 
-				if (identifier544 != null) {
-					writer.WriteTag(4, identifier958.LengthDelimited);
-					writer.WriteString(identifier544);
+				if (PasswordError != null) {
+					writer.WriteTag(4, WireFormat.LengthDelimited);
+					writer.WriteString(PasswordError);
 				}
 
-				if (identifier545 != null) {
-					writer.WriteTag(5, identifier958.LengthDelimited);
-					writer.WriteString(identifier545);
+				if (EmailError != null) {
+					writer.WriteTag(5, WireFormat.LengthDelimited);
+					writer.WriteString(EmailError);
 				}
 
-				if (identifier546 != null) {
-					writer.WriteTag(6, identifier958.LengthDelimited);
-					writer.WriteString(identifier546);
+				if (CaptchaError != null) {
+					writer.WriteTag(6, WireFormat.LengthDelimited);
+					writer.WriteString(CaptchaError);
 				}
 			}
 
-			public void Deserialize(identifier978 reader) {
+			public void Deserialize(CodedInputStream reader) {
 				int tag;
-				identifier958 wireType;
+				WireFormat wireType;
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch (tag) {
 						case 1: {
-							if (wireType == identifier958.Varint) {
-								identifier541 = reader.ReadInt32();
+							if (wireType == WireFormat.Varint) {
+								ErrorCode = reader.ReadInt32();
 							} else {
-								throw new identifier973.identifier974(1, "ErrorCode");
+								throw new ProtocolBufferException.InvalidArgument(1, "ErrorCode");
 							}
 						}
 						break;
 						case 2: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier542 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								Message = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(2, "Message");
+								throw new ProtocolBufferException.InvalidArgument(2, "Message");
 							}
 						}
 						break;
 						case 3: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier543 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								UsernameError = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(3, "UsernameError");
+								throw new ProtocolBufferException.InvalidArgument(3, "UsernameError");
 							}
 						}
 						break;
 						case 4: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier544 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								PasswordError = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(4, "PasswordError");
+								throw new ProtocolBufferException.InvalidArgument(4, "PasswordError");
 							}
 						}
 						break;
 						case 5: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier545 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								EmailError = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(5, "EmailError");
+								throw new ProtocolBufferException.InvalidArgument(5, "EmailError");
 							}
 						}
 						break;
 						case 6: {
-							if (wireType == identifier958.LengthDelimited) {
-								identifier546 = reader.ReadString();
+							if (wireType == WireFormat.LengthDelimited) {
+								CaptchaError = reader.ReadString();
 							} else {
-								throw new identifier973.identifier974(6, "CaptchaError");
+								throw new ProtocolBufferException.InvalidArgument(6, "CaptchaError");
 							}
 						}
 						break;
@@ -955,34 +955,34 @@ namespace PlayerIOClient.Internal {
 				int size = 0;
 			    // Uses the same zero test as Serialize, so the cached size matches the bytes
 			    // written.
-			    if (identifier541 != 0) {
-					size += identifier979.GetTagSize(1);
-					size += identifier979.GetInt32Size(identifier541);
+			    if (ErrorCode != 0) {
+					size += CodedOutputStreamComputeSize.GetTagSize(1);
+					size += CodedOutputStreamComputeSize.GetInt32Size(ErrorCode);
 			    }
 
-				if (identifier542 != null) {
-					size += identifier979.GetTagSize(2);
-					size += identifier979.GetStringSize(identifier542);
+				if (Message != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(2);
+					size += CodedOutputStreamComputeSize.GetStringSize(Message);
 				}
 
-				if (identifier543 != null) {
-					size += identifier979.GetTagSize(3);
-					size += identifier979.GetStringSize(identifier543);
+				if (UsernameError != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(3);
+					size += CodedOutputStreamComputeSize.GetStringSize(UsernameError);
 				}
 
-				if (identifier544 != null) {
-					size += identifier979.GetTagSize(4);
-					size += identifier979.GetStringSize(identifier544);
+				if (PasswordError != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(4);
+					size += CodedOutputStreamComputeSize.GetStringSize(PasswordError);
 				}
 
-				if (identifier545 != null) {
-					size += identifier979.GetTagSize(5);
-					size += identifier979.GetStringSize(identifier545);
+				if (EmailError != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(5);
+					size += CodedOutputStreamComputeSize.GetStringSize(EmailError);
 				}
 
-				if (identifier546 != null) {
-					size += identifier979.GetTagSize(6);
-					size += identifier979.GetStringSize(identifier546);
+				if (CaptchaError != null) {
+					size += CodedOutputStreamComputeSize.GetTagSize(6);
+					size += CodedOutputStreamComputeSize.GetStringSize(CaptchaError);
 				}
 
 				cachedSizeId = sizeCacheId;

@@ -1,36 +1,36 @@
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Carries a list of strings as repeated field 1. Null entries are skipped on write, so the
 		/// count read back can be smaller than the count sent.
 		/// </summary>
-		public class identifier244 : identifier954 {
+		public class BigDBSaveObjectChangesSuccess : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<string> versions;
-			public List<string> identifier245 { get { return versions; } set { versions = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId) {
-				if (identifier245 != null && identifier245.Count > 0) foreach (string msg in identifier245) {
+			public List<string> Versions { get { return versions; } set { versions = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (Versions != null && Versions.Count > 0) foreach (string msg in Versions) {
 					if (msg == null) continue;
-					writer.WriteTag(1, identifier958.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteString(msg);
 				}
 			}
-			public void Deserialize(identifier978 reader) {
-				int tag; identifier958 traits; int fieldNumber;
+			public void Deserialize(CodedInputStream reader) {
+				int tag; WireFormat traits; int fieldNumber;
 				while ((reader.ReadHeader(out tag, out traits))) {
 					fieldNumber = (tag);
 					switch (fieldNumber) {
 						case 1:
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(1, "Versions");
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(1, "Versions");
 							// The list is created only when field 1 appears. A message with no
 							// entries leaves the property null, not empty.
-							if (identifier245 == null)
-								identifier245 = new List<string>();
-							identifier245.Add(reader.ReadString());
+							if (Versions == null)
+								Versions = new List<string>();
+							Versions.Add(reader.ReadString());
 							break;
 						default: // unknown
 							reader.Skip(tag, traits);
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 
 				int __pb_size = 0;
-				if (identifier245 != null && identifier245.Count > 0) foreach (string msg in identifier245) {
+				if (Versions != null && Versions.Count > 0) foreach (string msg in Versions) {
 					if (msg == null) continue;
-					__pb_size += identifier979.GetTagSize(1);
-					__pb_size += identifier979.GetStringSize(msg);
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(1);
+					__pb_size += CodedOutputStreamComputeSize.GetStringSize(msg);
 				}
 				cachedSizeId = sizeCacheId;
 				return cachedSize = __pb_size;

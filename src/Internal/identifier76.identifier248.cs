@@ -1,36 +1,36 @@
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Request holding a list of ids as repeated field 1. Each non-null id is written in list
 		/// order, and a null entry is dropped without error.
 		/// </summary>
-		public class identifier248 : identifier954 {
+		public class BigDBDeleteObjectsArguments : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<PlayerIOClient.Internal.identifier76.identifier228> objectIds;
-			public List<PlayerIOClient.Internal.identifier76.identifier228> identifier249 { get { return objectIds; } set { objectIds = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId) {
-				if (identifier249 != null && identifier249.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier228 msg in identifier249) {
+			private List<PlayerIOClient.Internal.Channel.BigDBObjectId> objectIds;
+			public List<PlayerIOClient.Internal.Channel.BigDBObjectId> ObjectIds { get { return objectIds; } set { objectIds = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (ObjectIds != null && ObjectIds.Count > 0) foreach (PlayerIOClient.Internal.Channel.BigDBObjectId msg in ObjectIds) {
 					if (msg == null) continue;
-					writer.WriteTag(1, identifier958.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteMessage(msg, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier978 reader) {
-				int tag; identifier958 traits; int fieldNumber;
+			public void Deserialize(CodedInputStream reader) {
+				int tag; WireFormat traits; int fieldNumber;
 				while ((reader.ReadHeader(out tag, out traits))) {
 					fieldNumber = (tag);
 					switch (fieldNumber) {
 						case 1:
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(1, "ObjectIds");
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(1, "ObjectIds");
 							// The list is created only when field 1 appears. A request read with
 							// no ids leaves the property null rather than empty.
-							if (identifier249 == null)
-								identifier249 = new List<PlayerIOClient.Internal.identifier76.identifier228>();
-							identifier249.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier76.identifier228>(new PlayerIOClient.Internal.identifier76.identifier228()));
+							if (ObjectIds == null)
+								ObjectIds = new List<PlayerIOClient.Internal.Channel.BigDBObjectId>();
+							ObjectIds.Add(reader.ReadMessage<PlayerIOClient.Internal.Channel.BigDBObjectId>(new PlayerIOClient.Internal.Channel.BigDBObjectId()));
 							break;
 						default: // unknown
 							reader.Skip(tag, traits);
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 
 				int __pb_size = 0;
-				if (identifier249 != null && identifier249.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier228 msg in identifier249) {
+				if (ObjectIds != null && ObjectIds.Count > 0) foreach (PlayerIOClient.Internal.Channel.BigDBObjectId msg in ObjectIds) {
 					if (msg == null) continue;
-					__pb_size += identifier979.GetTagSize(1);
-					__pb_size += identifier979.GetMessageSize(msg, sizeCacheId);
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(1);
+					__pb_size += CodedOutputStreamComputeSize.GetMessageSize(msg, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				return cachedSize = __pb_size;

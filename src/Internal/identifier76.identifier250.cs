@@ -1,16 +1,16 @@
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Has no fields. Serialize writes nothing, the size is always 0, and Deserialize skips
 		/// whatever arrives.
 		/// </summary>
-		public class identifier250 : identifier954 {
+		public class BigDBDeleteObjectsSuccess : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			public void Serialize(identifier980 writer, object sizeCacheId) {
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 			}
-			public void Deserialize(identifier978 reader) {
-				int tag; identifier958 traits; int fieldNumber;
+			public void Deserialize(CodedInputStream reader) {
+				int tag; WireFormat traits; int fieldNumber;
 				while ((reader.ReadHeader(out tag, out traits))) {
 					fieldNumber = (tag);
 					switch (fieldNumber) {

@@ -2,31 +2,31 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Sends call 91 with the id list. The reply carries nothing, so success only signals
 		/// completion. CallAsync works once per instance, and Call does no such check.
 		/// </summary>
-		public class identifier251 {
-			public identifier76 Channel;
+		public class BigDBDeleteObjectsCaller {
+			public Channel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
-			public List<PlayerIOClient.Internal.identifier76.identifier228> ObjectIds;
+			public List<PlayerIOClient.Internal.Channel.BigDBObjectId> ObjectIds;
 			public void Call() {
-				Channel.Call<PlayerIOClient.Internal.identifier76.identifier248, PlayerIOClient.Internal.identifier76.identifier250, PlayerIOError>(91, new PlayerIOClient.Internal.identifier76.identifier248 {
-					identifier249 = ObjectIds,
+				Channel.Call<PlayerIOClient.Internal.Channel.BigDBDeleteObjectsArguments, PlayerIOClient.Internal.Channel.BigDBDeleteObjectsSuccess, PlayerIOError>(91, new PlayerIOClient.Internal.Channel.BigDBDeleteObjectsArguments {
+					ObjectIds = ObjectIds,
 				});
 			}
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<PlayerIOClient.Internal.identifier76.identifier248, PlayerIOClient.Internal.identifier76.identifier250, PlayerIOError>(91, new PlayerIOClient.Internal.identifier76.identifier248 {
-						identifier249 = ObjectIds,
-					}, new Callback<identifier76.identifier250>(success), onError);
+					this.Channel.Call<PlayerIOClient.Internal.Channel.BigDBDeleteObjectsArguments, PlayerIOClient.Internal.Channel.BigDBDeleteObjectsSuccess, PlayerIOError>(91, new PlayerIOClient.Internal.Channel.BigDBDeleteObjectsArguments {
+						ObjectIds = ObjectIds,
+					}, new Callback<Channel.BigDBDeleteObjectsSuccess>(success), onError);
 				} else throw new Exception("Caller already in use");
 			}
-			private void success(identifier76.identifier250 output) {
+			private void success(Channel.BigDBDeleteObjectsSuccess output) {
 				if (onSuccess != null) onSuccess();
 			}
 		}

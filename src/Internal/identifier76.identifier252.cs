@@ -2,76 +2,76 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Lookup request with the fields Table, Index, IndexValue and Limit. Unset values are not
 		/// written, so null and default read back the same.
 		/// </summary>
-		public class identifier252 : identifier954 {
+		public class BigDBLoadMatchingObjectsArguments : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string table;
-			public string identifier253 { get { return table; } set { table = value; } }
+			public string Table { get { return table; } set { table = value; } }
 			private string index;
-			public string identifier254 { get { return index; } set { index = value; } }
-			private List<PlayerIOClient.Internal.identifier76.identifier201> indexValue;
-			public List<PlayerIOClient.Internal.identifier76.identifier201> identifier255 { get { return indexValue; } set { indexValue = value; } }
+			public string Index { get { return index; } set { index = value; } }
+			private List<PlayerIOClient.Internal.Channel.ValueObject> indexValue;
+			public List<PlayerIOClient.Internal.Channel.ValueObject> IndexValue { get { return indexValue; } set { indexValue = value; } }
 			private int limit;
-			public int identifier256 { get { return limit; } set { limit = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId) {
-				if (identifier253 != null) {
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier253);
+			public int Limit { get { return limit; } set { limit = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (Table != null) {
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(Table);
 				}
-				if (identifier254 != null) {
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier254);
+				if (Index != null) {
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(Index);
 				}
 				// Each non-null value part is a separate field 3 entry. The reader rebuilds the
 				// list in wire order, so list order is part of the request.
-				if (identifier255 != null && identifier255.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier201 msg in identifier255) {
+				if (IndexValue != null && IndexValue.Count > 0) foreach (PlayerIOClient.Internal.Channel.ValueObject msg in IndexValue) {
 					if (msg == null) continue;
-					writer.WriteTag(3, identifier958.LengthDelimited);
+					writer.WriteTag(3, WireFormat.LengthDelimited);
 					writer.WriteMessage(msg, sizeCacheId);
 				}
 				// A limit of 0 is not sent, so 0 and unset cannot be told apart. Limit 100 adds
 				// two bytes, one tag byte and one varint byte. A negative limit takes ten varint
 				// bytes.
-				if (identifier256 != (0)) {
-					writer.WriteTag(4, identifier958.Varint);
-					writer.WriteInt32(identifier256);
+				if (Limit != (0)) {
+					writer.WriteTag(4, WireFormat.Varint);
+					writer.WriteInt32(Limit);
 				}
 			}
-			public void Deserialize(identifier978 reader) {
-				int tag; identifier958 traits; int fieldNumber;
+			public void Deserialize(CodedInputStream reader) {
+				int tag; WireFormat traits; int fieldNumber;
 				while ((reader.ReadHeader(out tag, out traits))) {
 					fieldNumber = (tag);
 					switch (fieldNumber) {
 						case 1:
 							// A wrong wire type for a known field throws, with its number and
 							// name. Unknown fields are skipped.
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(1, "Table");
-							identifier253 = reader.ReadString();
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(1, "Table");
+							Table = reader.ReadString();
 							break;
 						case 2:
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(2, "Index");
-							identifier254 = reader.ReadString();
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(2, "Index");
+							Index = reader.ReadString();
 							break;
 						case 3:
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(3, "IndexValue");
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(3, "IndexValue");
 							// Entries are appended one per field 3 occurrence. With none present
 							// the property stays null.
-							if (identifier255 == null)
-								identifier255 = new List<PlayerIOClient.Internal.identifier76.identifier201>();
-							identifier255.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier76.identifier201>(new PlayerIOClient.Internal.identifier76.identifier201()));
+							if (IndexValue == null)
+								IndexValue = new List<PlayerIOClient.Internal.Channel.ValueObject>();
+							IndexValue.Add(reader.ReadMessage<PlayerIOClient.Internal.Channel.ValueObject>(new PlayerIOClient.Internal.Channel.ValueObject()));
 							break;
 						case 4:
-							if (traits != (identifier958.Varint))
-								throw new identifier973.identifier974(4, "Limit");
-							identifier256 = (reader.ReadInt32());
+							if (traits != (WireFormat.Varint))
+								throw new ProtocolBufferException.InvalidArgument(4, "Limit");
+							Limit = (reader.ReadInt32());
 							break;
 						default: // unknown
 							reader.Skip(tag, traits);
@@ -88,22 +88,22 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 
 				int __pb_size = 0;
-				if (identifier253 != null) {
-					__pb_size += identifier979.GetTagSize(1);
-					__pb_size += identifier979.GetStringSize(identifier253);
+				if (Table != null) {
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(1);
+					__pb_size += CodedOutputStreamComputeSize.GetStringSize(Table);
 				}
-				if (identifier254 != null) {
-					__pb_size += identifier979.GetTagSize(2);
-					__pb_size += identifier979.GetStringSize(identifier254);
+				if (Index != null) {
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(2);
+					__pb_size += CodedOutputStreamComputeSize.GetStringSize(Index);
 				}
-				if (identifier255 != null && identifier255.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier201 msg in identifier255) {
+				if (IndexValue != null && IndexValue.Count > 0) foreach (PlayerIOClient.Internal.Channel.ValueObject msg in IndexValue) {
 					if (msg == null) continue;
-					__pb_size += identifier979.GetTagSize(3);
-					__pb_size += identifier979.GetMessageSize(msg, sizeCacheId);
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(3);
+					__pb_size += CodedOutputStreamComputeSize.GetMessageSize(msg, sizeCacheId);
 				}
-				if (identifier256 != (0)) {
-					__pb_size += identifier979.GetTagSize(4);
-					__pb_size += identifier979.GetInt32Size(identifier256);
+				if (Limit != (0)) {
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(4);
+					__pb_size += CodedOutputStreamComputeSize.GetInt32Size(Limit);
 				}
 				cachedSizeId = sizeCacheId;
 				return cachedSize = __pb_size;

@@ -1,36 +1,36 @@
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	partial class identifier76 {
+	partial class Channel {
 		/// <summary>
 		/// Response carrying objects as repeated field 1. The order on the wire is the order of the
 		/// list.
 		/// </summary>
-		public class identifier257 : identifier954 {
+		public class BigDBLoadMatchingObjectsSuccess : IMessageLite {
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<PlayerIOClient.Internal.identifier76.identifier219> objects;
-			public List<PlayerIOClient.Internal.identifier76.identifier219> identifier258 { get { return objects; } set { objects = value; } }
-			public void Serialize(identifier980 writer, object sizeCacheId) {
-				if (identifier258 != null && identifier258.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier219 msg in identifier258) {
+			private List<PlayerIOClient.Internal.Channel.BigDBObject> objects;
+			public List<PlayerIOClient.Internal.Channel.BigDBObject> Objects { get { return objects; } set { objects = value; } }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (Objects != null && Objects.Count > 0) foreach (PlayerIOClient.Internal.Channel.BigDBObject msg in Objects) {
 					if (msg == null) continue;
-					writer.WriteTag(1, identifier958.LengthDelimited);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
 					writer.WriteMessage(msg, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier978 reader) {
-				int tag; identifier958 traits; int fieldNumber;
+			public void Deserialize(CodedInputStream reader) {
+				int tag; WireFormat traits; int fieldNumber;
 				while ((reader.ReadHeader(out tag, out traits))) {
 					fieldNumber = (tag);
 					switch (fieldNumber) {
 						case 1:
-							if (traits != (identifier958.LengthDelimited))
-								throw new identifier973.identifier974(1, "Objects");
+							if (traits != (WireFormat.LengthDelimited))
+								throw new ProtocolBufferException.InvalidArgument(1, "Objects");
 							// The list is created lazily. A response with no objects leaves the
 							// property null, so readers must handle null as well as empty.
-							if (identifier258 == null)
-								identifier258 = new List<PlayerIOClient.Internal.identifier76.identifier219>();
-							identifier258.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier76.identifier219>(new PlayerIOClient.Internal.identifier76.identifier219()));
+							if (Objects == null)
+								Objects = new List<PlayerIOClient.Internal.Channel.BigDBObject>();
+							Objects.Add(reader.ReadMessage<PlayerIOClient.Internal.Channel.BigDBObject>(new PlayerIOClient.Internal.Channel.BigDBObject()));
 							break;
 						default: // unknown
 							reader.Skip(tag, traits);
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 
 				int __pb_size = 0;
-				if (identifier258 != null && identifier258.Count > 0) foreach (PlayerIOClient.Internal.identifier76.identifier219 msg in identifier258) {
+				if (Objects != null && Objects.Count > 0) foreach (PlayerIOClient.Internal.Channel.BigDBObject msg in Objects) {
 					if (msg == null) continue;
-					__pb_size += identifier979.GetTagSize(1);
-					__pb_size += identifier979.GetMessageSize(msg, sizeCacheId);
+					__pb_size += CodedOutputStreamComputeSize.GetTagSize(1);
+					__pb_size += CodedOutputStreamComputeSize.GetMessageSize(msg, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				return cachedSize = __pb_size;

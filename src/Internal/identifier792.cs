@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// Date helper for the timestamps the messages carry as milliseconds since 1970-01-01 UTC.
 	/// </summary>
-	internal static class identifier792
+	internal static class UnixTimeConverter
 	{
 		private static readonly DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 

@@ -13,43 +13,43 @@ namespace PlayerIOClient.Internal {
 	/// The class is public only because VaultItem's protected constructor takes one; its members
 	/// are internal.
 	/// </summary>
-	public class identifier829<T> {
-		internal Dictionary<T, identifier833> Values = new Dictionary<T, identifier833>();
+	public class CoreObject<T> {
+		internal Dictionary<T, CoreValue> Values = new Dictionary<T, CoreValue>();
 
 		/// <summary>
 		/// Returns the value found at the expression before the action (null when missing).
 		/// Set needs every intermediate object or array to exist: nothing is created on the way,
 		/// and a missing one throws. Setting a value that holds null removes the property.
 		/// </summary>
-		internal identifier833 PerformDeepAction(string expression, identifier879 action, identifier833 value) {
+		internal CoreValue PerformDeepAction(string expression, PropertyAction action, CoreValue value) {
 			return Act(expression, 0, action, value);
 		}
 
 		/// <summary>
 		/// With throwIfMissing a missing property throws a PlayerIOError; otherwise it gives null.
 		/// </summary>
-		internal identifier833 DeepGet(string expression, bool throwIfMissing) {
-			var val = PerformDeepAction(expression, identifier879.Get, null);
+		internal CoreValue DeepGet(string expression, bool throwIfMissing) {
+			var val = PerformDeepAction(expression, PropertyAction.Get, null);
 			if (ReferenceEquals(val, null) && throwIfMissing) {
 				throw new PlayerIOError(ErrorCode.GeneralError, "Property does not exist: " + expression);
 			}
 			return val;
 		}
 
-		internal void DeepSet(string expression, identifier833 value) {
-			PerformDeepAction(expression, identifier879.Set, value);
+		internal void DeepSet(string expression, CoreValue value) {
+			PerformDeepAction(expression, PropertyAction.Set, value);
 		}
 
 		// Handles the path segment that starts at start, then hands the rest to the nested core.
-		internal identifier833 Act(string expression, int start, identifier879 action, identifier833 value) {
+		internal CoreValue Act(string expression, int start, PropertyAction action, CoreValue value) {
 			int dot = expression.IndexOf('.', start);
 			string name = dot < 0 ? expression.Substring(start) : expression.Substring(start, dot - start);
 			T key;
-			identifier833 current = null;
+			CoreValue current = null;
 			if (TryKey(name, out key)) {
 				Values.TryGetValue(key, out current);
 			}
-			else if (action == identifier879.Set) {
+			else if (action == PropertyAction.Set) {
 				throw new PlayerIOError(ErrorCode.GeneralError, "'" + name + "' is not an array index in: " + expression);
 			}
 			else {
@@ -64,16 +64,16 @@ namespace PlayerIOClient.Internal {
 				if (inner is DatabaseArray) {
 					return ((DatabaseArray)inner).Core.Act(expression, dot + 1, action, value);
 				}
-				if (action == identifier879.Set) {
+				if (action == PropertyAction.Set) {
 					throw new PlayerIOError(ErrorCode.GeneralError, "Cannot set " + expression + ": " + expression.Substring(0, dot) + " is missing or not an object or array");
 				}
 				return null;
 			}
 
-			if (action == identifier879.Set && !ReferenceEquals(value, null) && value.GetAsObject() != null) {
+			if (action == PropertyAction.Set && !ReferenceEquals(value, null) && value.GetAsObject() != null) {
 				Store(key, value);
 			}
-			else if (action != identifier879.Get && !ReferenceEquals(current, null)) {
+			else if (action != PropertyAction.Get && !ReferenceEquals(current, null)) {
 				Drop(key);
 			}
 			return current;
@@ -84,7 +84,7 @@ namespace PlayerIOClient.Internal {
 			return true;
 		}
 
-		internal virtual void Store(T key, identifier833 value) {
+		internal virtual void Store(T key, CoreValue value) {
 			Values[key] = value;
 		}
 
@@ -105,12 +105,12 @@ namespace PlayerIOClient.Internal {
 	/// Array core: keys are the indexes 0..Count-1 with no gaps. Set takes an existing index or
 	/// Count (which appends); Remove shifts the later items down.
 	/// </summary>
-	internal sealed class ArrayCore : identifier829<int> {
+	internal sealed class ArrayCore : CoreObject<int> {
 		internal override bool TryKey(string name, out int key) {
 			return int.TryParse(name, NumberStyles.None, CultureInfo.InvariantCulture, out key);
 		}
 
-		internal override void Store(int key, identifier833 value) {
+		internal override void Store(int key, CoreValue value) {
 			if (key > Values.Count) {
 				throw new PlayerIOError(ErrorCode.GeneralError, "Index " + key + " is past the end of an array of " + Values.Count);
 			}
@@ -133,6 +133,6 @@ namespace PlayerIOClient.Internal {
 		}
 	}
 
-	internal class BuyItemInfoCore : identifier829<string> {
+	internal class BuyItemInfoCore : CoreObject<string> {
 	}
 }

@@ -9,12 +9,12 @@ namespace PlayerIOClient.Internal {
 	/// A getter of another type throws a PlayerIOError, except for the widenings GetLong on
 	/// Int/UInt and GetDouble on Int/UInt/Long/Float.
 	/// </summary>
-	internal abstract class identifier833 {
+	internal abstract class CoreValue {
 		readonly object value;
 
 		public DataType DataType { get; private set; }
 
-		identifier833(DataType dataType, object value) {
+		CoreValue(DataType dataType, object value) {
 			DataType = dataType;
 			this.value = value;
 		}
@@ -64,16 +64,16 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 
-		public sealed class StringValue : identifier833 { public StringValue(string value) : base(DataType.String, value) { } }
-		public sealed class IntValue : identifier833 { public IntValue(int value) : base(DataType.Int, value) { } }
-		public sealed class UIntValue : identifier833 { public UIntValue(uint value) : base(DataType.UInt, value) { } }
-		public sealed class LongValue : identifier833 { public LongValue(long value) : base(DataType.Long, value) { } }
-		public sealed class BoolValue : identifier833 { public BoolValue(bool value) : base(DataType.Bool, value) { } }
-		public sealed class FloatValue : identifier833 { public FloatValue(float value) : base(DataType.Float, value) { } }
-		public sealed class DoubleValue : identifier833 { public DoubleValue(double value) : base(DataType.Double, value) { } }
-		public sealed class ByteArrayValue : identifier833 { public ByteArrayValue(byte[] value) : base(DataType.ByteArray, value) { } }
-		public sealed class DateTimeValue : identifier833 { public DateTimeValue(DateTime value) : base(DataType.DateTime, value) { } }
-		public sealed class DatabaseObjectValue : identifier833 { public DatabaseObjectValue(DatabaseObject value) : base(DataType.Obj, value) { } }
-		public sealed class DatabaseArrayValue : identifier833 { public DatabaseArrayValue(DatabaseArray value) : base(DataType.Array, value) { } }
+		public sealed class StringValue : CoreValue { public StringValue(string value) : base(DataType.String, value) { } }
+		public sealed class IntValue : CoreValue { public IntValue(int value) : base(DataType.Int, value) { } }
+		public sealed class UIntValue : CoreValue { public UIntValue(uint value) : base(DataType.UInt, value) { } }
+		public sealed class LongValue : CoreValue { public LongValue(long value) : base(DataType.Long, value) { } }
+		public sealed class BoolValue : CoreValue { public BoolValue(bool value) : base(DataType.Bool, value) { } }
+		public sealed class FloatValue : CoreValue { public FloatValue(float value) : base(DataType.Float, value) { } }
+		public sealed class DoubleValue : CoreValue { public DoubleValue(double value) : base(DataType.Double, value) { } }
+		public sealed class ByteArrayValue : CoreValue { public ByteArrayValue(byte[] value) : base(DataType.ByteArray, value) { } }
+		public sealed class DateTimeValue : CoreValue { public DateTimeValue(DateTime value) : base(DataType.DateTime, value) { } }
+		public sealed class DatabaseObjectValue : CoreValue { public DatabaseObjectValue(DatabaseObject value) : base(DataType.Obj, value) { } }
+		public sealed class DatabaseArrayValue : CoreValue { public DatabaseArrayValue(DatabaseArray value) : base(DataType.Array, value) { } }
 	}
 }

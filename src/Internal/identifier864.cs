@@ -6,19 +6,19 @@ namespace PlayerIOClient.Internal
     /// Holds the player's own profile from the last refresh and loads other profiles through
     /// SocialLoadProfiles (604).
     /// </summary>
-    internal class identifier864 : YahooProfiles
+    internal class YahooProfilesImpl : YahooProfiles
     {
-        internal identifier76 Channel;
-        private identifier58 yahoo;
+        internal Channel Channel;
+        private YahooImpl yahoo;
         private YahooProfile myProfile;
 
-        public identifier864(identifier76 channel, identifier58 yahoo)
+        public YahooProfilesImpl(Channel channel, YahooImpl yahoo)
         {
             Channel = channel;
             this.yahoo = yahoo;
         }
 
-        internal void Refreshed(identifier870 myProfile)
+        internal void Refreshed(YahooProfileImpl myProfile)
         {
             this.myProfile = myProfile;
         }
@@ -39,9 +39,9 @@ namespace PlayerIOClient.Internal
         {
             // A null array asks for no profiles rather than failing before the call.
             var ids = new List<string>(userIds ?? new string[0]);
-            Channel.SocialLoadProfiles(ids, delegate(List<identifier76.identifier713> profiles)
+            Channel.SocialLoadProfiles(ids, delegate(List<Channel.SocialNetworkProfile> profiles)
             {
-                YahooProfile[] result = YahooUtility.ConvertToArray<identifier76.identifier713, YahooProfile>(profiles, p => new identifier870(p));
+                YahooProfile[] result = YahooUtility.ConvertToArray<Channel.SocialNetworkProfile, YahooProfile>(profiles, p => new YahooProfileImpl(p));
                 if (successCallback != null)
                     successCallback(result);
             }, errorCallback);

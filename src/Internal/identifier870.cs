@@ -3,11 +3,11 @@ using System;
 namespace PlayerIOClient.Internal
 {
     /// <summary>
-    /// A YahooProfile read from one identifier713 entry, used for the player's own profile, the
+    /// A YahooProfile read from one SocialNetworkProfile entry, used for the player's own profile, the
     /// friends of a refresh (as YahooFriendProfile) and loaded profiles. A missing entry gives a
     /// profile whose fields are all unset.
     /// </summary>
-    internal class identifier870 : YahooProfile
+    internal class YahooProfileImpl : YahooProfile
     {
         private static readonly DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
@@ -42,14 +42,14 @@ namespace PlayerIOClient.Internal
             get { return countryCode; }
         }
 
-        public identifier870(identifier76.identifier713 profile)
+        public YahooProfileImpl(Channel.SocialNetworkProfile profile)
         {
-            if (profile == null) profile = new identifier76.identifier713();
-            userId = profile.identifier714;
-            displayName = profile.identifier715;
-            avatarUrl = profile.identifier716;
-            lastOnline = epoch.AddMilliseconds(profile.identifier717);
-            countryCode = profile.identifier718;
+            if (profile == null) profile = new Channel.SocialNetworkProfile();
+            userId = profile.UserId;
+            displayName = profile.DisplayName;
+            avatarUrl = profile.AvatarUrl;
+            lastOnline = epoch.AddMilliseconds(profile.LastOnline);
+            countryCode = profile.CountryCode;
         }
 
         public override string ToString()

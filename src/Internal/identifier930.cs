@@ -11,7 +11,7 @@ namespace PlayerIOClient.Internal {
     /// separators, an encoded dictionary can itself be a value (nesting), and decoding gives back
     /// exactly what was encoded.
     /// </summary>
-    internal static class identifier930 {
+    internal static class StringDictionaryEncoding {
         /// <summary>
         /// Null or an empty dictionary gives the empty string. Entries keep the dictionary's
         /// enumeration order.

@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal {
     /// only when one of these methods runs (on Android). Setup creates the Java instance; calling
     /// an instance method before Setup throws InvalidOperationException.
     /// </summary>
-    internal class identifier931 {
+    internal class AndroidJavaClassWrapper {
         private AndroidJavaObject instance;
 
         /// <summary>

@@ -8,19 +8,19 @@ namespace PlayerIOClient.Internal {
     /// web views and host of their coroutines. Get creates it on first use and again if it has been
     /// destroyed.
     /// </summary>
-    internal class identifier932 : MonoBehaviour {
+    internal class DialogHost : MonoBehaviour {
         private static readonly object gate = new object();
-        private static identifier932 instance;
+        private static DialogHost instance;
 
         private readonly Queue<Action> pending = new Queue<Action>();
 
-        public static identifier932 Get() {
+        public static DialogHost Get() {
             lock (gate) {
                 // Unity's == treats a destroyed component as null, so a destroyed singleton is
                 // replaced.
                 if (instance == null) {
                     GameObject root = new GameObject("PlayerIO");
-                    instance = root.AddComponent<identifier932>();
+                    instance = root.AddComponent<DialogHost>();
                 }
                 return instance;
             }
@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal {
         public static void ShowDialog(string dialog, Dictionary<string, string> arguments, string apiToken, Action<Dictionary<string, string>> callback) {
             Get().post(delegate {
                 try {
-                    identifier949.Show(dialog, arguments, apiToken, callback);
+                    DialogBox.Show(dialog, arguments, apiToken, callback);
                 } catch (Exception e) {
                     if (callback != null) {
                         callback(new Dictionary<string, string> { { "error", e.Message } });

@@ -9,19 +9,19 @@ namespace PlayerIOClient.Internal {
     /// Base for a platform web view that owns a hidden GameObject through which native code sends
     /// events back; Dispose destroys that object and then runs the subclass Cleanup.
     /// </summary>
-    internal abstract class identifier933 : IDisposable {
-        public enum identifier937 {
+    internal abstract class UWebView : IDisposable {
+        public enum WebViewEventType {
             PageLoaded,
             MessageFromPage
         };
 
-        public delegate void identifier936(identifier937 type, string arguments);
+        public delegate void WebViewCallback(WebViewEventType type, string arguments);
         
-        public abstract string identifier935 { get; }
+        public abstract string CommunicationMethod { get; }
         /// <summary>
         /// True only on iOS and Android players, the two platforms Create has a concrete view for.
         /// </summary>
-        public static bool identifier934 {
+        public static bool IsSupported {
             get {
                 switch (Application.platform) {
                     case RuntimePlatform.IPhonePlayer:
@@ -37,25 +37,25 @@ namespace PlayerIOClient.Internal {
         
         protected readonly string CallbackReceiverPath;
         protected readonly GameObject CallbackReceiver;
-        public identifier936 Callback;
+        public WebViewCallback Callback;
 
         /// <summary>
         /// Always returns a view or throws, so callers never get null; the test views are never
         /// returned here.
         /// </summary>
-        public static identifier933 Create(GameObject parent = null) {
-            identifier933 wv = null;
+        public static UWebView Create(GameObject parent = null) {
+            UWebView wv = null;
 
             switch (Application.platform) {
                 #region iOS
                 case RuntimePlatform.IPhonePlayer: {
-                    wv = new identifier938(parent);
+                    wv = new IOSWebView(parent);
                     break;
                 }
                 #endregion    
                 #region Android with jsbridge
                 case RuntimePlatform.Android: {
-                    wv = new identifier940(parent);
+                    wv = new AndroidWebView(parent);
                     break;
                 }
                 #endregion    
@@ -67,7 +67,7 @@ namespace PlayerIOClient.Internal {
 
             // Reached only if the supported check and the switch above disagree, which keeps the
             // two lists in step.
-            if (identifier934) {
+            if (IsSupported) {
                 throw new ApplicationException("UWebView is marked as supported, but shouldn't be in " + Application.platform);
             }
             else {
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal {
 		public abstract Dictionary<string, string> GetCookies(string domain);
 		public abstract void RemoveAllCookies();
 		
-		protected identifier933(GameObject parent) {
+		protected UWebView(GameObject parent) {
 			// A GUID-based name keeps the receiver unique, so the path built below matches exactly
 			// one object.
 			CallbackReceiver = new GameObject("UWebView-" + Guid.NewGuid().ToString().Replace("-", ""));
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal {
 				CallbackReceiverPath = "/" + obj.name + CallbackReceiverPath;
 			}
 		}
-		internal void TriggerEvent(identifier937 type, string data) {
+		internal void TriggerEvent(WebViewEventType type, string data) {
 			// Throws if no Callback has been assigned, so it must be set before any page event can
 			// arrive.
 			Callback(type, data);

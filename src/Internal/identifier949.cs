@@ -8,14 +8,14 @@ namespace PlayerIOClient.Internal {
     /// Single dialog at a time: a second Show while one is open reports an error to its callback
     /// instead of opening.
     /// </summary>
-    internal class identifier949 {
+    internal class DialogBox {
         public static void Show(string dialog, Dictionary<string, string> options, string apiToken, Action<Dictionary<string, string>> callback) {
             if (currentDialog != null) {
                 if (callback != null) {
                     callback(new Dictionary<string, string> { { "error", "There is already a dialog active" } });
                 }
             } else {
-                currentDialog = new identifier949(dialog, options, apiToken, callback);
+                currentDialog = new DialogBox(dialog, options, apiToken, callback);
             }
         }
 
@@ -23,29 +23,29 @@ namespace PlayerIOClient.Internal {
         private int barHeight;
 
         private __PlayerIO_DialogBox_Animations animations;
-        private identifier933 webview;
+        private UWebView webview;
 
-        private static identifier949 currentDialog = null;
+        private static DialogBox currentDialog = null;
         /// <summary>
         /// Converts to 72-dpi units, and falls back to a ratio of 1 when Unity reports an unknown
         /// dpi of 0.
         /// </summary>
         private static float dpiRatio = (Screen.dpi == 0 ? 72f : Screen.dpi) / 72f;
 
-        private identifier949(string dialog, Dictionary<string, string> options,
+        private DialogBox(string dialog, Dictionary<string, string> options,
                               string apiToken, Action<Dictionary<string, string>> callback) {
             // The margin is 5 points and each bar 1 point, both scaled by dpi; at 144 dpi that
             // gives 10 and 2 pixels.
             margin = (int) (5 * dpiRatio);
             barHeight = (int) (1 * dpiRatio);
             int dialogWidth = Screen.width - margin * 2;
-            webview = identifier933.Create(identifier932.Get().gameObject);
+            webview = UWebView.Create(DialogHost.Get().gameObject);
 
             string url = "https://dialogs.example/dialog/" + dialog;
             // Everything is sent as query parameters; communicationMethod tells the page which
             // view type is hosting it.
             Dictionary<string, string> pivars = new Dictionary<string, string> {
-                {"communicationMethod", webview.identifier935},
+                {"communicationMethod", webview.CommunicationMethod},
                 {"communicationChannel", Guid.NewGuid().ToString().Replace("-", "")},
                 {"apiToken", apiToken},
                 {"host", "unity." + Application.platform.ToString().ToLower()},
@@ -53,7 +53,7 @@ namespace PlayerIOClient.Internal {
                 {"width", (Screen.width - margin * 2).ToString()},
                 {"height", (Screen.height - margin * 2 - barHeight * 2).ToString()},
                 {"dpi", ((int) Screen.dpi).ToString()},
-                {"arguments", identifier930.EncodeStringDictionary(options)},
+                {"arguments", StringDictionaryEncoding.EncodeStringDictionary(options)},
                 {"supports", "playerio.extension.supports"},
                 {"ncache", DateTime.UtcNow.Ticks.ToString()}
             };
@@ -65,7 +65,7 @@ namespace PlayerIOClient.Internal {
             }
 
             GameObject root = new GameObject("Dialog-" + Guid.NewGuid().ToString().Replace("-", ""));
-            root.transform.parent = identifier932.Get().transform;
+            root.transform.parent = DialogHost.Get().transform;
             
             animations = root.AddComponent<__PlayerIO_DialogBox_Animations>();
             __PlayerIO_DialogBox_Animations.BarHeight = barHeight;
@@ -74,11 +74,11 @@ namespace PlayerIOClient.Internal {
             
             webview.Callback = (type, arguments) => {
                 switch (type) {
-                    case identifier933.identifier937.PageLoaded: {
-                        Dictionary<string, string> dic = identifier930.DecodeStringDictionary(arguments);
+                    case UWebView.WebViewEventType.PageLoaded: {
+                        Dictionary<string, string> dic = StringDictionaryEncoding.DecodeStringDictionary(arguments);
                         // Payloads are nested encoded dictionaries: an outer type plus an encoded
                         // "arguments" dictionary. A missing key throws KeyNotFoundException.
-                        Dictionary<string, string> inner = identifier930.DecodeStringDictionary(dic["arguments"]);
+                        Dictionary<string, string> inner = StringDictionaryEncoding.DecodeStringDictionary(dic["arguments"]);
                         
                         switch (dic["type"]) {
                             case "loaded": {
@@ -120,7 +120,7 @@ namespace PlayerIOClient.Internal {
                         }
                         break;
                     }
-                    case identifier933.identifier937.MessageFromPage: {
+                    case UWebView.WebViewEventType.MessageFromPage: {
                         break;
                     }
                 }

@@ -2,13 +2,13 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
 		/// <summary>
 		/// Reply message, with one property per field number from 1 to 17. Null strings, null
 		/// lists, zero uints and false are left off the wire, and a reader sees them as absent.
 		/// </summary>
-		public class identifier621 : identifier954
+		public class JoinClusterSuccess : IMessageLite
 		{
 			private string instanceId;
 			private string joinedClusterName;
@@ -17,7 +17,7 @@ namespace PlayerIOClient.Internal
 			private uint maxRoomMb;
 			private bool codescanGameCode;
 			private byte[] encryptionKey;
-			private List<identifier76.identifier141> validEndpoints;
+			private List<Channel.Endpoint> validEndpoints;
 			private string developmentServerRequiredVersion;
 			private string developmentServerLatestVersion;
 			private string developmentServerDownloadUrl;
@@ -27,87 +27,87 @@ namespace PlayerIOClient.Internal
 			private string apiServerName;
 			private string apiServerVersion;
 			private string activityLog;
-			public string identifier622
+			public string InstanceId
 			{
 				get { return instanceId; }
 				set { instanceId = value; }
 			}
-			public string identifier623
+			public string JoinedClusterName
 			{
 				get { return joinedClusterName; }
 				set { joinedClusterName = value; }
 			}
-			public uint identifier624
+			public uint MaxPlayersPerRoom
 			{
 				get { return maxPlayersPerRoom; }
 				set { maxPlayersPerRoom = value; }
 			}
-			public uint identifier625
+			public uint MaxCPUWatchTime
 			{
 				get { return maxCpuWatchTime; }
 				set { maxCpuWatchTime = value; }
 			}
-			public uint identifier626
+			public uint MaxRoomMB
 			{
 				get { return maxRoomMb; }
 				set { maxRoomMb = value; }
 			}
-			public bool identifier627
+			public bool CodescanGameCode
 			{
 				get { return codescanGameCode; }
 				set { codescanGameCode = value; }
 			}
-			public byte[] identifier628
+			public byte[] EncryptionKey
 			{
 				get { return encryptionKey; }
 				set { encryptionKey = value; }
 			}
-			public List<identifier76.identifier141> identifier629
+			public List<Channel.Endpoint> ValidEndpoints
 			{
 				get { return validEndpoints; }
 				set { validEndpoints = value; }
 			}
-			public string identifier630
+			public string DevelopmentServerRequiredVersion
 			{
 				get { return developmentServerRequiredVersion; }
 				set { developmentServerRequiredVersion = value; }
 			}
-			public string identifier631
+			public string DevelopmentServerLatestVersion
 			{
 				get { return developmentServerLatestVersion; }
 				set { developmentServerLatestVersion = value; }
 			}
-			public string identifier632
+			public string DevelopmentServerDownloadUrl
 			{
 				get { return developmentServerDownloadUrl; }
 				set { developmentServerDownloadUrl = value; }
 			}
-			public string identifier633
+			public string DevelopmentServerReleaseNotes
 			{
 				get { return developmentServerReleaseNotes; }
 				set { developmentServerReleaseNotes = value; }
 			}
-			public List<string> identifier634
+			public List<string> APIEndpoints
 			{
 				get { return apiEndpoints; }
 				set { apiEndpoints = value; }
 			}
-			public uint identifier635
+			public uint MaxRoomCloseAPIRequests
 			{
 				get { return maxRoomCloseApiRequests; }
 				set { maxRoomCloseApiRequests = value; }
 			}
-			public string identifier636
+			public string ApiServerName
 			{
 				get { return apiServerName; }
 				set { apiServerName = value; }
 			}
-			public string identifier637
+			public string ApiServerVersion
 			{
 				get { return apiServerVersion; }
 				set { apiServerVersion = value; }
 			}
-			public string identifier638
+			public string ActivityLog
 			{
 				get { return activityLog; }
 				set { activityLog = value; }
@@ -117,106 +117,106 @@ namespace PlayerIOClient.Internal
 			/// CalculateSize, because nested message lengths come from that method under the same
 			/// cache id.
 			/// </summary>
-			public void Serialize(identifier980 writer, object sizeCacheId)
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
 			{
-				if (identifier622 != null)
+				if (InstanceId != null)
 				{
-					writer.WriteTag(1, identifier958.LengthDelimited);
-					writer.WriteString(identifier622);
+					writer.WriteTag(1, WireFormat.LengthDelimited);
+					writer.WriteString(InstanceId);
 				}
-				if (identifier623 != null)
+				if (JoinedClusterName != null)
 				{
-					writer.WriteTag(2, identifier958.LengthDelimited);
-					writer.WriteString(identifier623);
+					writer.WriteTag(2, WireFormat.LengthDelimited);
+					writer.WriteString(JoinedClusterName);
 				}
-				if (identifier624 != 0)
+				if (MaxPlayersPerRoom != 0)
 				{
-					writer.WriteTag(3, identifier958.Varint);
-					writer.WriteUInt32(identifier624);
+					writer.WriteTag(3, WireFormat.Varint);
+					writer.WriteUInt32(MaxPlayersPerRoom);
 				}
-				if (identifier625 != 0)
+				if (MaxCPUWatchTime != 0)
 				{
-					writer.WriteTag(4, identifier958.Varint);
-					writer.WriteUInt32(identifier625);
+					writer.WriteTag(4, WireFormat.Varint);
+					writer.WriteUInt32(MaxCPUWatchTime);
 				}
-				if (identifier626 != 0)
+				if (MaxRoomMB != 0)
 				{
-					writer.WriteTag(5, identifier958.Varint);
-					writer.WriteUInt32(identifier626);
+					writer.WriteTag(5, WireFormat.Varint);
+					writer.WriteUInt32(MaxRoomMB);
 				}
-				if (identifier627)
+				if (CodescanGameCode)
 				{
-					writer.WriteTag(6, identifier958.Varint);
-					writer.WriteBool(identifier627);
+					writer.WriteTag(6, WireFormat.Varint);
+					writer.WriteBool(CodescanGameCode);
 				}
-				if (identifier628 != null)
+				if (EncryptionKey != null)
 				{
-					writer.WriteTag(7, identifier958.LengthDelimited);
-					writer.WriteBytes(identifier628);
+					writer.WriteTag(7, WireFormat.LengthDelimited);
+					writer.WriteBytes(EncryptionKey);
 				}
 				// Each non-null element is written as its own field 8 entry, length-prefixed. Null
 				// elements are skipped without a gap, so a reader gets fewer entries than the list
 				// holds.
-				if (identifier629 != null && identifier629.Count > 0)
+				if (ValidEndpoints != null && ValidEndpoints.Count > 0)
 				{
-					foreach (identifier76.identifier141 element in identifier629)
+					foreach (Channel.Endpoint element in ValidEndpoints)
 					{
 						if(element == null) continue;
-						writer.WriteTag(8, identifier958.LengthDelimited);
+						writer.WriteTag(8, WireFormat.LengthDelimited);
 						// Passes the same cache id through, so the nested size used for the length
 						// prefix is the one cached during sizing.
 						writer.WriteMessage(element, sizeCacheId);
 					}
 				}
-				if (identifier630 != null)
+				if (DevelopmentServerRequiredVersion != null)
 				{
-					writer.WriteTag(9, identifier958.LengthDelimited);
-					writer.WriteString(identifier630);
+					writer.WriteTag(9, WireFormat.LengthDelimited);
+					writer.WriteString(DevelopmentServerRequiredVersion);
 				}
-				if (identifier631 != null)
+				if (DevelopmentServerLatestVersion != null)
 				{
-					writer.WriteTag(10, identifier958.LengthDelimited);
-					writer.WriteString(identifier631);
+					writer.WriteTag(10, WireFormat.LengthDelimited);
+					writer.WriteString(DevelopmentServerLatestVersion);
 				}
-				if (identifier632 != null)
+				if (DevelopmentServerDownloadUrl != null)
 				{
-					writer.WriteTag(11, identifier958.LengthDelimited);
-					writer.WriteString(identifier632);
+					writer.WriteTag(11, WireFormat.LengthDelimited);
+					writer.WriteString(DevelopmentServerDownloadUrl);
 				}
-				if (identifier633 != null)
+				if (DevelopmentServerReleaseNotes != null)
 				{
-					writer.WriteTag(12, identifier958.LengthDelimited);
-					writer.WriteString(identifier633);
+					writer.WriteTag(12, WireFormat.LengthDelimited);
+					writer.WriteString(DevelopmentServerReleaseNotes);
 				}
 				// Same rule as field 8: one tag per string, and null entries are dropped.
-				if (identifier634 != null && identifier634.Count > 0)
+				if (APIEndpoints != null && APIEndpoints.Count > 0)
 				{
-					foreach (string element in identifier634)
+					foreach (string element in APIEndpoints)
 					{
 						if(element == null) continue;
-						writer.WriteTag(13, identifier958.LengthDelimited);
+						writer.WriteTag(13, WireFormat.LengthDelimited);
 						writer.WriteString(element);
 					}
 				}
-				if (identifier635 != 0)
+				if (MaxRoomCloseAPIRequests != 0)
 				{
-					writer.WriteTag(14, identifier958.Varint);
-					writer.WriteUInt32(identifier635);
+					writer.WriteTag(14, WireFormat.Varint);
+					writer.WriteUInt32(MaxRoomCloseAPIRequests);
 				}
-				if (identifier636 != null)
+				if (ApiServerName != null)
 				{
-					writer.WriteTag(15, identifier958.LengthDelimited);
-					writer.WriteString(identifier636);
+					writer.WriteTag(15, WireFormat.LengthDelimited);
+					writer.WriteString(ApiServerName);
 				}
-				if (identifier637 != null)
+				if (ApiServerVersion != null)
 				{
-					writer.WriteTag(16, identifier958.LengthDelimited);
-					writer.WriteString(identifier637);
+					writer.WriteTag(16, WireFormat.LengthDelimited);
+					writer.WriteString(ApiServerVersion);
 				}
-				if (identifier638 != null)
+				if (ActivityLog != null)
 				{
-					writer.WriteTag(17, identifier958.LengthDelimited);
-					writer.WriteString(identifier638);
+					writer.WriteTag(17, WireFormat.LengthDelimited);
+					writer.WriteString(ActivityLog);
 				}
 			}
 			
@@ -225,139 +225,139 @@ namespace PlayerIOClient.Internal
 			/// Same scheme as the request parser. A wrong wire type for a known field throws, and
 			/// unknown numbers are skipped. A scalar field that repeats keeps the last value read.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int i, ti;
-				identifier958 wt;
+				WireFormat wt;
 				while (reader.ReadHeader(out i, out wt))
 				{
 					ti = i;
 					switch(ti)
 					{
 						case 1:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(1, "InstanceId");
+								throw new ProtocolBufferException.InvalidArgument(1, "InstanceId");
 							}
-							identifier622 = reader.ReadString();
+							InstanceId = reader.ReadString();
 							break;
 						case 2:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(2, "JoinedClusterName");
+								throw new ProtocolBufferException.InvalidArgument(2, "JoinedClusterName");
 							}
-							identifier623 = reader.ReadString();
+							JoinedClusterName = reader.ReadString();
 							break;
 						case 3:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(3, "MaxPlayersPerRoom");
+								throw new ProtocolBufferException.InvalidArgument(3, "MaxPlayersPerRoom");
 							}
-							identifier624 = reader.ReadUInt32();
+							MaxPlayersPerRoom = reader.ReadUInt32();
 							break;
 						case 4:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(4, "MaxCPUWatchTime");
+								throw new ProtocolBufferException.InvalidArgument(4, "MaxCPUWatchTime");
 							}
-							identifier625 = reader.ReadUInt32();
+							MaxCPUWatchTime = reader.ReadUInt32();
 							break;
 						case 5:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(5, "MaxRoomMB");
+								throw new ProtocolBufferException.InvalidArgument(5, "MaxRoomMB");
 							}
-							identifier626 = reader.ReadUInt32();
+							MaxRoomMB = reader.ReadUInt32();
 							break;
 						case 6:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(6, "CodescanGameCode");
+								throw new ProtocolBufferException.InvalidArgument(6, "CodescanGameCode");
 							}
-							identifier627 = reader.ReadBool();
+							CodescanGameCode = reader.ReadBool();
 							break;
 						case 7:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(7, "EncryptionKey");
+								throw new ProtocolBufferException.InvalidArgument(7, "EncryptionKey");
 							}
-							identifier628 = reader.ReadBytes();
+							EncryptionKey = reader.ReadBytes();
 							break;
 						case 8:
-							if(wt != identifier958.LengthDelimited)
+							if(wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(8, "ValidEndpoints");
+								throw new ProtocolBufferException.InvalidArgument(8, "ValidEndpoints");
 							}
 							// Each field 8 occurrence parses into a fresh element appended to the
 							// list. A list left from an earlier use is not cleared.
-							if (identifier629 == null) identifier629 = new List<identifier76.identifier141>();
-							identifier629.Add(reader.ReadMessage<identifier76.identifier141>(new identifier76.identifier141()));
+							if (ValidEndpoints == null) ValidEndpoints = new List<Channel.Endpoint>();
+							ValidEndpoints.Add(reader.ReadMessage<Channel.Endpoint>(new Channel.Endpoint()));
 							break;
 						case 9:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(9, "DevelopmentServerRequiredVersion");
+								throw new ProtocolBufferException.InvalidArgument(9, "DevelopmentServerRequiredVersion");
 							}
-							identifier630 = reader.ReadString();
+							DevelopmentServerRequiredVersion = reader.ReadString();
 							break;
 						case 10:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(10, "DevelopmentServerLatestVersion");
+								throw new ProtocolBufferException.InvalidArgument(10, "DevelopmentServerLatestVersion");
 							}
-							identifier631 = reader.ReadString();
+							DevelopmentServerLatestVersion = reader.ReadString();
 							break;
 						case 11:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(11, "DevelopmentServerDownloadUrl");
+								throw new ProtocolBufferException.InvalidArgument(11, "DevelopmentServerDownloadUrl");
 							}
-							identifier632 = reader.ReadString();
+							DevelopmentServerDownloadUrl = reader.ReadString();
 							break;
 						case 12:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(12, "DevelopmentServerReleaseNotes");
+								throw new ProtocolBufferException.InvalidArgument(12, "DevelopmentServerReleaseNotes");
 							}
-							identifier633 = reader.ReadString();
+							DevelopmentServerReleaseNotes = reader.ReadString();
 							break;
 						case 13:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(13, "APIEndpoints");
+								throw new ProtocolBufferException.InvalidArgument(13, "APIEndpoints");
 							}
 							// API endpoints accumulate one string per occurrence, just as the
 							// endpoint list does.
-							if (identifier634 == null) identifier634 = new List<string>();
-							identifier634.Add(reader.ReadString());
+							if (APIEndpoints == null) APIEndpoints = new List<string>();
+							APIEndpoints.Add(reader.ReadString());
 							break;
 						case 14:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(14, "MaxRoomCloseAPIRequests");
+								throw new ProtocolBufferException.InvalidArgument(14, "MaxRoomCloseAPIRequests");
 							}
-							identifier635 = reader.ReadUInt32();
+							MaxRoomCloseAPIRequests = reader.ReadUInt32();
 							break;
 						case 15:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(15, "ApiServerName");
+								throw new ProtocolBufferException.InvalidArgument(15, "ApiServerName");
 							}
-							identifier636 = reader.ReadString();
+							ApiServerName = reader.ReadString();
 							break;
 						case 16:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(16, "ApiServerVersion");
+								throw new ProtocolBufferException.InvalidArgument(16, "ApiServerVersion");
 							}
-							identifier637 = reader.ReadString();
+							ApiServerVersion = reader.ReadString();
 							break;
 						case 17:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(17, "ActivityLog");
+								throw new ProtocolBufferException.InvalidArgument(17, "ActivityLog");
 							}
-							identifier638 = reader.ReadString();
+							ActivityLog = reader.ReadString();
 							break;
 						default:
 							reader.Skip(i, wt);
@@ -379,83 +379,83 @@ namespace PlayerIOClient.Internal
 				// recount after fields change.
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(identifier622 != null)
+				if(InstanceId != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier622);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(InstanceId);
 				}
-				if(identifier623 != null)
+				if(JoinedClusterName != null)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetStringSize(identifier623);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetStringSize(JoinedClusterName);
 				}
-				if(identifier624 != 0)
+				if(MaxPlayersPerRoom != 0)
 				{
-					size += identifier979.GetTagSize(3) + identifier979.GetUInt32Size(identifier624);
+					size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetUInt32Size(MaxPlayersPerRoom);
 				}
-				if(identifier625 != 0)
+				if(MaxCPUWatchTime != 0)
 				{
-					size += identifier979.GetTagSize(4) + identifier979.GetUInt32Size(identifier625);
+					size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetUInt32Size(MaxCPUWatchTime);
 				}
-				if(identifier626 != 0)
+				if(MaxRoomMB != 0)
 				{
-					size += identifier979.GetTagSize(5) + identifier979.GetUInt32Size(identifier626);
+					size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetUInt32Size(MaxRoomMB);
 				}
-				if(identifier627)
+				if(CodescanGameCode)
 				{
-					size += identifier979.GetTagSize(6) + identifier979.GetBoolSize(identifier627);
+					size += CodedOutputStreamComputeSize.GetTagSize(6) + CodedOutputStreamComputeSize.GetBoolSize(CodescanGameCode);
 				}
-				if(identifier628 != null)
+				if(EncryptionKey != null)
 				{
-					size += identifier979.GetTagSize(7) + identifier979.GetBytesSize(identifier628);
+					size += CodedOutputStreamComputeSize.GetTagSize(7) + CodedOutputStreamComputeSize.GetBytesSize(EncryptionKey);
 				}
-				if(identifier629 != null && identifier629.Count > 0)
+				if(ValidEndpoints != null && ValidEndpoints.Count > 0)
 				{
-					foreach(identifier76.identifier141 element in identifier629)
+					foreach(Channel.Endpoint element in ValidEndpoints)
 					{
 						if(element == null) continue;
 						// Nested sizes are computed under the same id, so each element also caches
 						// its own size for the write pass.
-						size += identifier979.GetTagSize(8) + identifier979.GetMessageSize(element, sizeCacheId);
+						size += CodedOutputStreamComputeSize.GetTagSize(8) + CodedOutputStreamComputeSize.GetMessageSize(element, sizeCacheId);
 					}
 				}
-				if(identifier630 != null)
+				if(DevelopmentServerRequiredVersion != null)
 				{
-					size += identifier979.GetTagSize(9) + identifier979.GetStringSize(identifier630);
+					size += CodedOutputStreamComputeSize.GetTagSize(9) + CodedOutputStreamComputeSize.GetStringSize(DevelopmentServerRequiredVersion);
 				}
-				if(identifier631 != null)
+				if(DevelopmentServerLatestVersion != null)
 				{
-					size += identifier979.GetTagSize(10) + identifier979.GetStringSize(identifier631);
+					size += CodedOutputStreamComputeSize.GetTagSize(10) + CodedOutputStreamComputeSize.GetStringSize(DevelopmentServerLatestVersion);
 				}
-				if(identifier632 != null)
+				if(DevelopmentServerDownloadUrl != null)
 				{
-					size += identifier979.GetTagSize(11) + identifier979.GetStringSize(identifier632);
+					size += CodedOutputStreamComputeSize.GetTagSize(11) + CodedOutputStreamComputeSize.GetStringSize(DevelopmentServerDownloadUrl);
 				}
-				if(identifier633 != null)
+				if(DevelopmentServerReleaseNotes != null)
 				{
-					size += identifier979.GetTagSize(12) + identifier979.GetStringSize(identifier633);
+					size += CodedOutputStreamComputeSize.GetTagSize(12) + CodedOutputStreamComputeSize.GetStringSize(DevelopmentServerReleaseNotes);
 				}
-				if(identifier634 != null && identifier634.Count > 0)
+				if(APIEndpoints != null && APIEndpoints.Count > 0)
 				{
-					foreach(string element in identifier634)
+					foreach(string element in APIEndpoints)
 					{
 						if(element == null) continue;
-						size += identifier979.GetTagSize(13) + identifier979.GetStringSize(element);
+						size += CodedOutputStreamComputeSize.GetTagSize(13) + CodedOutputStreamComputeSize.GetStringSize(element);
 					}
 				}
-				if(identifier635 != 0)
+				if(MaxRoomCloseAPIRequests != 0)
 				{
-					size += identifier979.GetTagSize(14) + identifier979.GetUInt32Size(identifier635);
+					size += CodedOutputStreamComputeSize.GetTagSize(14) + CodedOutputStreamComputeSize.GetUInt32Size(MaxRoomCloseAPIRequests);
 				}
-				if(identifier636 != null)
+				if(ApiServerName != null)
 				{
-					size += identifier979.GetTagSize(15) + identifier979.GetStringSize(identifier636);
+					size += CodedOutputStreamComputeSize.GetTagSize(15) + CodedOutputStreamComputeSize.GetStringSize(ApiServerName);
 				}
-				if(identifier637 != null)
+				if(ApiServerVersion != null)
 				{
-					size += identifier979.GetTagSize(16) + identifier979.GetStringSize(identifier637);
+					size += CodedOutputStreamComputeSize.GetTagSize(16) + CodedOutputStreamComputeSize.GetStringSize(ApiServerVersion);
 				}
-				if(identifier638 != null)
+				if(ActivityLog != null)
 				{
-					size += identifier979.GetTagSize(17) + identifier979.GetStringSize(identifier638);
+					size += CodedOutputStreamComputeSize.GetTagSize(17) + CodedOutputStreamComputeSize.GetStringSize(ActivityLog);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;

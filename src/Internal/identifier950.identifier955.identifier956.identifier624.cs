@@ -2,18 +2,18 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
 		/// <summary>
 		/// Wraps the call that sends the request type and parses the reply into T through Convert.
 		/// Each public field maps onto one request field.
 		/// </summary>
-		public abstract class identifier639<T>
+		public abstract class JoinClusterCaller<T>
 		{
-			public identifier76 Channel;
+			public Channel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
-			public abstract T Convert(identifier621 output);
+			public abstract T Convert(JoinClusterSuccess output);
 			public string ClusterAccessKey;
 			public bool IsDevelopmentServer;
 			public List<int> Ports;
@@ -32,21 +32,21 @@ namespace PlayerIOClient.Internal
 			{
 				// Blocks until the reply arrives, then converts it. The Ports list is handed over
 				// as the same reference, not copied here.
-				return Convert(Channel.Call<identifier606, identifier621, PlayerIOError>(504, new identifier606(){
-					identifier607 = ClusterAccessKey,
-					identifier608 = IsDevelopmentServer,
-					identifier609 = Ports,
-					identifier610 = MachineName,
-					identifier611 = Version,
-					identifier612 = MachineId,
-					identifier613 = os,
-					identifier614 = cpu,
-					identifier615 = cpuCores,
-					identifier616 = cpuLogicalCores,
-					identifier617 = cpuAddressWidth,
-					identifier618 = cpuMaxClockSpeed,
-					identifier619 = ramMegabytes,
-					identifier620 = ramSpeed
+				return Convert(Channel.Call<JoinClusterArguments, JoinClusterSuccess, PlayerIOError>(504, new JoinClusterArguments(){
+					ClusterAccessKey = ClusterAccessKey,
+					IsDevelopmentServer = IsDevelopmentServer,
+					Ports = Ports,
+					MachineName = MachineName,
+					Version = Version,
+					MachineId = MachineId,
+					Os = os,
+					Cpu = cpu,
+					CpuCores = cpuCores,
+					CpuLogicalCores = cpuLogicalCores,
+					CpuAddressWidth = cpuAddressWidth,
+					CpuMaxClockSpeed = cpuMaxClockSpeed,
+					RamMegabytes = ramMegabytes,
+					RamSpeed = ramSpeed
 				}));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -57,21 +57,21 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier606, identifier621, PlayerIOError>(504, new identifier606(){
-						identifier607 = ClusterAccessKey,
-						identifier608 = IsDevelopmentServer,
-						identifier609 = Ports,
-						identifier610 = MachineName,
-						identifier611 = Version,
-						identifier612 = MachineId,
-						identifier613 = os,
-						identifier614 = cpu,
-						identifier615 = cpuCores,
-						identifier616 = cpuLogicalCores,
-						identifier617 = cpuAddressWidth,
-						identifier618 = cpuMaxClockSpeed,
-						identifier619 = ramMegabytes,
-						identifier620 = ramSpeed
+					Channel.Call<JoinClusterArguments, JoinClusterSuccess, PlayerIOError>(504, new JoinClusterArguments(){
+						ClusterAccessKey = ClusterAccessKey,
+						IsDevelopmentServer = IsDevelopmentServer,
+						Ports = Ports,
+						MachineName = MachineName,
+						Version = Version,
+						MachineId = MachineId,
+						Os = os,
+						Cpu = cpu,
+						CpuCores = cpuCores,
+						CpuLogicalCores = cpuLogicalCores,
+						CpuAddressWidth = cpuAddressWidth,
+						CpuMaxClockSpeed = cpuMaxClockSpeed,
+						RamMegabytes = ramMegabytes,
+						RamSpeed = ramSpeed
 					}, success, onError);
 					return;
 				}
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
 			/// Convert runs even when no success callback was given. Its result is passed on only
 			/// when a callback exists.
 			/// </summary>
-			private void success(identifier621 output)
+			private void success(JoinClusterSuccess output)
 			{
 				T r = Convert(output);
 				if (this.onSuccess != null) 

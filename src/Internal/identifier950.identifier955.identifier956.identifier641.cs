@@ -2,127 +2,127 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier606 : identifier954
+		public partial class JoinClusterArguments : IMessageLite
 		{
 			/// <summary>
 			/// Reads fields until the reader reports no more headers. A known field number with the
 			/// wrong wire type throws, naming the field. Unknown numbers are skipped, so fields
 			/// added by a newer peer do not break parsing.
 			/// </summary>
-			public void Deserialize(identifier978 reader)
+			public void Deserialize(CodedInputStream reader)
 			{
 				int i, ti;
-				identifier958 wt;
+				WireFormat wt;
 				while (reader.ReadHeader(out i, out wt))
 				{
 					ti = i;
 					switch(ti)
 					{
 						case 1:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(1, "ClusterAccessKey");
+								throw new ProtocolBufferException.InvalidArgument(1, "ClusterAccessKey");
 							}
-							identifier607 = reader.ReadString();
+							ClusterAccessKey = reader.ReadString();
 							break;
 						case 2:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(2, "IsDevelopmentServer");
+								throw new ProtocolBufferException.InvalidArgument(2, "IsDevelopmentServer");
 							}
-							identifier608 = reader.ReadBool();
+							IsDevelopmentServer = reader.ReadBool();
 							break;
 						case 3:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(3, "Ports");
+								throw new ProtocolBufferException.InvalidArgument(3, "Ports");
 							}
 							// Ports is a repeated field, with one header per value. The list is
 							// created on the first entry and grows with each later one, so it
 							// stays null when no port arrives.
-							if (identifier609 == null) identifier609 = new List<int>();
+							if (Ports == null) Ports = new List<int>();
 							// Values are appended, so entries already in a reused instance are
 							// kept ahead of the newly read ones.
-							identifier609.Add(reader.ReadInt32());
+							Ports.Add(reader.ReadInt32());
 							break;
 						case 4:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(4, "MachineName");
+								throw new ProtocolBufferException.InvalidArgument(4, "MachineName");
 							}
-							identifier610 = reader.ReadString();
+							MachineName = reader.ReadString();
 							break;
 						case 5:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(5, "Version");
+								throw new ProtocolBufferException.InvalidArgument(5, "Version");
 							}
-							identifier611 = reader.ReadString();
+							Version = reader.ReadString();
 							break;
 						case 10:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(10, "MachineId");
+								throw new ProtocolBufferException.InvalidArgument(10, "MachineId");
 							}
-							identifier612 = reader.ReadString();
+							MachineId = reader.ReadString();
 							break;
 						case 11:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(11, "os");
+								throw new ProtocolBufferException.InvalidArgument(11, "os");
 							}
-							identifier613 = reader.ReadString();
+							Os = reader.ReadString();
 							break;
 						case 12:
-							if (wt != identifier958.LengthDelimited)
+							if (wt != WireFormat.LengthDelimited)
 							{
-								throw new identifier973.identifier974(12, "cpu");
+								throw new ProtocolBufferException.InvalidArgument(12, "cpu");
 							}
-							identifier614 = reader.ReadString();
+							Cpu = reader.ReadString();
 							break;
 						case 13:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(13, "cpuCores");
+								throw new ProtocolBufferException.InvalidArgument(13, "cpuCores");
 							}
-							identifier615 = reader.ReadUInt32();
+							CpuCores = reader.ReadUInt32();
 							break;
 						case 14:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(14, "cpuLogicalCores");
+								throw new ProtocolBufferException.InvalidArgument(14, "cpuLogicalCores");
 							}
-							identifier616 = reader.ReadUInt32();
+							CpuLogicalCores = reader.ReadUInt32();
 							break;
 						case 15:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(15, "cpuAddressWidth");
+								throw new ProtocolBufferException.InvalidArgument(15, "cpuAddressWidth");
 							}
-							identifier617 = reader.ReadUInt32();
+							CpuAddressWidth = reader.ReadUInt32();
 							break;
 						case 16:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(16, "cpuMaxClockSpeed");
+								throw new ProtocolBufferException.InvalidArgument(16, "cpuMaxClockSpeed");
 							}
-							identifier618 = reader.ReadUInt32();
+							CpuMaxClockSpeed = reader.ReadUInt32();
 							break;
 						case 17:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(17, "ramMegabytes");
+								throw new ProtocolBufferException.InvalidArgument(17, "ramMegabytes");
 							}
-							identifier619 = reader.ReadUInt32();
+							RamMegabytes = reader.ReadUInt32();
 							break;
 						case 18:
-							if (wt != identifier958.Varint)
+							if (wt != WireFormat.Varint)
 							{
-								throw new identifier973.identifier974(18, "ramSpeed");
+								throw new ProtocolBufferException.InvalidArgument(18, "ramSpeed");
 							}
-							identifier620 = reader.ReadUInt32();
+							RamSpeed = reader.ReadUInt32();
 							break;
 						// Skipping needs the wire type to know how many bytes to pass over.
 						default:
@@ -141,69 +141,69 @@ namespace PlayerIOClient.Internal
 			{
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(identifier607 != null)
+				if(ClusterAccessKey != null)
 				{
-					size += identifier979.GetTagSize(1) + identifier979.GetStringSize(identifier607);
+					size += CodedOutputStreamComputeSize.GetTagSize(1) + CodedOutputStreamComputeSize.GetStringSize(ClusterAccessKey);
 				}
 				// A false flag takes no space. Only true is counted, matching proto3-style default
 				// omission.
-				if(identifier608)
+				if(IsDevelopmentServer)
 				{
-					size += identifier979.GetTagSize(2) + identifier979.GetBoolSize(identifier608);
+					size += CodedOutputStreamComputeSize.GetTagSize(2) + CodedOutputStreamComputeSize.GetBoolSize(IsDevelopmentServer);
 				}
 				// Each port adds its own tag plus value, not one packed block.
-				if(identifier609 != null && identifier609.Count > 0)
+				if(Ports != null && Ports.Count > 0)
 				{
-					foreach(int v in identifier609)
+					foreach(int v in Ports)
 					{
-						size += identifier979.GetTagSize(3) + identifier979.GetInt32Size(v);
+						size += CodedOutputStreamComputeSize.GetTagSize(3) + CodedOutputStreamComputeSize.GetInt32Size(v);
 					}
 				}
-				if(identifier610 != null)
+				if(MachineName != null)
 				{
-					size += identifier979.GetTagSize(4) + identifier979.GetStringSize(identifier610);
+					size += CodedOutputStreamComputeSize.GetTagSize(4) + CodedOutputStreamComputeSize.GetStringSize(MachineName);
 				}
-				if(identifier611 != null)
+				if(Version != null)
 				{
-					size += identifier979.GetTagSize(5) + identifier979.GetStringSize(identifier611);
+					size += CodedOutputStreamComputeSize.GetTagSize(5) + CodedOutputStreamComputeSize.GetStringSize(Version);
 				}
-				if(identifier612 != null)
+				if(MachineId != null)
 				{
-					size += identifier979.GetTagSize(10) + identifier979.GetStringSize(identifier612);
+					size += CodedOutputStreamComputeSize.GetTagSize(10) + CodedOutputStreamComputeSize.GetStringSize(MachineId);
 				}
-				if(identifier613 != null)
+				if(Os != null)
 				{
-					size += identifier979.GetTagSize(11) + identifier979.GetStringSize(identifier613);
+					size += CodedOutputStreamComputeSize.GetTagSize(11) + CodedOutputStreamComputeSize.GetStringSize(Os);
 				}
-				if(identifier614 != null)
+				if(Cpu != null)
 				{
-					size += identifier979.GetTagSize(12) + identifier979.GetStringSize(identifier614);
+					size += CodedOutputStreamComputeSize.GetTagSize(12) + CodedOutputStreamComputeSize.GetStringSize(Cpu);
 				}
 				// Zero is the default and takes no bytes. Each nonzero uint adds a tag plus a 1 to
 				// 5 byte varint, for example 1 byte for 100 and 2 bytes for 300.
-				if(identifier615 != 0)
+				if(CpuCores != 0)
 				{
-					size += identifier979.GetTagSize(13) + identifier979.GetUInt32Size(identifier615);
+					size += CodedOutputStreamComputeSize.GetTagSize(13) + CodedOutputStreamComputeSize.GetUInt32Size(CpuCores);
 				}
-				if(identifier616 != 0)
+				if(CpuLogicalCores != 0)
 				{
-					size += identifier979.GetTagSize(14) + identifier979.GetUInt32Size(identifier616);
+					size += CodedOutputStreamComputeSize.GetTagSize(14) + CodedOutputStreamComputeSize.GetUInt32Size(CpuLogicalCores);
 				}
-				if(identifier617 != 0)
+				if(CpuAddressWidth != 0)
 				{
-					size += identifier979.GetTagSize(15) + identifier979.GetUInt32Size(identifier617);
+					size += CodedOutputStreamComputeSize.GetTagSize(15) + CodedOutputStreamComputeSize.GetUInt32Size(CpuAddressWidth);
 				}
-				if(identifier618 != 0)
+				if(CpuMaxClockSpeed != 0)
 				{
-					size += identifier979.GetTagSize(16) + identifier979.GetUInt32Size(identifier618);
+					size += CodedOutputStreamComputeSize.GetTagSize(16) + CodedOutputStreamComputeSize.GetUInt32Size(CpuMaxClockSpeed);
 				}
-				if(identifier619 != 0)
+				if(RamMegabytes != 0)
 				{
-					size += identifier979.GetTagSize(17) + identifier979.GetUInt32Size(identifier619);
+					size += CodedOutputStreamComputeSize.GetTagSize(17) + CodedOutputStreamComputeSize.GetUInt32Size(RamMegabytes);
 				}
-				if(identifier620 != 0)
+				if(RamSpeed != 0)
 				{
-					size += identifier979.GetTagSize(18) + identifier979.GetUInt32Size(identifier620);
+					size += CodedOutputStreamComputeSize.GetTagSize(18) + CodedOutputStreamComputeSize.GetUInt32Size(RamSpeed);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier76
+	public abstract partial class Channel
 	{
-		public partial class identifier640 : identifier954
+		public partial class ServerHeartbeatArguments : IMessageLite
 		{
 			/// <summary>
-			/// The per-id size cache used by CalculateSize in the other half (identifier640 in
+			/// The per-id size cache used by CalculateSize in the other half (ServerHeartbeatArguments in
 			/// ProtobufProtocol.cs).
 			/// </summary>
 			private object cachedSizeId;
@@ -20,8 +20,8 @@ namespace PlayerIOClient.Internal
 			private int intValue5;
 			private int intValue6;
 			private int intValue7;
-			private List<identifier658> firstList;
-			private List<identifier664> secondList;
+			private List<RoomsData> firstList;
+			private List<GameUsage> secondList;
 			private uint uintValue1;
 			private uint uintValue2;
 			private uint uintValue3;
@@ -74,12 +74,12 @@ namespace PlayerIOClient.Internal
 				get { return intValue7; }
 				set { intValue7 = value; }
 			}
-			public List<identifier658> RunningRooms
+			public List<RoomsData> RunningRooms
 			{
 				get { return firstList; }
 				set { firstList = value; }
 			}
-			public List<identifier664> UsedResources
+			public List<GameUsage> UsedResources
 			{
 				get { return secondList; }
 				set { secondList = value; }

@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal {
       output.AppendLine(i+"#region Protobuf: "+msg.Name);
       output.AppendLine(i+"public class "+msg.Name+" : IProtobufMessage{");
       foreach(var field in msg.Fields) {
-        if(field.Option==identifier956.Repeated) {
+        if(field.Option==FieldOptions.Repeated) {
           output.AppendLine(i+"\tpublic List<"+field.CSharpType+"> "+field.Name+"{get;set;} //FieldNumber="+field.FieldNumber);
         }else{
           output.AppendLine(i+"\tpublic "+field.CSharpType+" "+field.Name+" {get;set;} //FieldNumber="+field.FieldNumber);
@@ -67,20 +67,20 @@ namespace PlayerIOClient.Internal {
       output.AppendLine(i+"\tpublic void Serialize(ProtobufWriter writer, object sizeCacheId) {");
       foreach(var field in msg.Fields) {
         switch(field.Option) {
-          case identifier956.Optional:
+          case FieldOptions.Optional:
             // An optional field equal to default(T) (0, false, null, or the enum's zero value) is
             // not written. A value set to the default therefore reads back the same as an absent
             // one.
             output.AppendLine(i+"\t\tif( "+field.Name+" != default("+field.CSharpType+") ){ "+getWriteValue(field, field.Name)+" }");
             break;
-          case identifier956.Required:
+          case FieldOptions.Required:
             if(field.CSharpTypeCanBeNull) {
               output.AppendLine(i+"\t\tif( "+field.Name+" != null ){ "+getWriteValue(field, field.Name)+" }else{throw new ProtobufException.RequiredField(\"Required protobuf field was null: "+field.Name+"\"); }");
             }else{
               output.AppendLine(i+"\t\t"+getWriteValue(field, field.Name));
             }
             break;
-          case identifier956.Repeated:
+          case FieldOptions.Repeated:
             // Write repeated
             var writeSingle = getWriteValue(field, "x")+";";
             if(field.CSharpTypeCanBeNull) {
@@ -91,7 +91,7 @@ namespace PlayerIOClient.Internal {
             output.AppendLine(i+"\t\tif( "+field.Name+"!=null && "+field.Name+".Count>0 ){ foreach(var x in "+field.Name+" ){ "+writeSingle+" } }");
             break; 
           default:
-            throw new identifier973("Unknown option: "+field.Option);
+            throw new ProtocolBufferException("Unknown option: "+field.Option);
         }
       }
       output.AppendLine(i+"\t}");
@@ -103,7 +103,7 @@ namespace PlayerIOClient.Internal {
       foreach(var field in msg.Fields) {
         // A repeated list is only created when its first element arrives. A message with no
         // elements for that field leaves the property null.
-        string prefix = field.Option==identifier956.Repeated ? " if("+field.Name+"==null){"+field.Name+"=new List<"+field.CSharpType+">();}; " : "";
+        string prefix = field.Option==FieldOptions.Repeated ? " if("+field.Name+"==null){"+field.Name+"=new List<"+field.CSharpType+">();}; " : "";
         // A known field number arriving with a different wire type aborts the read with
         // InvalidProtobufStream.
         output.AppendLine(i+"\t\t\t\tcase "+field.FieldNumber+": if(wireType==WireType."+field.WireType+"){ "+prefix+getReadValue(field)+" }else{throw new ProtobufException.InvalidProtobufStream("+field.FieldNumber+",\""+field.Name+"\");};break;");
@@ -130,17 +130,17 @@ namespace PlayerIOClient.Internal {
       // computed size disagrees with the bytes actually written.
       foreach(var field in msg.Fields) {
         switch(field.Option) {
-          case identifier956.Optional:
+          case FieldOptions.Optional:
             output.AppendLine(i+"\t\tif( "+field.Name+" != default("+field.CSharpType+") ){ size += "+getCalculateSize(field, field.Name)+"; }");
             break;
-          case identifier956.Required:
+          case FieldOptions.Required:
             if(field.CSharpTypeCanBeNull) {
               output.AppendLine(i+"\t\tif( "+field.Name+" != null ){ size += "+getCalculateSize(field, field.Name)+"; }else{throw new ProtobufException.RequiredField(\"Required protobuf field was null: "+field.Name+"\"); }");
             }else{
               output.AppendLine(i+"\t\tsize += "+getCalculateSize(field, field.Name)+";");
             }
             break;
-          case identifier956.Repeated:
+          case FieldOptions.Repeated:
             var writeSingle = "size += "+getCalculateSize(field, "x")+";";
             if(field.CSharpTypeCanBeNull) {
               writeSingle = "if(x!=null){ "+writeSingle+" }";
@@ -148,7 +148,7 @@ namespace PlayerIOClient.Internal {
             output.AppendLine(i+"\t\tif( "+field.Name+"!=null && "+field.Name+".Count>0 ){ foreach(var x in "+field.Name+" ){ "+writeSingle+" } }");
             break;
           default:
-            throw new identifier973("Unknown option: "+field.Option);
+            throw new ProtocolBufferException("Unknown option: "+field.Option);
         }
       }
       output.AppendLine(i+"\t\tcachedSizeId = sizeCacheId;");
@@ -164,8 +164,8 @@ namespace PlayerIOClient.Internal {
     private string getReadValue(ProtobufField field) {
       // Repeated fields append each value read, while singular fields overwrite, so the last
       // occurrence wins.
-      var prefix = field.Option==identifier956.Repeated ? field.Name+".Add(" : field.Name+" = ";
-      var suffix = field.Option==identifier956.Repeated ? ");" : ";";
+      var prefix = field.Option==FieldOptions.Repeated ? field.Name+".Add(" : field.Name+" = ";
+      var suffix = field.Option==FieldOptions.Repeated ? ");" : ";";
       if(field is ProtobufPrimitiveField) {
         var f = (ProtobufPrimitiveField)field;
         return prefix+"reader.Read"+f.Type+"()"+suffix;
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal {
         // size paths use the same cast.
         return prefix+"("+field.CSharpType+")reader.ReadInt32()"+suffix;
       }else{
-        throw new identifier973("Unexpected field:"+field.GetType().FullName);
+        throw new ProtocolBufferException("Unexpected field:"+field.GetType().FullName);
       }
     }
 
@@ -190,7 +190,7 @@ namespace PlayerIOClient.Internal {
       }else if(field is ProtobufEnumField) {
         return "writer.WriteTag("+field.FieldNumber+",WireType."+field.WireType+"); writer.WriteInt32((int)"+variableName+");";
       }else{
-        throw new identifier973("Unexpected field:"+field.GetType().FullName);
+        throw new ProtocolBufferException("Unexpected field:"+field.GetType().FullName);
       }
     }
 
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal {
       }else if(field is ProtobufEnumField) {
         result += "ProtobufSizeCalculator.GetInt32Size((int)"+variableName+")";
       }else{
-        throw new identifier973("Unexpected field:"+field.GetType().FullName);
+        throw new ProtocolBufferException("Unexpected field:"+field.GetType().FullName);
       }
       return result+")";
     }
@@ -217,11 +217,11 @@ namespace PlayerIOClient.Internal {
   internal abstract class ProtobufField {
     public readonly string Name;
     public readonly string CSharpType;
-    public readonly identifier958 WireType;
+    public readonly WireFormat WireType;
     public readonly int FieldNumber;
-    public readonly identifier956 Option;
+    public readonly FieldOptions Option;
     public readonly bool CSharpTypeCanBeNull;
-    public ProtobufField(string name, string cSharpType, identifier958 wireType, int fieldNumber, identifier956 option, bool cSharpTypeCanBeNull) {
+    public ProtobufField(string name, string cSharpType, WireFormat wireType, int fieldNumber, FieldOptions option, bool cSharpTypeCanBeNull) {
       if(fieldNumber < 1 || (fieldNumber >= 19000 && fieldNumber <= 19999)) { // Note: Protocol buffers does not allow the reserved field ranges here
         throw new ArgumentOutOfRangeException("Invalid protobuf field number: "+fieldNumber);
       }
@@ -235,57 +235,57 @@ namespace PlayerIOClient.Internal {
   }
 
   internal class ProtobufPrimitiveField : ProtobufField {
-    public readonly identifier955 Type;
+    public readonly FieldType Type;
     /// <summary>
     /// Tag is the field number and is checked against the reserved ranges in the base constructor.
     /// </summary>
-    public ProtobufPrimitiveField(string name, identifier955 type, int tag, identifier956 option) : base(name, getCSharpType(type), getWireType(type), tag, option, getCanBeNull(type)) {
+    public ProtobufPrimitiveField(string name, FieldType type, int tag, FieldOptions option) : base(name, getCSharpType(type), getWireType(type), tag, option, getCanBeNull(type)) {
       Type = type;
     }
-    public static string getCSharpType(identifier955 type) {
+    public static string getCSharpType(FieldType type) {
       switch(type) {
-        case identifier955.Double: return "double";
-        case identifier955.Float: return "float";
-        case identifier955.Int32: return "int";
-        case identifier955.Int64: return "long";
-        case identifier955.UInt32: return "uint";
-        case identifier955.UInt64: return "ulong";
-        case identifier955.SInt32: return "int";
-        case identifier955.SInt64: return "long";
-        case identifier955.Fixed32: return "uint";
-        case identifier955.Fixed64: return "ulong";
-        case identifier955.SFixed32: return "int";
-        case identifier955.SFixed64: return "long";
-        case identifier955.Bool: return "bool";
-        case identifier955.String: return "string";
-        case identifier955.Bytes: return "byte[]";
-        default: throw new identifier973("unknown type:"+type);
+        case FieldType.Double: return "double";
+        case FieldType.Float: return "float";
+        case FieldType.Int32: return "int";
+        case FieldType.Int64: return "long";
+        case FieldType.UInt32: return "uint";
+        case FieldType.UInt64: return "ulong";
+        case FieldType.SInt32: return "int";
+        case FieldType.SInt64: return "long";
+        case FieldType.Fixed32: return "uint";
+        case FieldType.Fixed64: return "ulong";
+        case FieldType.SFixed32: return "int";
+        case FieldType.SFixed64: return "long";
+        case FieldType.Bool: return "bool";
+        case FieldType.String: return "string";
+        case FieldType.Bytes: return "byte[]";
+        default: throw new ProtocolBufferException("unknown type:"+type);
       }
     }
-    public static identifier958 getWireType(identifier955 type) {
+    public static WireFormat getWireType(FieldType type) {
       switch(type) {
-        case identifier955.Double: return identifier958.Fixed64;
-        case identifier955.Float: return identifier958.Fixed32;
-        case identifier955.Int32: return identifier958.Varint;
-        case identifier955.Int64: return identifier958.Varint;
-        case identifier955.UInt32: return identifier958.Varint;
-        case identifier955.UInt64: return identifier958.Varint;
-        case identifier955.SInt32: return identifier958.Varint;
-        case identifier955.SInt64: return identifier958.Varint;
-        case identifier955.Fixed32: return identifier958.Fixed32;
-        case identifier955.Fixed64: return identifier958.Fixed64;
-        case identifier955.SFixed32: return identifier958.Fixed32;
-        case identifier955.SFixed64: return identifier958.Fixed64;
-        case identifier955.Bool: return identifier958.Varint;
-        case identifier955.String: return identifier958.LengthDelimited;
-        case identifier955.Bytes: return identifier958.LengthDelimited;
-        default: throw new identifier973("unknown type:"+type);
+        case FieldType.Double: return WireFormat.Fixed64;
+        case FieldType.Float: return WireFormat.Fixed32;
+        case FieldType.Int32: return WireFormat.Varint;
+        case FieldType.Int64: return WireFormat.Varint;
+        case FieldType.UInt32: return WireFormat.Varint;
+        case FieldType.UInt64: return WireFormat.Varint;
+        case FieldType.SInt32: return WireFormat.Varint;
+        case FieldType.SInt64: return WireFormat.Varint;
+        case FieldType.Fixed32: return WireFormat.Fixed32;
+        case FieldType.Fixed64: return WireFormat.Fixed64;
+        case FieldType.SFixed32: return WireFormat.Fixed32;
+        case FieldType.SFixed64: return WireFormat.Fixed64;
+        case FieldType.Bool: return WireFormat.Varint;
+        case FieldType.String: return WireFormat.LengthDelimited;
+        case FieldType.Bytes: return WireFormat.LengthDelimited;
+        default: throw new ProtocolBufferException("unknown type:"+type);
       }
     }
-    public static bool getCanBeNull(identifier955 type) {
+    public static bool getCanBeNull(FieldType type) {
       switch(type) {
-        case identifier955.String:
-        case identifier955.Bytes:
+        case FieldType.String:
+        case FieldType.Bytes:
           return true;
         default:
           return false;
@@ -298,12 +298,12 @@ namespace PlayerIOClient.Internal {
     /// Message fields are always length-delimited and treated as nullable, so required ones get a
     /// null check.
     /// </summary>
-    public ProtobufMessageField(string name, string cSharpType, int tag, identifier956 option) : base(name, cSharpType, identifier958.LengthDelimited, tag, option, true) {
+    public ProtobufMessageField(string name, string cSharpType, int tag, FieldOptions option) : base(name, cSharpType, WireFormat.LengthDelimited, tag, option, true) {
     }
   }
 
   internal class ProtobufEnumField : ProtobufField {
-    public ProtobufEnumField(string name, string enumCSharpType, int tag, identifier956 option) : base(name, enumCSharpType, identifier958.Varint, tag, option, false) {
+    public ProtobufEnumField(string name, string enumCSharpType, int tag, FieldOptions option) : base(name, enumCSharpType, WireFormat.Varint, tag, option, false) {
     }
   }
 

@@ -2,7 +2,7 @@
 
 using scg = global::System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-  public abstract partial class identifier76 {
+  public abstract partial class Channel {
     #region Messages
     public partial class GetHostsForIdInput : IMessage {
       public GetHostsForIdInput() { }
@@ -850,7 +850,7 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-    public partial class identifier406 : IMessage {
+    public partial class GameRequestsSendArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
 
@@ -858,12 +858,12 @@ namespace PlayerIOClient.Internal {
       private scg::List<KeyValuePair> _data;
       private scg::List<string> _recipients;
 
-      public string identifier407 {
+      public string RequestType {
         get { return _type; }
         set { _type = value; }
       }
 
-      public scg::List<KeyValuePair> identifier408 {
+      public scg::List<KeyValuePair> RequestData {
         get { return _data; }
         set { _data = value; }
       }

@@ -19,31 +19,31 @@ namespace Backend {
 		/// the goal, and answers CompletedNow only when this change reached the goal.
 		/// </summary>
 		private void RegisterAchievements() {
-			On<identifier76.identifier431, identifier76.identifier433>(271, (session, args) => {
+			On<Channel.AchievementsRefreshArguments, Channel.AchievementsRefreshSuccess>(271, (session, args) => {
 				var userId = Require(session).UserId;
 				lock (this) {
 					var version = achievementVersion(userId);
-					return new identifier76.identifier433 { identifier434 = version, identifier435 = version == args.identifier432 ? null : achievementsOf(userId) };
+					return new Channel.AchievementsRefreshSuccess { Version = version, Achievements = version == args.LastVersion ? null : achievementsOf(userId) };
 				}
 			});
-			On<identifier76.GetAchievementsInput, identifier76.GetAchievementsOutput>(274, (session, args) => {
+			On<Channel.GetAchievementsInput, Channel.GetAchievementsOutput>(274, (session, args) => {
 				Require(session);
-				var output = new identifier76.GetAchievementsOutput { UserAchievements = new List<identifier76.UserAchievements>() };
+				var output = new Channel.GetAchievementsOutput { UserAchievements = new List<Channel.UserAchievements>() };
 				lock (this) foreach (var userId in args.UserIds ?? new List<string>())
-					output.UserAchievements.Add(new identifier76.UserAchievements { UserId = userId, Achievements = achievementsOf(userId) });
+					output.UserAchievements.Add(new Channel.UserAchievements { UserId = userId, Achievements = achievementsOf(userId) });
 				return output;
 			});
-			On<identifier76.SetAchievementProgressMessage, identifier76.SetAchievementProgressResult>(277, (session, args) =>
+			On<Channel.SetAchievementProgressMessage, Channel.SetAchievementProgressResult>(277, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => args.Progress));
-			On<identifier76.IncrementAchievementProgressMessage, identifier76.SetAchievementProgressResult>(280, (session, args) =>
+			On<Channel.IncrementAchievementProgressMessage, Channel.SetAchievementProgressResult>(280, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => current + args.ProgressDelta));
-			On<identifier76.GetAchievementProgressMessage, identifier76.SetAchievementProgressResult>(283, (session, args) =>
+			On<Channel.GetAchievementProgressMessage, Channel.SetAchievementProgressResult>(283, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => Math.Max(current, args.Progress)));
-			On<identifier76.ResetAchievementProgressMessage, identifier76.SetAchievementProgressResult>(286, (session, args) =>
+			On<Channel.ResetAchievementProgressMessage, Channel.SetAchievementProgressResult>(286, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => goal));
 		}
 
-		private identifier76.SetAchievementProgressResult changeProgress(Session session, string achievementId, Func<long, long, long> change) {
+		private Channel.SetAchievementProgressResult changeProgress(Session session, string achievementId, Func<long, long, long> change) {
 			var userId = Require(session).UserId;
 			var definition = Settings.Achievements.Find(a => a.Identifier == achievementId);
 			if (definition == null) throw new BackendError(ErrorCode.GeneralError, "Unknown achievement: " + achievementId);
@@ -54,7 +54,7 @@ namespace Backend {
 					AchievementProgress[userId][achievementId] = new KeyValuePair<uint, long>(progress, (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds);
 					AchievementVersions[userId] = AchievementVersions.ContainsKey(userId) ? AchievementVersions[userId] + 1 : 1;
 				}
-				return new identifier76.SetAchievementProgressResult { Achievement = achievement(userId, definition), CompletedNow = current < definition.ProgressGoal && progress >= definition.ProgressGoal };
+				return new Channel.SetAchievementProgressResult { Achievement = achievement(userId, definition), CompletedNow = current < definition.ProgressGoal && progress >= definition.ProgressGoal };
 			}
 		}
 
@@ -69,13 +69,13 @@ namespace Backend {
 			return progress;
 		}
 
-		private List<identifier76.Achievement> achievementsOf(string userId) {
+		private List<Channel.Achievement> achievementsOf(string userId) {
 			return Settings.Achievements.ConvertAll(definition => achievement(userId, definition));
 		}
 
-		private identifier76.Achievement achievement(string userId, identifier76.Achievement definition) {
+		private Channel.Achievement achievement(string userId, Channel.Achievement definition) {
 			var progress = progressOf(userId, definition.Identifier);
-			return new identifier76.Achievement {
+			return new Channel.Achievement {
 				Identifier = definition.Identifier, Title = definition.Title, Description = definition.Description, ImageUrl = definition.ImageUrl,
 				ProgressGoal = definition.ProgressGoal, Progress = progress.Key, LastUpdated = progress.Value
 			};

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Stored = PlayerIOClient.Internal.identifier76.identifier219;
-using Value = PlayerIOClient.Internal.identifier76.identifier201;
+using Stored = PlayerIOClient.Internal.Channel.BigDBObject;
+using Value = PlayerIOClient.Internal.Channel.ValueObject;
 
 namespace Backend {
 	public partial class BackendServer {
@@ -22,10 +22,10 @@ namespace Backend {
 		/// same number of leading values. The player object is PlayerObjects/{user id}.
 		/// </summary>
 		private void RegisterBigDB() {
-			On<identifier76.identifier191, identifier76.identifier217>(82, (session, args) => {
+			On<Channel.BigDBCreateObjectsArguments, Channel.BigDBCreateObjectsSuccess>(82, (session, args) => {
 				Require(session);
 				var result = new List<Stored>();
-				lock (this) foreach (var o in args.Objects ?? new List<identifier76.identifier194>()) {
+				lock (this) foreach (var o in args.Objects ?? new List<Channel.NewBigDBObject>()) {
 					var table = Table(o.Table);
 					Stored found;
 					if (o.Key != null && table.TryGetValue(o.Key, out found)) {
@@ -33,67 +33,67 @@ namespace Backend {
 						result.Add(found);
 					} else {
 						var key = o.Key ?? Guid.NewGuid().ToString("N");
-						result.Add(table[key] = new Stored { identifier220 = key, identifier221 = NewVersion(), identifier222 = o.Properties ?? new List<identifier76.identifier198>() });
+						result.Add(table[key] = new Stored { Key = key, Version = NewVersion(), Properties = o.Properties ?? new List<Channel.ObjectProperty>() });
 					}
 				}
-				return new identifier76.identifier217 { identifier218 = result };
+				return new Channel.BigDBCreateObjectsSuccess { Objects = result };
 			});
-			On<identifier76.identifier226, identifier76.identifier231>(85, (session, args) => {
+			On<Channel.BigDBLoadObjectsArguments, Channel.BigDBLoadObjectsSuccess>(85, (session, args) => {
 				Require(session);
-				lock (this) return new identifier76.identifier231 { identifier232 = Find(args.identifier227).ToList() };
+				lock (this) return new Channel.BigDBLoadObjectsSuccess { Objects = Find(args.ObjectIds).ToList() };
 			});
-			On<identifier76.identifier234, identifier76.identifier244>(88, (session, args) => {
+			On<Channel.BigDBSaveObjectChangesArguments, Channel.BigDBSaveObjectChangesSuccess>(88, (session, args) => {
 				Require(session);
 				var versions = new List<string>();
 				lock (this) {
-					var changesets = args.identifier236 ?? new List<identifier76.identifier238>();
+					var changesets = args.Changesets ?? new List<Channel.BigDBChangeset>();
 					foreach (var c in changesets) {
 						Stored found;
-						if (!Table(c.identifier239).TryGetValue(c.identifier240 ?? "", out found) && !args.identifier237)
-							throw new BackendError(ErrorCode.GeneralError, "Object does not exist: " + c.identifier239 + "/" + c.identifier240);
-						if (args.identifier235 != identifier76.identifier246.NoLock && c.identifier241 != null && (found == null || found.identifier221 != c.identifier241))
-							throw new BackendError(ErrorCode.GeneralError, "Stale version of " + c.identifier239 + "/" + c.identifier240 + ": the object changed since it was loaded");
+						if (!Table(c.Table).TryGetValue(c.Key ?? "", out found) && !args.CreateIfMissing)
+							throw new BackendError(ErrorCode.GeneralError, "Object does not exist: " + c.Table + "/" + c.Key);
+						if (args.LockType != Channel.LockType.NoLock && c.OnlyIfVersion != null && (found == null || found.Version != c.OnlyIfVersion))
+							throw new BackendError(ErrorCode.GeneralError, "Stale version of " + c.Table + "/" + c.Key + ": the object changed since it was loaded");
 					}
 					foreach (var c in changesets) {
 						Stored found;
-						Table(c.identifier239).TryGetValue(c.identifier240, out found);
-						var properties = c.identifier243 || found == null ? new List<identifier76.identifier198>() : new List<identifier76.identifier198>(found.identifier222);
-						foreach (var change in c.identifier242 ?? new List<identifier76.identifier198>()) {
+						Table(c.Table).TryGetValue(c.Key, out found);
+						var properties = c.FullOverwrite || found == null ? new List<Channel.ObjectProperty>() : new List<Channel.ObjectProperty>(found.Properties);
+						foreach (var change in c.Changes ?? new List<Channel.ObjectProperty>()) {
 							int at = properties.FindIndex(p => p.Name == change.Name);
 							if (at >= 0) properties.RemoveAt(at);
 							if (change.Value != null) properties.Insert(at >= 0 ? at : properties.Count, change);
 						}
-						var saved = new Stored { identifier220 = c.identifier240, identifier221 = NewVersion(), identifier222 = properties };
-						Table(c.identifier239)[c.identifier240] = saved;
-						versions.Add(saved.identifier221);
+						var saved = new Stored { Key = c.Key, Version = NewVersion(), Properties = properties };
+						Table(c.Table)[c.Key] = saved;
+						versions.Add(saved.Version);
 					}
 				}
-				return new identifier76.identifier244 { identifier245 = versions };
+				return new Channel.BigDBSaveObjectChangesSuccess { Versions = versions };
 			});
-			On<identifier76.identifier248, identifier76.identifier250>(91, (session, args) => {
+			On<Channel.BigDBDeleteObjectsArguments, Channel.BigDBDeleteObjectsSuccess>(91, (session, args) => {
 				Require(session);
-				lock (this) foreach (var ids in args.identifier249 ?? new List<identifier76.identifier228>())
-					foreach (var key in ids.identifier230 ?? new List<string>()) Table(ids.identifier229).Remove(key);
-				return new identifier76.identifier250();
+				lock (this) foreach (var ids in args.ObjectIds ?? new List<Channel.BigDBObjectId>())
+					foreach (var key in ids.Keys ?? new List<string>()) Table(ids.Table).Remove(key);
+				return new Channel.BigDBDeleteObjectsSuccess();
 			});
-			On<identifier76.identifier252, identifier76.identifier257>(94, (session, args) => {
+			On<Channel.BigDBLoadMatchingObjectsArguments, Channel.BigDBLoadMatchingObjectsSuccess>(94, (session, args) => {
 				Require(session);
-				lock (this) return new identifier76.identifier257 { identifier258 = InRange(args.identifier253, args.identifier254, args.identifier255, args.identifier255, args.identifier256).ToList() };
+				lock (this) return new Channel.BigDBLoadMatchingObjectsSuccess { Objects = InRange(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit).ToList() };
 			});
-			On<identifier76.identifier260, identifier76.identifier266>(97, (session, args) => {
+			On<Channel.BigDBLoadIndexRangeArguments, Channel.BigDBLoadIndexRangeSuccess>(97, (session, args) => {
 				Require(session);
-				lock (this) return new identifier76.identifier266 { identifier267 = InRange(args.identifier261, args.identifier262, args.identifier263, args.identifier264, args.identifier265).ToList() };
+				lock (this) return new Channel.BigDBLoadIndexRangeSuccess { Objects = InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit).ToList() };
 			});
-			On<identifier76.identifier269, identifier76.identifier274>(100, (session, args) => {
+			On<Channel.BigDBDeleteIndexRangeArguments, Channel.BigDBDeleteIndexRangeSuccess>(100, (session, args) => {
 				Require(session);
-				lock (this) foreach (var o in InRange(args.identifier270, args.identifier271, args.identifier272, args.identifier273, 0).ToList()) Table(args.identifier270).Remove(o.identifier220);
-				return new identifier76.identifier274();
+				lock (this) foreach (var o in InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, 0).ToList()) Table(args.Table).Remove(o.Key);
+				return new Channel.BigDBDeleteIndexRangeSuccess();
 			});
-			On<identifier76.identifier276, identifier76.identifier277>(103, (session, args) => {
+			On<Channel.BigDBLoadMyPlayerObjectArguments, Channel.BigDBLoadMyPlayerObjectSuccess>(103, (session, args) => {
 				var userId = Require(session).UserId;
 				Stored found;
 				lock (this) Table("PlayerObjects").TryGetValue(userId, out found);
-				return new identifier76.identifier277 { identifier278 = found ?? new Stored { identifier220 = userId } };
+				return new Channel.BigDBLoadMyPlayerObjectSuccess { PlayerObject = found ?? new Stored { Key = userId } };
 			});
 		}
 
@@ -107,10 +107,10 @@ namespace Backend {
 			return (++bigDBVersion).ToString();
 		}
 
-		private IEnumerable<Stored> Find(List<identifier76.identifier228> ids) {
-			foreach (var id in ids ?? new List<identifier76.identifier228>()) {
-				var table = Table(id.identifier229);
-				foreach (var key in id.identifier230 ?? new List<string>()) {
+		private IEnumerable<Stored> Find(List<Channel.BigDBObjectId> ids) {
+			foreach (var id in ids ?? new List<Channel.BigDBObjectId>()) {
+				var table = Table(id.Table);
+				foreach (var key in id.Keys ?? new List<string>()) {
 					Stored found;
 					if (table.TryGetValue(key, out found)) yield return found;
 				}
@@ -125,7 +125,7 @@ namespace Backend {
 				throw new BackendError(ErrorCode.GeneralError, "No index " + index + " on table " + tableName);
 			var entries = new List<KeyValuePair<List<Value>, Stored>>();
 			foreach (var o in Table(tableName).Values) {
-				var values = names.Select(n => (o.identifier222.LastOrDefault(p => p.Name == n) ?? new identifier76.identifier198()).Value).ToList();
+				var values = names.Select(n => (o.Properties.LastOrDefault(p => p.Name == n) ?? new Channel.ObjectProperty()).Value).ToList();
 				if (values.Contains(null)) continue;
 				if (CompareValues(values, start ?? new List<Value>()) >= 0 && CompareValues(values, stop ?? new List<Value>()) <= 0)
 					entries.Add(new KeyValuePair<List<Value>, Stored>(values, o));
@@ -148,15 +148,15 @@ namespace Backend {
 
 		/// <summary>Numbers compare as numbers whatever their type; dates as their milliseconds.</summary>
 		private static object Comparable(Value v) {
-			switch (v.identifier202) {
-				case DataType.Int: return (double)v.identifier204;
-				case DataType.UInt: return (double)v.identifier205;
-				case DataType.Long: return (double)v.identifier206;
-				case DataType.Float: return (double)v.identifier208;
-				case DataType.Double: return v.identifier209;
-				case DataType.Bool: return v.identifier207;
-				case DataType.DateTime: return v.identifier211;
-				default: return v.identifier203 ?? "";
+			switch (v.ValueType) {
+				case DataType.Int: return (double)v.IntValue;
+				case DataType.UInt: return (double)v.UIntValue;
+				case DataType.Long: return (double)v.LongValue;
+				case DataType.Float: return (double)v.FloatValue;
+				case DataType.Double: return v.DoubleValue;
+				case DataType.Bool: return v.BoolValue;
+				case DataType.DateTime: return v.DateTimeValue;
+				default: return v.StringValue ?? "";
 			}
 		}
 	}

@@ -10,84 +10,84 @@ using PlayerIOClient.Internal;
 
 namespace Backend {
 	public class JoinedServer {
-		public identifier76.identifier606 Request;
-		public identifier76.identifier621 Reply;
+		public Channel.JoinClusterArguments Request;
+		public Channel.JoinClusterSuccess Reply;
 	}
 
 	public partial class BackendServer {
 		/// <summary>Joined game servers by instance id.</summary>
 		public readonly Dictionary<string, JoinedServer> JoinedServers = new Dictionary<string, JoinedServer>();
 		/// <summary>The last heartbeat of each server.</summary>
-		public readonly Dictionary<string, identifier76.identifier640> Heartbeats = new Dictionary<string, identifier76.identifier640>();
+		public readonly Dictionary<string, Channel.ServerHeartbeatArguments> Heartbeats = new Dictionary<string, Channel.ServerHeartbeatArguments>();
 		/// <summary>Cluster keys DevServerLogin handed out; they join development servers only.</summary>
 		public readonly HashSet<string> DevClusterKeys = new HashSet<string>();
 
 		private void RegisterCluster() {
-			On<identifier76.identifier606, identifier76.identifier621>(504, (none, args) => {
-				checkClusterKey(args.identifier607, args.identifier608);
-				var session = NewSession(null, "server " + args.identifier610, false);
+			On<Channel.JoinClusterArguments, Channel.JoinClusterSuccess>(504, (none, args) => {
+				checkClusterKey(args.ClusterAccessKey, args.IsDevelopmentServer);
+				var session = NewSession(null, "server " + args.MachineName, false);
 				var encryptionKey = Guid.NewGuid().ToByteArray();
-				var reply = new identifier76.identifier621 {
-					identifier622 = session.Token, identifier623 = args.identifier608 ? "development" : Settings.ClusterName, identifier628 = encryptionKey,
-					identifier629 = (args.identifier609 ?? new List<int>()).Select(port => new identifier76.identifier141 { identifier142 = "127.0.0.1", identifier143 = port }).ToList(),
-					identifier634 = new List<string> { "http://127.0.0.1:" + Port + "/api" }, identifier636 = "backend stand-in"
+				var reply = new Channel.JoinClusterSuccess {
+					InstanceId = session.Token, JoinedClusterName = args.IsDevelopmentServer ? "development" : Settings.ClusterName, EncryptionKey = encryptionKey,
+					ValidEndpoints = (args.Ports ?? new List<int>()).Select(port => new Channel.Endpoint { Address = "127.0.0.1", Port = port }).ToList(),
+					APIEndpoints = new List<string> { "http://127.0.0.1:" + Port + "/api" }, ApiServerName = "backend stand-in"
 				};
 				lock (this) JoinedServers[session.Token] = new JoinedServer { Request = args, Reply = reply };
 				return reply;
 			});
-			On<identifier76.identifier640, identifier76.identifier681>(510, (session, args) => {
+			On<Channel.ServerHeartbeatArguments, Channel.ServerHeartbeatSuccess>(510, (session, args) => {
 				var server = joinedServer(session);
 				if (args.ServerId != session.Token) throw new BackendError(ErrorCode.AccessDenied, "A heartbeat for another server");
 				lock (this) {
 					Heartbeats[args.ServerId] = args;
 					Room room;
-					foreach (var running in args.RunningRooms ?? new List<identifier76.RoomsData>())
+					foreach (var running in args.RunningRooms ?? new List<Channel.RoomsData>())
 						if (Rooms.TryGetValue(running.ExtendedRoomId ?? "", out room)) room.OnlineUsers = running.OnlineCount;
 				}
-				return new identifier76.identifier681 { identifier682 = "running", identifier683 = server.Reply.identifier634 };
+				return new Channel.ServerHeartbeatSuccess { State = "running", APIEndpoints = server.Reply.APIEndpoints };
 			});
-			On<identifier76.identifier685, identifier76.identifier689>(513, (none, args) => {
-				checkClusterKey(args.identifier686, true);
+			On<Channel.GetGameAssemblyUrlArguments, Channel.GetGameAssemblyUrlSuccess>(513, (none, args) => {
+				checkClusterKey(args.ClusterAccessKey, true);
 				List<string> urls;
-				if (!Settings.GameAssemblyUrls.TryGetValue(args.identifier687 ?? "", out urls)) throw new BackendError(ErrorCode.GeneralError, "Unknown game code " + args.identifier687);
-				return new identifier76.identifier689 { identifier690 = urls };
+				if (!Settings.GameAssemblyUrls.TryGetValue(args.GameCodeId ?? "", out urls)) throw new BackendError(ErrorCode.GeneralError, "Unknown game code " + args.GameCodeId);
+				return new Channel.GetGameAssemblyUrlSuccess { FileUrls = urls };
 			});
-			On<identifier76.identifier692, identifier76.identifier695>(524, (none, args) => {
+			On<Channel.DevServerLoginArguments, Channel.DevServerLoginSuccess>(524, (none, args) => {
 				string password;
-				if (!Settings.Developers.TryGetValue(args.identifier693 ?? "", out password) || password != args.identifier694)
+				if (!Settings.Developers.TryGetValue(args.Username ?? "", out password) || password != args.Password)
 					throw new BackendError(ErrorCode.AccessDenied, "Wrong username or password");
 				var key = "dev-" + Guid.NewGuid().ToString("N");
 				lock (this) DevClusterKeys.Add(key);
-				return new identifier76.identifier695 { identifier696 = key, identifier697 = args.identifier693 };
+				return new Channel.DevServerLoginSuccess { ClusterAccessKey = key, Username = args.Username };
 			});
-			On<identifier76.identifier699, identifier76.identifier700>(533, (none, args) => {
-				lock (this) return new identifier76.identifier700 { identifier701 = "online; " + JoinedServers.Count + " servers joined" };
+			On<Channel.WebserviceOnlineTestArguments, Channel.WebserviceOnlineTestSuccess>(533, (none, args) => {
+				lock (this) return new Channel.WebserviceOnlineTestSuccess { Message = "online; " + JoinedServers.Count + " servers joined" };
 			});
-			On<identifier76.identifier703, identifier76.identifier705>(540, (session, args) => {
+			On<Channel.GetServerInfoArguments, Channel.GetServerInfoSuccess>(540, (session, args) => {
 				joinedServer(session);
-				lock (this) return new identifier76.identifier705 {
-					identifier706 = JoinedServers.Values.Where(s => s.Request.identifier612 == args.identifier704).SelectMany(s => s.Request.identifier609 ?? new List<int>()).ToList()
+				lock (this) return new Channel.GetServerInfoSuccess {
+					ListenPorts = JoinedServers.Values.Where(s => s.Request.MachineId == args.MachineId).SelectMany(s => s.Request.Ports ?? new List<int>()).ToList()
 				};
 			});
 			// Room reports: 40 gives a room's online users or its close, 53 its visibility (1 shown,
 			// -1 hidden, 0 as it was) and room data (when given).
-			On<identifier76.ExtendedRoomCreate, identifier76.ExtendedRoomCreateOutput>(40, (session, args) => {
+			On<Channel.ExtendedRoomCreate, Channel.ExtendedRoomCreateOutput>(40, (session, args) => {
 				joinedServer(session);
 				lock (this) {
 					var room = reportedRoom(args.ExtendedRoomId);
 					if (args.Closed) Rooms.Remove(room.Id);
 					else room.OnlineUsers = args.NewPlayerCount;
 				}
-				return new identifier76.ExtendedRoomCreateOutput();
+				return new Channel.ExtendedRoomCreateOutput();
 			});
-			On<identifier76.ExtendedRoomUpdate, identifier76.ExtendedRoomUpdateOutput>(53, (session, args) => {
+			On<Channel.ExtendedRoomUpdate, Channel.ExtendedRoomUpdateOutput>(53, (session, args) => {
 				joinedServer(session);
 				lock (this) {
 					var room = reportedRoom(args.ExtendedRoomId);
 					if (args.Visible != 0) room.Visible = args.Visible > 0;
-					if (args.RoomData != null) room.RoomData = identifier0.Convert(args.RoomData);
+					if (args.RoomData != null) room.RoomData = Converter.Convert(args.RoomData);
 				}
-				return new identifier76.ExtendedRoomUpdateOutput();
+				return new Channel.ExtendedRoomUpdateOutput();
 			});
 		}
 

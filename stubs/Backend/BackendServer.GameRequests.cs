@@ -7,7 +7,7 @@ using PlayerIOClient.Internal;
 namespace Backend {
 	public partial class BackendServer {
 		/// <summary>Waiting requests per recipient user id, oldest first.</summary>
-		public readonly Dictionary<string, List<identifier76.identifier418>> GameRequests = new Dictionary<string, List<identifier76.identifier418>>();
+		public readonly Dictionary<string, List<Channel.PendingGameRequest>> GameRequests = new Dictionary<string, List<Channel.PendingGameRequest>>();
 
 		/// <summary>The most requests one Refresh or Delete reply carries; MoreRequestsWaiting tells of the rest.</summary>
 		public const int GameRequestsPerReply = 100;
@@ -18,38 +18,38 @@ namespace Backend {
 		/// play codes. Delete removes the caller's requests with the given ids and answers the rest.
 		/// </summary>
 		private void RegisterGameRequests() {
-			On<identifier76.identifier406, identifier76.identifier410>(241, (session, args) => {
+			On<Channel.GameRequestsSendArguments, Channel.GameRequestsSendSuccess>(241, (session, args) => {
 				var sender = Require(session).UserId;
-				if (string.IsNullOrEmpty(args.identifier407)) throw new BackendError(PlayerIOClient.ErrorCode.GeneralError, "A request type is required");
+				if (string.IsNullOrEmpty(args.RequestType)) throw new BackendError(PlayerIOClient.ErrorCode.GeneralError, "A request type is required");
 				var created = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
-				lock (this) foreach (var recipient in args.identifier409 ?? new List<string>()) {
-					if (!GameRequests.ContainsKey(recipient)) GameRequests[recipient] = new List<identifier76.identifier418>();
-					GameRequests[recipient].Add(new identifier76.identifier418 {
-						identifier419 = Guid.NewGuid().ToString("N"), identifier420 = args.identifier407, identifier421 = sender,
-						identifier422 = created, identifier423 = args.identifier408
+				lock (this) foreach (var recipient in args.RequestRecipients ?? new List<string>()) {
+					if (!GameRequests.ContainsKey(recipient)) GameRequests[recipient] = new List<Channel.PendingGameRequest>();
+					GameRequests[recipient].Add(new Channel.PendingGameRequest {
+						Id = Guid.NewGuid().ToString("N"), Type = args.RequestType, SenderUserId = sender,
+						Created = created, Data = args.RequestData
 					});
 				}
-				return new identifier76.identifier410();
+				return new Channel.GameRequestsSendSuccess();
 			});
-			On<identifier76.identifier412, identifier76.identifier414>(244, (session, args) => {
+			On<Channel.GameRequestsRefreshArguments, Channel.GameRequestsRefreshSuccess>(244, (session, args) => {
 				bool more;
 				var requests = waitingRequests(Require(session).UserId, out more);
-				return new identifier76.identifier414 { identifier415 = requests, identifier416 = more, identifier417 = args.identifier413 };
+				return new Channel.GameRequestsRefreshSuccess { Requests = requests, MoreRequestsWaiting = more, NewPlayCodes = args.PlayCodes };
 			});
-			On<identifier76.identifier425, identifier76.identifier427>(247, (session, args) => {
+			On<Channel.GameRequestsDeleteArguments, Channel.GameRequestsDeleteSuccess>(247, (session, args) => {
 				var userId = Require(session).UserId;
-				var ids = new HashSet<string>(args.identifier426 ?? new List<string>());
-				lock (this) if (GameRequests.ContainsKey(userId)) GameRequests[userId].RemoveAll(r => ids.Contains(r.identifier419));
+				var ids = new HashSet<string>(args.RequestIds ?? new List<string>());
+				lock (this) if (GameRequests.ContainsKey(userId)) GameRequests[userId].RemoveAll(r => ids.Contains(r.Id));
 				bool more;
 				var requests = waitingRequests(userId, out more);
-				return new identifier76.identifier427 { identifier428 = requests, identifier429 = more };
+				return new Channel.GameRequestsDeleteSuccess { Requests = requests, MoreRequestsWaiting = more };
 			});
 		}
 
-		private List<identifier76.identifier418> waitingRequests(string userId, out bool more) {
+		private List<Channel.PendingGameRequest> waitingRequests(string userId, out bool more) {
 			lock (this) {
-				List<identifier76.identifier418> all;
-				if (!GameRequests.TryGetValue(userId, out all)) all = new List<identifier76.identifier418>();
+				List<Channel.PendingGameRequest> all;
+				if (!GameRequests.TryGetValue(userId, out all)) all = new List<Channel.PendingGameRequest>();
 				more = all.Count > GameRequestsPerReply;
 				return all.GetRange(0, Math.Min(all.Count, GameRequestsPerReply));
 			}

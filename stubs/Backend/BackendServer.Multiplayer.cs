@@ -37,45 +37,45 @@ namespace Backend {
 		}
 
 		private void RegisterMultiplayer() {
-			On<identifier76.identifier125, identifier76.identifier131>(21, (session, args) => {
+			On<Channel.MultiplayerCreateRoomArguments, Channel.MultiplayerCreateRoomSuccess>(21, (session, args) => {
 				Require(session);
-				return new identifier76.identifier131 { identifier132 = createRoom(args.identifier126, args.identifier127, args.identifier128, args.identifier129, args.identifier130).Id };
+				return new Channel.MultiplayerCreateRoomSuccess { RoomId = createRoom(args.RoomId, args.RoomType, args.Visible, args.RoomData, args.IsDevRoom).Id };
 			});
-			On<identifier76.identifier134, identifier76.identifier138>(24, (session, args) => {
+			On<Channel.MultiplayerJoinRoomArguments, Channel.MultiplayerJoinRoomSuccess>(24, (session, args) => {
 				Require(session);
 				Room room;
-				lock (this) Rooms.TryGetValue(args.identifier135 ?? "", out room);
-				if (room == null) throw new BackendError(ErrorCode.GeneralError, "No room with the id " + args.identifier135);
-				return new identifier76.identifier138 { identifier139 = joinKey(session, room, args.identifier136), identifier140 = roomEndpoints() };
+				lock (this) Rooms.TryGetValue(args.RoomId ?? "", out room);
+				if (room == null) throw new BackendError(ErrorCode.GeneralError, "No room with the id " + args.RoomId);
+				return new Channel.MultiplayerJoinRoomSuccess { JoinKey = joinKey(session, room, args.JoinData), Endpoints = roomEndpoints() };
 			});
-			On<identifier76.identifier145, identifier76.identifier152>(27, (session, args) => {
+			On<Channel.MultiplayerCreateJoinRoomArguments, Channel.MultiplayerCreateJoinRoomSuccess>(27, (session, args) => {
 				Require(session);
 				Room room = null;
 				lock (this) {
-					if (args.identifier146 != null) Rooms.TryGetValue(args.identifier146, out room);
-					if (room == null) room = createRoom(args.identifier146, args.identifier147, args.identifier148, args.identifier149, args.identifier151);
+					if (args.RoomId != null) Rooms.TryGetValue(args.RoomId, out room);
+					if (room == null) room = createRoom(args.RoomId, args.RoomType, args.Visible, args.RoomData, args.IsDevRoom);
 				}
-				return new identifier76.identifier152 { identifier153 = room.Id, identifier154 = joinKey(session, room, args.identifier150), identifier155 = roomEndpoints() };
+				return new Channel.MultiplayerCreateJoinRoomSuccess { RoomId = room.Id, JoinKey = joinKey(session, room, args.JoinData), Endpoints = roomEndpoints() };
 			});
-			On<identifier76.identifier157, identifier76.identifier163>(30, (session, args) => {
+			On<Channel.AvailableRoomsInput, Channel.AvailableRoomsOutput>(30, (session, args) => {
 				Require(session);
-				var criteria = identifier0.Convert(args.identifier159) ?? new Dictionary<string, string>();
+				var criteria = Converter.Convert(args.SearchCriteria) ?? new Dictionary<string, string>();
 				List<Room> rooms;
-				lock (this) rooms = Rooms.Values.Where(room => room.Visible && room.RoomType == args.identifier158 && room.IsDevRoom == args.identifier162
+				lock (this) rooms = Rooms.Values.Where(room => room.Visible && room.RoomType == args.RoomType && room.IsDevRoom == args.OnlyDevRooms
 					&& criteria.All(c => room.RoomData.TryGetValue(c.Key, out var value) && value == c.Value)).ToList();
-				return new identifier76.identifier163 {
-					identifier164 = rooms.Skip(args.identifier161).Take(args.identifier160 > 0 ? args.identifier160 : 100).Select(room => new identifier76.identifier165 {
-						identifier166 = room.Id, identifier167 = room.RoomType, identifier168 = room.OnlineUsers, identifier169 = identifier0.Convert(room.RoomData)
+				return new Channel.AvailableRoomsOutput {
+					Rooms = rooms.Skip(args.ResultOffset).Take(args.ResultLimit > 0 ? args.ResultLimit : 100).Select(room => new Channel.AvailableRoom {
+						Id = room.Id, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = Converter.Convert(room.RoomData)
 					}).ToList()
 				};
 			});
 		}
 
 		/// <summary>A new room; a null id gets a fresh one, a taken id is refused.</summary>
-		private Room createRoom(string id, string roomType, bool visible, List<identifier76.identifier87> roomData, bool isDevRoom) {
+		private Room createRoom(string id, string roomType, bool visible, List<Channel.KeyValuePair> roomData, bool isDevRoom) {
 			if (string.IsNullOrEmpty(roomType)) throw new BackendError(ErrorCode.GeneralError, "A room type is required");
 			var room = new Room { Id = id ?? Guid.NewGuid().ToString("N"), RoomType = roomType, Visible = visible, IsDevRoom = isDevRoom,
-				RoomData = identifier0.Convert(roomData) ?? new Dictionary<string, string>() };
+				RoomData = Converter.Convert(roomData) ?? new Dictionary<string, string>() };
 			lock (this) {
 				if (Rooms.ContainsKey(room.Id)) throw new BackendError(ErrorCode.GeneralError, "A room with the id " + room.Id + " is running");
 				Rooms[room.Id] = room;
@@ -83,14 +83,14 @@ namespace Backend {
 			return room;
 		}
 
-		private string joinKey(Session session, Room room, List<identifier76.identifier87> joinData) {
+		private string joinKey(Session session, Room room, List<Channel.KeyValuePair> joinData) {
 			var key = Guid.NewGuid().ToString("N");
-			lock (this) JoinKeys[key] = new JoinKey { RoomId = room.Id, UserId = session.UserId, JoinData = identifier0.Convert(joinData) };
+			lock (this) JoinKeys[key] = new JoinKey { RoomId = room.Id, UserId = session.UserId, JoinData = Converter.Convert(joinData) };
 			return key;
 		}
 
-		private List<identifier76.identifier141> roomEndpoints() {
-			return RoomServer.Cluster.identifier629;
+		private List<Channel.Endpoint> roomEndpoints() {
+			return RoomServer.Cluster.ValidEndpoints;
 		}
 	}
 }

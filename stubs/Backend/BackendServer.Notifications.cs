@@ -6,9 +6,9 @@ using PlayerIOClient.Internal;
 namespace Backend {
 	public partial class BackendServer {
 		/// <summary>Errors written through ErrorLog, in arrival order.</summary>
-		public readonly List<identifier76.ExceptionMessage> ErrorLog = new List<identifier76.ExceptionMessage>();
+		public readonly List<Channel.ExceptionMessage> ErrorLog = new List<Channel.ExceptionMessage>();
 		/// <summary>Notification endpoints per user, keyed by "type/identifier".</summary>
-		public readonly Dictionary<string, Dictionary<string, identifier76.identifier367>> Endpoints = new Dictionary<string, Dictionary<string, identifier76.identifier367>>();
+		public readonly Dictionary<string, Dictionary<string, Channel.Reachable>> Endpoints = new Dictionary<string, Dictionary<string, Channel.Reachable>>();
 		/// <summary>Notifications delivered by Send: one per enabled endpoint of the recipient.</summary>
 		public readonly List<Delivery> Deliveries = new List<Delivery>();
 		private readonly Dictionary<string, int> endpointVersions = new Dictionary<string, int>();
@@ -24,52 +24,52 @@ namespace Backend {
 		/// the recipient with the notification's endpoint type.
 		/// </summary>
 		private void RegisterNotifications() {
-			On<identifier76.ExceptionMessage, identifier76.ExceptionOutput>(50, (session, args) => {
+			On<Channel.ExceptionMessage, Channel.ExceptionOutput>(50, (session, args) => {
 				Require(session);
 				lock (this) ErrorLog.Add(args);
-				return new identifier76.ExceptionOutput();
+				return new Channel.ExceptionOutput();
 			});
-			On<identifier76.identifier362, identifier76.identifier364>(213, (session, args) => {
+			On<Channel.NotificationsRefreshArguments, Channel.NotificationsRefreshSuccess>(213, (session, args) => {
 				var reply = changeEndpoints(Require(session).UserId, null);
-				return new identifier76.identifier364 { identifier365 = reply.Version, identifier366 = reply.Endpoints };
+				return new Channel.NotificationsRefreshSuccess { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<identifier76.GetHostsForIdInput, identifier76.GetHostsForIdOutput>(216, (session, args) =>
+			On<Channel.GetHostsForIdInput, Channel.GetHostsForIdOutput>(216, (session, args) =>
 				changeEndpoints(Require(session).UserId, endpoints => {
-					foreach (var endpoint in args.Endpoints ?? new List<identifier76.identifier367>()) endpoints[endpoint.identifier368 + "/" + endpoint.identifier369] = endpoint;
+					foreach (var endpoint in args.Endpoints ?? new List<Channel.Reachable>()) endpoints[endpoint.Type + "/" + endpoint.Identifier] = endpoint;
 				}));
-			On<identifier76.UpdateEndpointsInput, identifier76.UpdateEndpointsOutput>(222, (session, args) => {
+			On<Channel.UpdateEndpointsInput, Channel.UpdateEndpointsOutput>(222, (session, args) => {
 				var reply = changeEndpoints(Require(session).UserId, endpoints => {
-					foreach (var key in args.Endpoints ?? new List<identifier76.EndpointId>()) {
-						identifier76.identifier367 endpoint;
-						if (endpoints.TryGetValue(key.Type + "/" + key.Identifier, out endpoint)) endpoint.identifier371 = args.Enabled;
+					foreach (var key in args.Endpoints ?? new List<Channel.EndpointId>()) {
+						Channel.Reachable endpoint;
+						if (endpoints.TryGetValue(key.Type + "/" + key.Identifier, out endpoint)) endpoint.Enabled = args.Enabled;
 					}
 				});
-				return new identifier76.UpdateEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
+				return new Channel.UpdateEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<identifier76.DisconnectEndpointsInput, identifier76.DisconnectEndpointsOutput>(225, (session, args) => {
+			On<Channel.DisconnectEndpointsInput, Channel.DisconnectEndpointsOutput>(225, (session, args) => {
 				var reply = changeEndpoints(Require(session).UserId, endpoints => {
-					foreach (var key in args.Endpoints ?? new List<identifier76.EndpointId>()) endpoints.Remove(key.Type + "/" + key.Identifier);
+					foreach (var key in args.Endpoints ?? new List<Channel.EndpointId>()) endpoints.Remove(key.Type + "/" + key.Identifier);
 				});
-				return new identifier76.DisconnectEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
+				return new Channel.DisconnectEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<identifier76.SendNotificationsInput, identifier76.SendNotificationsOutput>(219, (session, args) => {
+			On<Channel.SendNotificationsInput, Channel.SendNotificationsOutput>(219, (session, args) => {
 				Require(session);
-				lock (this) foreach (var notification in args.Notifications ?? new List<identifier76.ConnectionNotification>()) {
-					Dictionary<string, identifier76.identifier367> endpoints;
+				lock (this) foreach (var notification in args.Notifications ?? new List<Channel.ConnectionNotification>()) {
+					Dictionary<string, Channel.Reachable> endpoints;
 					if (notification.Recipient == null || !Endpoints.TryGetValue(notification.Recipient, out endpoints)) continue;
-					foreach (var endpoint in endpoints.Values) if (endpoint.identifier371 && endpoint.identifier368 == notification.EndpointType)
-						Deliveries.Add(new Delivery { RecipientUserId = notification.Recipient, EndpointType = endpoint.identifier368, EndpointIdentifier = endpoint.identifier369, Data = identifier0.Convert(notification.Data) });
+					foreach (var endpoint in endpoints.Values) if (endpoint.Enabled && endpoint.Type == notification.EndpointType)
+						Deliveries.Add(new Delivery { RecipientUserId = notification.Recipient, EndpointType = endpoint.Type, EndpointIdentifier = endpoint.Identifier, Data = Converter.Convert(notification.Data) });
 				}
-				return new identifier76.SendNotificationsOutput();
+				return new Channel.SendNotificationsOutput();
 			});
 		}
 
 		/// <summary>Applies a change (if any, which gives a new version) to the user's endpoints; answers the version and list.</summary>
-		private identifier76.GetHostsForIdOutput changeEndpoints(string userId, System.Action<Dictionary<string, identifier76.identifier367>> change) {
+		private Channel.GetHostsForIdOutput changeEndpoints(string userId, System.Action<Dictionary<string, Channel.Reachable>> change) {
 			lock (this) {
-				if (!Endpoints.ContainsKey(userId)) { Endpoints[userId] = new Dictionary<string, identifier76.identifier367>(); endpointVersions[userId] = 1; }
+				if (!Endpoints.ContainsKey(userId)) { Endpoints[userId] = new Dictionary<string, Channel.Reachable>(); endpointVersions[userId] = 1; }
 				if (change != null) { change(Endpoints[userId]); endpointVersions[userId]++; }
-				return new identifier76.GetHostsForIdOutput { Version = endpointVersions[userId].ToString(), Endpoints = new List<identifier76.identifier367>(Endpoints[userId].Values) };
+				return new Channel.GetHostsForIdOutput { Version = endpointVersions[userId].ToString(), Endpoints = new List<Channel.Reachable>(Endpoints[userId].Values) };
 			}
 		}
 	}

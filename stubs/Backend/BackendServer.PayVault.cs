@@ -12,15 +12,15 @@ namespace Backend {
 	public class Vault {
 		public int Coins;
 		public int Version;
-		public List<identifier76.identifier302> Items = new List<identifier76.identifier302>();
-		public List<identifier76.identifier285> History = new List<identifier76.identifier285>();
+		public List<Channel.PayVaultItem> Items = new List<Channel.PayVaultItem>();
+		public List<Channel.VaultHistoryEntry> History = new List<Channel.VaultHistoryEntry>();
 	}
 
 	/// <summary>A purchase through a payment provider: coins or items, paid only after MarkPaid.</summary>
 	public class Purchase {
 		public string Id, UserId, Provider;
 		public int Coins, Price;
-		public List<identifier76.identifier328> Items;
+		public List<Channel.BuyItem> Items;
 		public bool Paid, Used;
 	}
 
@@ -43,92 +43,92 @@ namespace Backend {
 		/// the purchase to the vault once.
 		/// </summary>
 		private void RegisterPayVault() {
-			On<identifier76.identifier280, identifier76.identifier283>(160, (session, args) => {
+			On<Channel.PayVaultReadHistoryArguments, Channel.PayVaultReadHistorySuccess>(160, (session, args) => {
 				var history = vault(session).History;
-				lock (this) return new identifier76.identifier283 {
-					identifier284 = Enumerable.Reverse(history).Skip((int)(args.identifier281 * args.identifier282)).Take((int)args.identifier282).ToList()
+				lock (this) return new Channel.PayVaultReadHistorySuccess {
+					Entries = Enumerable.Reverse(history).Skip((int)(args.Page * args.PageSize)).Take((int)args.PageSize).ToList()
 				};
 			});
-			On<identifier76.identifier294, identifier76.identifier296>(163, (session, args) => {
+			On<Channel.PayVaultRefreshArguments, Channel.PayVaultRefreshSuccess>(163, (session, args) => {
 				var v = vault(session);
-				lock (this) return new identifier76.identifier296 { identifier297 = contents(v) };
+				lock (this) return new Channel.PayVaultRefreshSuccess { VaultContents = contents(v) };
 			});
-			On<identifier76.identifier308, identifier76.identifier310>(166, (session, args) => {
+			On<Channel.PayVaultConsumeArguments, Channel.PayVaultConsumeSuccess>(166, (session, args) => {
 				var v = vault(session);
 				lock (this) {
-					var ids = args.identifier309 ?? new List<string>();
-					var items = v.Items.Where(i => ids.Contains(i.identifier303)).ToList();
+					var ids = args.Ids ?? new List<string>();
+					var items = v.Items.Where(i => ids.Contains(i.Id)).ToList();
 					if (items.Count != ids.Distinct().Count()) throw new BackendError(ErrorCode.GeneralError, "No such item in the vault");
 					v.Items.RemoveAll(items.Contains);
-					return new identifier76.identifier310 { identifier311 = change(v, "consume", 0, items.Select(i => i.identifier304), null, null, null) };
+					return new Channel.PayVaultConsumeSuccess { VaultContents = change(v, "consume", 0, items.Select(i => i.ItemKey), null, null, null) };
 				}
 			});
-			On<identifier76.identifier313, identifier76.identifier316>(169, (session, args) => {
+			On<Channel.PayVaultCreditArguments, Channel.PayVaultCreditSuccess>(169, (session, args) => {
 				var v = vault(session);
 				lock (this) {
-					v.Coins += (int)args.identifier314;
-					return new identifier76.identifier316 { identifier317 = change(v, "credit", (int)args.identifier314, null, args.identifier315, null, null) };
+					v.Coins += (int)args.Amount;
+					return new Channel.PayVaultCreditSuccess { VaultContents = change(v, "credit", (int)args.Amount, null, args.Reason, null, null) };
 				}
 			});
-			On<identifier76.identifier319, identifier76.identifier322>(172, (session, args) => {
+			On<Channel.PayVaultDebitArguments, Channel.PayVaultDebitSuccess>(172, (session, args) => {
 				var v = vault(session);
 				lock (this) {
-					pay(v, (int)args.identifier320);
-					return new identifier76.identifier322 { identifier323 = change(v, "debit", (int)args.identifier320, null, args.identifier321, null, null) };
+					pay(v, (int)args.Amount);
+					return new Channel.PayVaultDebitSuccess { VaultContents = change(v, "debit", (int)args.Amount, null, args.Reason, null, null) };
 				}
 			});
-			On<identifier76.identifier325, identifier76.identifier331>(175, (session, args) => {
+			On<Channel.PayVaultBuyArguments, Channel.PayVaultBuySuccess>(175, (session, args) => {
 				var v = vault(session);
-				var items = args.identifier326 ?? new List<identifier76.identifier328>();
-				int price = items.Sum(i => priceOf(i.identifier329));
+				var items = args.Items ?? new List<Channel.BuyItem>();
+				int price = items.Sum(i => priceOf(i.ItemKey));
 				lock (this) {
 					pay(v, price);
-					if (args.identifier327) add(v, items);
-					return new identifier76.identifier331 { identifier332 = change(v, "buy", price, items.Select(i => i.identifier329), null, null, null) };
+					if (args.StoreItems) add(v, items);
+					return new Channel.PayVaultBuySuccess { VaultContents = change(v, "buy", price, items.Select(i => i.ItemKey), null, null, null) };
 				}
 			});
-			On<identifier76.identifier334, identifier76.identifier336>(178, (session, args) => {
+			On<Channel.PayVaultGiveArguments, Channel.PayVaultGiveSuccess>(178, (session, args) => {
 				var v = vault(session);
-				var items = args.identifier335 ?? new List<identifier76.identifier328>();
+				var items = args.Items ?? new List<Channel.BuyItem>();
 				lock (this) {
 					add(v, items);
-					return new identifier76.identifier336 { identifier337 = change(v, "give", 0, items.Select(i => i.identifier329), null, null, null) };
+					return new Channel.PayVaultGiveSuccess { VaultContents = change(v, "give", 0, items.Select(i => i.ItemKey), null, null, null) };
 				}
 			});
-			On<identifier76.identifier339, identifier76.identifier343>(181, (session, args) => {
+			On<Channel.PayVaultPaymentInfoArguments, Channel.PayVaultPaymentInfoSuccess>(181, (session, args) => {
 				Require(session);
-				var arguments = identifier0.Convert(args.identifier341) ?? new Dictionary<string, string>();
-				var purchase = new Purchase { Id = Guid.NewGuid().ToString("N"), UserId = session.UserId, Provider = args.identifier340, Items = args.identifier342 };
+				var arguments = Converter.Convert(args.PurchaseArguments) ?? new Dictionary<string, string>();
+				var purchase = new Purchase { Id = Guid.NewGuid().ToString("N"), UserId = session.UserId, Provider = args.Provider, Items = args.Items };
 				string coinAmount;
 				if (purchase.Items != null && purchase.Items.Count > 0) {
-					purchase.Price = purchase.Items.Sum(i => priceOf(i.identifier329));
+					purchase.Price = purchase.Items.Sum(i => priceOf(i.ItemKey));
 				} else if (arguments.TryGetValue("coinamount", out coinAmount) && int.TryParse(coinAmount, out purchase.Coins) && purchase.Coins > 0) {
 					purchase.Price = purchase.Coins;
 				} else {
 					throw new BackendError(ErrorCode.GeneralError, "PaymentInfo takes items or a positive coinamount");
 				}
 				lock (this) Purchases[purchase.Id] = purchase;
-				return new identifier76.identifier343 { identifier344 = identifier0.Convert(new Dictionary<string, string> {
+				return new Channel.PayVaultPaymentInfoSuccess { ProviderArguments = Converter.Convert(new Dictionary<string, string> {
 					{ "purchaseid", purchase.Id }, { "provider", purchase.Provider }, { "coins", purchase.Coins.ToString() }, { "price", purchase.Price.ToString() }, { "status", "unpaid" }
 				}) };
 			});
-			On<identifier76.identifier346, identifier76.identifier349>(184, (session, args) => {
+			On<Channel.PayVaultUsePaymentInfoArguments, Channel.PayVaultUsePaymentInfoSuccess>(184, (session, args) => {
 				var v = vault(session);
-				var arguments = identifier0.Convert(args.identifier348) ?? new Dictionary<string, string>();
+				var arguments = Converter.Convert(args.ProviderArguments) ?? new Dictionary<string, string>();
 				Purchase purchase;
 				string id;
 				lock (this) {
-					if (!arguments.TryGetValue("purchaseid", out id) || !Purchases.TryGetValue(id, out purchase) || purchase.UserId != session.UserId || purchase.Provider != args.identifier347)
+					if (!arguments.TryGetValue("purchaseid", out id) || !Purchases.TryGetValue(id, out purchase) || purchase.UserId != session.UserId || purchase.Provider != args.Provider)
 						throw new BackendError(ErrorCode.GeneralError, "Unknown purchase");
 					if (purchase.Paid && !purchase.Used) {
 						purchase.Used = true;
 						v.Coins += purchase.Coins;
 						if (purchase.Items != null) add(v, purchase.Items);
-						change(v, purchase.Coins > 0 ? "credit" : "buy", purchase.Coins, purchase.Items == null ? null : purchase.Items.Select(i => i.identifier329), null, purchase.Id, purchase.Price.ToString());
+						change(v, purchase.Coins > 0 ? "credit" : "buy", purchase.Coins, purchase.Items == null ? null : purchase.Items.Select(i => i.ItemKey), null, purchase.Id, purchase.Price.ToString());
 					}
-					return new identifier76.identifier349 {
-						identifier350 = identifier0.Convert(new Dictionary<string, string> { { "purchaseid", id }, { "status", purchase.Paid ? "paid" : "unpaid" } }),
-						identifier351 = contents(v)
+					return new Channel.PayVaultUsePaymentInfoSuccess {
+						ProviderResults = Converter.Convert(new Dictionary<string, string> { { "purchaseid", id }, { "status", purchase.Paid ? "paid" : "unpaid" } }),
+						VaultContents = contents(v)
 					};
 				}
 			});
@@ -153,25 +153,25 @@ namespace Backend {
 			v.Coins -= coins;
 		}
 
-		private void add(Vault v, List<identifier76.identifier328> items) {
-			foreach (var item in items) v.Items.Add(new identifier76.identifier302 {
-				identifier303 = "item" + (++nextItemId), identifier304 = item.identifier329,
-				identifier305 = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), identifier306 = item.identifier330
+		private void add(Vault v, List<Channel.BuyItem> items) {
+			foreach (var item in items) v.Items.Add(new Channel.PayVaultItem {
+				Id = "item" + (++nextItemId), ItemKey = item.ItemKey,
+				PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload
 			});
 		}
 
 		/// <summary>Records a change (under the lock): a new version and a history entry; gives the new contents.</summary>
-		private static identifier76.identifier298 change(Vault v, string type, int amount, IEnumerable<string> itemKeys, string reason, string transactionId, string providerPrice) {
+		private static Channel.VaultContents change(Vault v, string type, int amount, IEnumerable<string> itemKeys, string reason, string transactionId, string providerPrice) {
 			v.Version++;
-			v.History.Add(new identifier76.identifier285 {
-				identifier286 = amount, identifier287 = type, identifier288 = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
-				identifier289 = itemKeys == null ? null : itemKeys.ToList(), identifier290 = reason, identifier291 = transactionId, identifier292 = providerPrice
+			v.History.Add(new Channel.VaultHistoryEntry {
+				Amount = amount, Type = type, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+				ItemKeys = itemKeys == null ? null : itemKeys.ToList(), Reason = reason, ProviderTransactionId = transactionId, ProviderPrice = providerPrice
 			});
 			return contents(v);
 		}
 
-		private static identifier76.identifier298 contents(Vault v) {
-			return new identifier76.identifier298 { identifier299 = v.Version.ToString(), identifier300 = v.Coins, identifier301 = v.Items.ToList() };
+		private static Channel.VaultContents contents(Vault v) {
+			return new Channel.VaultContents { Version = v.Version.ToString(), Coins = v.Coins, Items = v.Items.ToList() };
 		}
 	}
 }

@@ -18,39 +18,39 @@ namespace Backend {
 		public readonly Dictionary<string, uint> PartnerTriggers = new Dictionary<string, uint>();
 
 		private void RegisterPlayerInsight() {
-			On<identifier76.GetDevinfoAchievementsInputV5, identifier76.GetDevinfoAchievementsOutputV5>(301, (session, args) =>
-				new identifier76.GetDevinfoAchievementsOutputV5 { State = PlayerInsightState(Require(session)) });
-			On<identifier76.GetAchievementStateInput, identifier76.GetAchievementStateOutput>(304, (session, args) => {
+			On<Channel.GetDevinfoAchievementsInputV5, Channel.GetDevinfoAchievementsOutputV5>(301, (session, args) =>
+				new Channel.GetDevinfoAchievementsOutputV5 { State = PlayerInsightState(Require(session)) });
+			On<Channel.GetAchievementStateInput, Channel.GetAchievementStateOutput>(304, (session, args) => {
 				lock (this) SetSegments(Require(session).UserId, args.Segments);
-				return new identifier76.GetAchievementStateOutput { State = PlayerInsightState(session) };
+				return new Channel.GetAchievementStateOutput { State = PlayerInsightState(session) };
 			});
-			On<identifier76.AchievementInviteFriendInputV1, identifier76.AchievementInviteFriendOutputV1>(307, (session, args) => {
+			On<Channel.AchievementInviteFriendInputV1, Channel.AchievementInviteFriendOutputV1>(307, (session, args) => {
 				lock (this) TrackedInvitations.Add(Require(session).UserId + " " + args.InvitingUserId + " " + args.InvitationChannel);
-				return new identifier76.AchievementInviteFriendOutputV1();
+				return new Channel.AchievementInviteFriendOutputV1();
 			});
-			On<identifier76.ApplyEventsInputV5, identifier76.ApplyEventsOutputV5>(311, (session, args) => {
+			On<Channel.ApplyEventsInputV5, Channel.ApplyEventsOutputV5>(311, (session, args) => {
 				var userId = Require(session).UserId;
-				lock (this) foreach (var e in args.Events ?? new List<identifier76.Event>()) TrackedEvents.Add(userId + " " + e.EventType + " " + e.Value);
-				return new identifier76.ApplyEventsOutputV5();
+				lock (this) foreach (var e in args.Events ?? new List<Channel.Event>()) TrackedEvents.Add(userId + " " + e.EventType + " " + e.Value);
+				return new Channel.ApplyEventsOutputV5();
 			});
-			On<identifier76.ApplyCurrencyDeltaInputV3, identifier76.ApplyCurrencyDeltaOutputV3>(314, (session, args) => {
+			On<Channel.ApplyCurrencyDeltaInputV3, Channel.ApplyCurrencyDeltaOutputV3>(314, (session, args) => {
 				lock (this) TrackedPayments.Add(Require(session).UserId + " " + args.Currency + " " + args.Amount);
-				return new identifier76.ApplyCurrencyDeltaOutputV3();
+				return new Channel.ApplyCurrencyDeltaOutputV3();
 			});
-			On<identifier76.identifier358, identifier76.identifier360>(203, (session, args) => {
-				lock (this) PartnerTags[Require(session).UserId] = args.identifier359;
-				return new identifier76.identifier360();
+			On<Channel.PartnerPaySetTagArguments, Channel.PartnerPaySetTagSuccess>(203, (session, args) => {
+				lock (this) PartnerTags[Require(session).UserId] = args.PartnerId;
+				return new Channel.PartnerPaySetTagSuccess();
 			});
-			On<identifier76.identifier353, identifier76.identifier356>(200, (session, args) => {
+			On<Channel.PartnerPayTriggerArguments, Channel.PartnerPayTriggerSuccess>(200, (session, args) => {
 				lock (this) {
 					string partner;
 					PartnerTags.TryGetValue(Require(session).UserId, out partner);
-					var key = (partner ?? "") + "/" + args.identifier354;
+					var key = (partner ?? "") + "/" + args.Key;
 					uint count;
 					PartnerTriggers.TryGetValue(key, out count);
-					PartnerTriggers[key] = count + args.identifier355;
+					PartnerTriggers[key] = count + args.Count;
 				}
-				return new identifier76.identifier356();
+				return new Channel.PartnerPayTriggerSuccess();
 			});
 		}
 	}

@@ -27,54 +27,54 @@ namespace Backend {
 		/// user's id is "simple:" + username. The captcha "image" is a GameFS file holding the answer.
 		/// </summary>
 		private void RegisterQuickConnect() {
-			On<identifier76.identifier506, identifier76.identifier513>(400, (none, args) => {
+			On<Channel.SimpleConnectArguments, Channel.SimpleConnectSuccess>(400, (none, args) => {
 				var user = findUser(args.GameId, args.UsernameOrEmail);
 				if (user == null || user.Password != args.Password) throw new BackendError(ErrorCode.AccessDenied, "Unknown user or wrong password");
 				var session = quickSignIn(args.GameId, user.UserId, args.PlayerInsightSegments);
-				return new identifier76.identifier513 { identifier514 = session.Token, identifier515 = session.UserId,
-					identifier517 = GameFSRedirectMap(session.GameId), identifier519 = PlayerInsightState(session) };
+				return new Channel.SimpleConnectSuccess { Token = session.Token, UserId = session.UserId,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PlayerInsightState = PlayerInsightState(session) };
 			});
-			On<identifier76.identifier521, identifier76.identifier533>(403, (none, args) => {
-				if (args.identifier522 != Settings.GameId) throw new BackendError(ErrorCode.GeneralError, "Unknown game: " + args.identifier522);
-				var error = new identifier76.identifier540 { identifier541 = (int)ErrorCode.GeneralError };
+			On<Channel.SimpleRegisterArguments, Channel.SimpleRegisterSuccess>(403, (none, args) => {
+				if (args.GameId != Settings.GameId) throw new BackendError(ErrorCode.GeneralError, "Unknown game: " + args.GameId);
+				var error = new Channel.RegistrationError { ErrorCode = (int)ErrorCode.GeneralError };
 				string answer;
 				lock (this) {
-					if (args.identifier526 == null || !Captchas.TryGetValue(args.identifier526, out answer)) answer = null;
+					if (args.CaptchaKey == null || !Captchas.TryGetValue(args.CaptchaKey, out answer)) answer = null;
 					else {
-						Captchas.Remove(args.identifier526);
-						Settings.GameFSFiles.Remove("/captcha/" + args.identifier526);
+						Captchas.Remove(args.CaptchaKey);
+						Settings.GameFSFiles.Remove("/captcha/" + args.CaptchaKey);
 					}
-					if (string.IsNullOrEmpty(args.identifier523)) error.identifier543 = "A username is required";
-					else if (findUser(args.identifier522, args.identifier523) != null) error.identifier543 = "The username is taken";
-					if (string.IsNullOrEmpty(args.identifier524)) error.identifier544 = "A password is required";
-					if (string.IsNullOrEmpty(args.identifier525)) error.identifier545 = "An email is required";
-					else if (findUser(args.identifier522, args.identifier525) != null) error.identifier545 = "The email is taken";
-					if (answer == null || answer != args.identifier527) error.identifier546 = "Wrong or missing captcha";
-					if (error.identifier543 != null || error.identifier544 != null || error.identifier545 != null || error.identifier546 != null) {
-						error.identifier542 = "Registration refused";
+					if (string.IsNullOrEmpty(args.Username)) error.UsernameError = "A username is required";
+					else if (findUser(args.GameId, args.Username) != null) error.UsernameError = "The username is taken";
+					if (string.IsNullOrEmpty(args.Password)) error.PasswordError = "A password is required";
+					if (string.IsNullOrEmpty(args.Email)) error.EmailError = "An email is required";
+					else if (findUser(args.GameId, args.Email) != null) error.EmailError = "The email is taken";
+					if (answer == null || answer != args.CaptchaValue) error.CaptchaError = "Wrong or missing captcha";
+					if (error.UsernameError != null || error.PasswordError != null || error.EmailError != null || error.CaptchaError != null) {
+						error.Message = "Registration refused";
 						throw new BackendRegistrationError(error);
 					}
-					if (!SimpleUsers.ContainsKey(args.identifier522)) SimpleUsers[args.identifier522] = new List<SimpleUser>();
-					SimpleUsers[args.identifier522].Add(new SimpleUser { Username = args.identifier523, Password = args.identifier524,
-						Email = args.identifier525, UserId = "simple:" + args.identifier523 });
+					if (!SimpleUsers.ContainsKey(args.GameId)) SimpleUsers[args.GameId] = new List<SimpleUser>();
+					SimpleUsers[args.GameId].Add(new SimpleUser { Username = args.Username, Password = args.Password,
+						Email = args.Email, UserId = "simple:" + args.Username });
 				}
-				var session = quickSignIn(args.identifier522, "simple:" + args.identifier523, args.identifier530);
-				return new identifier76.identifier533 { identifier534 = session.Token, identifier535 = session.UserId,
-					identifier537 = GameFSRedirectMap(session.GameId), identifier538 = args.identifier529, identifier539 = PlayerInsightState(session) };
+				var session = quickSignIn(args.GameId, "simple:" + args.Username, args.PlayerInsightSegments);
+				return new Channel.SimpleRegisterSuccess { Token = session.Token, UserId = session.UserId,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PartnerId = args.PartnerId, PlayerInsightState = PlayerInsightState(session) };
 			});
-			On<identifier76.SimpleRecoverPasswordArguments, identifier76.SimpleRecoverPasswordSuccess>(406, (none, args) => {
+			On<Channel.SimpleRecoverPasswordArguments, Channel.SimpleRecoverPasswordSuccess>(406, (none, args) => {
 				var user = findUser(args.GameId, args.UsernameOrEmail);
 				if (user == null) throw new BackendError(ErrorCode.GeneralError, "Unknown user: " + args.UsernameOrEmail);
 				lock (this) PasswordRecoveries.Add(user.Email);
-				return new identifier76.SimpleRecoverPasswordSuccess();
+				return new Channel.SimpleRecoverPasswordSuccess();
 			});
-			On<identifier76.KongregateConnectArguments, identifier76.identifier513>(412, (none, args) => {
+			On<Channel.KongregateConnectArguments, Channel.SimpleConnectSuccess>(412, (none, args) => {
 				if (string.IsNullOrEmpty(args.UserId) || string.IsNullOrEmpty(args.GameAuthToken)) throw new BackendError(ErrorCode.AccessDenied, "Kongregate refused the sign-in");
 				var session = quickSignIn(args.GameId, "kongregate:" + args.UserId, args.PlayerInsightSegments);
-				return new identifier76.identifier513 { identifier514 = session.Token, identifier515 = session.UserId,
-					identifier517 = GameFSRedirectMap(session.GameId), identifier519 = PlayerInsightState(session) };
+				return new Channel.SimpleConnectSuccess { Token = session.Token, UserId = session.UserId,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PlayerInsightState = PlayerInsightState(session) };
 			});
-			On<identifier76.SimpleGetCaptchaArguments, identifier76.SimpleGetCaptchaSuccess>(415, (none, args) => {
+			On<Channel.SimpleGetCaptchaArguments, Channel.SimpleGetCaptchaSuccess>(415, (none, args) => {
 				if (args.GameId != Settings.GameId) throw new BackendError(ErrorCode.GeneralError, "Unknown game: " + args.GameId);
 				var key = Guid.NewGuid().ToString("N");
 				var answer = Guid.NewGuid().ToString("N").Substring(0, 5);
@@ -82,20 +82,20 @@ namespace Backend {
 					Captchas[key] = answer;
 					Settings.GameFSFiles["/captcha/" + key] = answer;
 				}
-				return new identifier76.SimpleGetCaptchaSuccess { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/gamefs/" + args.GameId + "/captcha/" + key };
+				return new Channel.SimpleGetCaptchaSuccess { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/gamefs/" + args.GameId + "/captcha/" + key };
 			});
-			On<identifier76.identifier575, identifier76.identifier582>(418, (none, args) => {
-				if (string.IsNullOrEmpty(args.identifier577)) throw new BackendError(ErrorCode.AccessDenied, "Facebook refused the access token");
-				var session = quickSignIn(args.identifier576, "facebook:" + args.identifier577, args.identifier579);
-				return new identifier76.identifier582 { identifier583 = session.Token, identifier584 = session.UserId,
-					identifier586 = GameFSRedirectMap(session.GameId), identifier587 = args.identifier577, identifier588 = args.identifier578,
-					identifier589 = PlayerInsightState(session) };
+			On<Channel.FacebookOAuthConnectArguments, Channel.FacebookOAuthConnectSuccess>(418, (none, args) => {
+				if (string.IsNullOrEmpty(args.AccessToken)) throw new BackendError(ErrorCode.AccessDenied, "Facebook refused the access token");
+				var session = quickSignIn(args.GameId, "facebook:" + args.AccessToken, args.PlayerInsightSegments);
+				return new Channel.FacebookOAuthConnectSuccess { Token = session.Token, UserId = session.UserId,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), FacebookUserId = args.AccessToken, PartnerId = args.PartnerId,
+					PlayerInsightState = PlayerInsightState(session) };
 			});
-			On<identifier76.identifier591, identifier76.identifier598>(421, (none, args) => {
-				if (string.IsNullOrEmpty(args.identifier593) || string.IsNullOrEmpty(args.identifier594)) throw new BackendError(ErrorCode.AccessDenied, "Steam refused the session ticket");
-				var session = quickSignIn(args.identifier592, "steam:" + args.identifier594, args.identifier595);
-				return new identifier76.identifier598 { identifier599 = session.Token, identifier600 = session.UserId,
-					identifier602 = GameFSRedirectMap(session.GameId), identifier604 = PlayerInsightState(session) };
+			On<Channel.SteamConnectArguments, Channel.SteamConnectSuccess>(421, (none, args) => {
+				if (string.IsNullOrEmpty(args.SteamAppId) || string.IsNullOrEmpty(args.SteamSessionTicket)) throw new BackendError(ErrorCode.AccessDenied, "Steam refused the session ticket");
+				var session = quickSignIn(args.GameId, "steam:" + args.SteamSessionTicket, args.PlayerInsightSegments);
+				return new Channel.SteamConnectSuccess { Token = session.Token, UserId = session.UserId,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PlayerInsightState = PlayerInsightState(session) };
 			});
 		}
 

@@ -18,32 +18,32 @@ namespace Backend {
 		/// it answers the play codes it was sent as the new play codes.
 		/// </summary>
 		private void RegisterSignIn() {
-			On<identifier76.identifier78, identifier76.identifier90>(10, (none, args) => {
-				var session = signIn(args.identifier79, args.identifier81, args.identifier82, false, args.identifier84);
-				session.ConnectionId = args.identifier80;
-				return new identifier76.identifier90 {
-					identifier91 = session.Token, identifier92 = session.UserId, identifier93 = false,
-					identifier94 = GameFSRedirectMap(session.GameId), identifier96 = PlayerInsightState(session)
+			On<Channel.ConnectArguments, Channel.ConnectSuccess>(10, (none, args) => {
+				var session = signIn(args.GameId, args.UserId, args.Auth, false, args.PlayerInsightSegments);
+				session.ConnectionId = args.ConnectionId;
+				return new Channel.ConnectSuccess {
+					Token = session.Token, UserId = session.UserId, ShowBranding = false,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PlayerInsightState = PlayerInsightState(session)
 				};
 			});
-			On<identifier76.identifier104, identifier76.identifier112>(13, (none, args) => {
-				var arguments = identifier0.Convert(args.identifier107) ?? new Dictionary<string, string>();
+			On<Channel.AuthenticateArguments, Channel.AuthenticateSuccess>(13, (none, args) => {
+				var arguments = Converter.Convert(args.AuthenticationArguments) ?? new Dictionary<string, string>();
 				Session session;
 				string userId;
 				if (arguments.ContainsKey("userToken")) {
 					if (!Settings.UserTokens.TryGetValue(arguments["userToken"], out userId))
 						throw new BackendError(ErrorCode.AccessDenied, "Unknown user token");
-					session = signIn(args.identifier105, userId, null, true, args.identifier108);
+					session = signIn(args.GameId, userId, null, true, args.PlayerInsightSegments);
 				} else if (arguments.TryGetValue("userId", out userId) && arguments.ContainsKey("auth")) {
-					session = signIn(args.identifier105, userId, arguments["auth"], false, args.identifier108);
+					session = signIn(args.GameId, userId, arguments["auth"], false, args.PlayerInsightSegments);
 				} else {
 					throw new BackendError(ErrorCode.GeneralError, "Authenticate takes userId and auth, or userToken");
 				}
-				session.ConnectionId = args.identifier106;
-				return new identifier76.identifier112 {
-					identifier113 = session.Token, identifier114 = session.UserId, identifier115 = false,
-					identifier116 = GameFSRedirectMap(session.GameId), identifier117 = PlayerInsightState(session),
-					identifier119 = session.IsSocialNetworkUser, identifier120 = args.identifier111
+				session.ConnectionId = args.ConnectionId;
+				return new Channel.AuthenticateSuccess {
+					Token = session.Token, UserId = session.UserId, ShowBranding = false,
+					GameFSRedirectMap = GameFSRedirectMap(session.GameId), PlayerInsightState = PlayerInsightState(session),
+					IsSocialNetworkUser = session.IsSocialNetworkUser, NewPlayCodes = args.PlayCodes
 				};
 			});
 		}
@@ -77,12 +77,12 @@ namespace Backend {
 		}
 
 		/// <summary>Players online (live sessions of the game; -1 for a connection without the right) and the user's segments.</summary>
-		public identifier76.identifier97 PlayerInsightState(Session session) {
+		public Channel.PlayerInsightState PlayerInsightState(Session session) {
 			lock (this) {
 				int online = 0;
 				foreach (var other in Sessions.Values) if (other.GameId == session.GameId) online++;
 				if (session.ConnectionId == Settings.NoPlayerInsightConnectionId) online = -1;
-				return new identifier76.identifier97 { identifier98 = online, identifier99 = identifier0.Convert(Segments[session.UserId]) };
+				return new Channel.PlayerInsightState { PlayersOnline = online, Segments = Converter.Convert(Segments[session.UserId]) };
 			}
 		}
 	}

@@ -19,20 +19,20 @@ namespace Backend {
 		/// 604 gives the profiles of the known ones among the asked user ids, in the order asked.
 		/// </summary>
 		private void RegisterYahoo() {
-			On<identifier76.identifier708, identifier76.identifier709>(601, (session, args) => {
+			On<Channel.SocialRefreshArguments, Channel.SocialRefreshSuccess>(601, (session, args) => {
 				var userId = requireSocial(session).UserId;
-				lock (Settings) return new identifier76.identifier709 {
-					identifier710 = socialProfile(userId),
-					identifier711 = socialList(Settings.SocialFriends, userId).ConvertAll(socialProfile),
-					identifier712 = socialList(Settings.SocialBlocked, userId)
+				lock (Settings) return new Channel.SocialRefreshSuccess {
+					MyProfile = socialProfile(userId),
+					Friends = socialList(Settings.SocialFriends, userId).ConvertAll(socialProfile),
+					Blocked = socialList(Settings.SocialBlocked, userId)
 				};
 			});
-			On<identifier76.identifier720, identifier76.identifier722>(604, (session, args) => {
+			On<Channel.SocialLoadProfilesArguments, Channel.SocialLoadProfilesSuccess>(604, (session, args) => {
 				requireSocial(session);
-				var profiles = new List<identifier76.identifier713>();
-				lock (Settings) foreach (var userId in args.identifier721 ?? new List<string>())
+				var profiles = new List<Channel.SocialNetworkProfile>();
+				lock (Settings) foreach (var userId in args.UserIds ?? new List<string>())
 					if (Settings.SocialProfiles.ContainsKey(userId)) profiles.Add(socialProfile(userId));
-				return new identifier76.identifier722 { identifier723 = profiles };
+				return new Channel.SocialLoadProfilesSuccess { Profiles = profiles };
 			});
 		}
 
@@ -47,13 +47,13 @@ namespace Backend {
 		}
 
 		/// <summary>The user's profile; a user with no profile set has only a user id.</summary>
-		private identifier76.identifier713 socialProfile(string userId) {
+		private Channel.SocialNetworkProfile socialProfile(string userId) {
 			SocialProfile p;
 			if (!Settings.SocialProfiles.TryGetValue(userId, out p)) p = new SocialProfile();
-			return new identifier76.identifier713 {
-				identifier714 = userId, identifier715 = p.DisplayName, identifier716 = p.AvatarUrl,
-				identifier717 = p.LastOnline == default(DateTime) ? 0 : (long)(p.LastOnline.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds,
-				identifier718 = p.CountryCode
+			return new Channel.SocialNetworkProfile {
+				UserId = userId, DisplayName = p.DisplayName, AvatarUrl = p.AvatarUrl,
+				LastOnline = p.LastOnline == default(DateTime) ? 0 : (long)(p.LastOnline.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds,
+				CountryCode = p.CountryCode
 			};
 		}
 	}

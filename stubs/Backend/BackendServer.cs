@@ -28,9 +28,9 @@ namespace Backend {
 		public Dictionary<string, List<string>> SocialFriends = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-2" } } };
 		public Dictionary<string, List<string>> SocialBlocked = new Dictionary<string, List<string>> { { "yahoo-user-1", new List<string> { "yahoo-user-3" } } };
 		// Achievements: the game's achievement definitions (id, title, description, image url, goal).
-		public List<identifier76.Achievement> Achievements = new List<identifier76.Achievement> {
-			new identifier76.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
-			new identifier76.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
+		public List<Channel.Achievement> Achievements = new List<Channel.Achievement> {
+			new Channel.Achievement { Identifier = "first-win", Title = "First win", Description = "Win a game", ImageUrl = "http://example.com/first-win.png", ProgressGoal = 1 },
+			new Channel.Achievement { Identifier = "collector", Title = "Collector", Description = "Collect 10 coins", ImageUrl = "http://example.com/collector.png", ProgressGoal = 10 },
 		};
 		// BigDB
 		/// <summary>BigDB indexes: table -> index name -> the property names it orders by, in order.</summary>
@@ -171,7 +171,7 @@ namespace Backend {
 					var error = e as BackendError ?? new BackendError(ErrorCode.InternalError, e.ToString());
 					body.SetLength(0);
 					body.WriteByte(0);
-					Serializer.Serialize(body, new identifier76.identifier100 { identifier101 = (int)error.Code, identifier102 = error.Message });
+					Serializer.Serialize(body, new Channel.ApiError { ErrorCode = (int)error.Code, Message = error.Message });
 				}
 				response.ContentType = "application/octet-stream";
 				var bytes = body.ToArray();
@@ -192,9 +192,9 @@ namespace Backend {
 		}
 	}
 
-	/// <summary>A registration error, answered with the field errors of identifier540.</summary>
+	/// <summary>A registration error, answered with the field errors of RegistrationError.</summary>
 	public class BackendRegistrationError : Exception {
-		public identifier76.identifier540 Message540;
-		public BackendRegistrationError(identifier76.identifier540 message) : base(message.identifier542) { Message540 = message; }
+		public Channel.RegistrationError Message540;
+		public BackendRegistrationError(Channel.RegistrationError message) : base(message.Message) { Message540 = message; }
 	}
 }

@@ -17,12 +17,12 @@ namespace Backend {
 		private readonly BackendServer backend;
 		private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		private readonly List<RoomUser> users = new List<RoomUser>();
-		private readonly identifier76 channel = PlayerIO.GetChannel();
+		private readonly Channel channel = PlayerIO.GetChannel();
 		/// <summary>Reports go out one at a time, each with the state at its time, so they arrive in order.</summary>
 		private readonly object reportLock = new object();
 		public readonly int Port;
 		/// <summary>The backend's answer to JoinCluster: the instance id and the endpoints clients reach.</summary>
-		public readonly identifier76.identifier621 Cluster;
+		public readonly Channel.JoinClusterSuccess Cluster;
 
 		/// <summary>Listens on a free port of this machine and joins the cluster with it.</summary>
 		public RoomServer(BackendServer backend) {
@@ -32,7 +32,7 @@ namespace Backend {
 			Cluster = channel.JoinCluster(backend.Settings.ClusterAccessKey, false, new List<int> { Port }, Environment.MachineName, "1.0", Environment.MachineName,
 				Environment.OSVersion.ToString(), System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString(), (uint)Environment.ProcessorCount,
 				(uint)Environment.ProcessorCount, (uint)IntPtr.Size * 8, 0, 0, 0);
-			channel.token = Cluster.identifier622;
+			channel.token = Cluster.InstanceId;
 			new Thread(() => {
 				while (true) {
 					Socket socket;
@@ -49,19 +49,19 @@ namespace Backend {
 		}
 
 		private void heartbeat() {
-			List<identifier76.RoomsData> rooms;
-			lock (users) rooms = users.GroupBy(user => user.RoomId).Select(room => new identifier76.RoomsData { ExtendedRoomId = room.Key, OnlineCount = room.Count() }).ToList();
-			var usage = new identifier76.GameUsage {
+			List<Channel.RoomsData> rooms;
+			lock (users) rooms = users.GroupBy(user => user.RoomId).Select(room => new Channel.RoomsData { ExtendedRoomId = room.Key, OnlineCount = room.Count() }).ToList();
+			var usage = new Channel.GameUsage {
 				ServerToClientBytesSent = (uint)PerfCounters.BytesSent, ServerToClientBytesReceived = (uint)PerfCounters.BytesReceived,
 				ServerToClientMessagesSent = (uint)PerfCounters.MessagesSent, ServerToClientMessagesReceived = (uint)PerfCounters.MessagesReceived
 			};
-			channel.ServerHeartbeat(Cluster.identifier622, 1, 1, 0, 0, (int)(GC.GetTotalMemory(false) >> 20), 0, 0, rooms, new List<identifier76.GameUsage> { usage },
+			channel.ServerHeartbeat(Cluster.InstanceId, 1, 1, 0, 0, (int)(GC.GetTotalMemory(false) >> 20), 0, 0, rooms, new List<Channel.GameUsage> { usage },
 				0, 0, 0, 0, 0, 0, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 		}
 
 		/// <summary>What a room's game code does to change the room: reported with 53.</summary>
 		public void UpdateRoom(string roomId, bool visible, Dictionary<string, string> roomData) {
-			report(() => new identifier76.ExtendedRoomUpdateCaller { Channel = channel, ExtendedRoomId = roomId, Visible = visible ? 1 : -1, RoomData = roomData }.Call());
+			report(() => new Channel.ExtendedRoomUpdateCaller { Channel = channel, ExtendedRoomId = roomId, Visible = visible ? 1 : -1, RoomData = roomData }.Call());
 		}
 
 		/// <summary>Reports a room's online users, or its close when none are left (40).</summary>
@@ -69,7 +69,7 @@ namespace Backend {
 			report(() => {
 				int online;
 				lock (users) online = users.Count(user => user.RoomId == roomId);
-				new identifier76.ExtendedRoomCreateCaller { Channel = channel, ExtendedRoomId = roomId, NewPlayerCount = online, Closed = online == 0 }.Call();
+				new Channel.ExtendedRoomCreateCaller { Channel = channel, ExtendedRoomId = roomId, NewPlayerCount = online, Closed = online == 0 }.Call();
 			});
 		}
 
