@@ -26,8 +26,8 @@ namespace PlayerIOClient.Tests {
 
 		[Fact]
 		public void MergedRegisterEndpointsRequestReadsBackEveryField() {
-			var written = new Channel.GetHostsForIdInput { LastVersion = "v1", Endpoints = new List<Channel.Reachable> { endpoint("email", true), endpoint("push", false) } };
-			var read = Serializer.Deserialize<Channel.GetHostsForIdInput>(Serializer.Serialize(written));
+			var written = new Channel.NotificationsRegisterEndpointsArguments { LastVersion = "v1", Endpoints = new List<Channel.Reachable> { endpoint("email", true), endpoint("push", false) } };
+			var read = Serializer.Deserialize<Channel.NotificationsRegisterEndpointsArguments>(Serializer.Serialize(written));
 			Assert.Equal("v1", read.LastVersion);
 			Assert.Equal(2, read.Endpoints.Count);
 			Assert.Equal(new object[] { "email", "email-id", "k", "v", true }, new object[] { read.Endpoints[0].Type, read.Endpoints[0].Identifier, read.Endpoints[0].Configuration[0].Key, read.Endpoints[0].Configuration[0].Value, read.Endpoints[0].Enabled });
@@ -46,12 +46,12 @@ namespace PlayerIOClient.Tests {
 			channel.Reply = null;
 			notifications.ToggleEndpoints(notifications.MyEndpoints, true, null, null);
 			Assert.Equal(222, channel.MethodId);
-			var toggle = Assert.IsType<Channel.UpdateEndpointsInput>(channel.Args);
+			var toggle = Assert.IsType<Channel.NotificationsToggleEndpointsArguments>(channel.Args);
 			Assert.Equal(new object[] { "v7", "email", "email-id", true }, new object[] { toggle.LastVersion, toggle.Endpoints[0].Type, toggle.Endpoints[0].Identifier, toggle.Enabled });
 
 			new PlayerInsightImpl(channel, new Channel.PlayerInsightState()).TrackEvent("jump", 2, null, null);
 			Assert.Equal(311, channel.MethodId);
-			var sent = Assert.Single(Assert.IsType<Channel.ApplyEventsInputV5>(channel.Args).Events);
+			var sent = Assert.Single(Assert.IsType<Channel.PlayerInsightTrackEventsArguments>(channel.Args).Events);
 			Assert.Equal(new object[] { "jump", 2 }, new object[] { sent.EventType, sent.Value });
 		}
 	}

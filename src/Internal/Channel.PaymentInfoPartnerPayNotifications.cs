@@ -1021,7 +1021,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class GetHostsForIdInput : IMessageLite
+        public partial class NotificationsRegisterEndpointsArguments : IMessageLite
         {
             private object cachedSizeId;
             private int cachedSize;

@@ -982,7 +982,7 @@ namespace PlayerIOClient.Internal
 		/// Carries an achievement id and a progress value with the same field layout as the
 		/// set-progress request.
 		/// </summary>
-		public class GetAchievementProgressMessage : IMessage
+		public class AchievementsProgressMaxArguments : IMessage
 		{
 			string achievementId;
 			public string AchievementId
@@ -1075,7 +1075,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Caller for the request above. Both fields are copied into a new message on each call.
 		/// </summary>
-		public abstract class GetAchievementProgressCaller<T>
+		public abstract class AchievementsProgressMaxCaller<T>
 		{
 			public Channel Channel;
 			bool inUse;
@@ -1084,23 +1084,23 @@ namespace PlayerIOClient.Internal
 			public string AchievementId;
 			public int Progress;
 	
-			public abstract T Convert(GetAchievementProgressResult output);
+			public abstract T Convert(AchievementsProgressMaxResult output);
 		
 			public T Call()
 			{
-				return Convert(Channel.Call<GetAchievementProgressMessage, GetAchievementProgressResult, PlayerIOError>(283, new GetAchievementProgressMessage {AchievementId = AchievementId, Progress = Progress}));
+				return Convert(Channel.Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(283, new AchievementsProgressMaxArguments {AchievementId = AchievementId, Progress = Progress}));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<GetAchievementProgressMessage, GetAchievementProgressResult, PlayerIOError>(283, new GetAchievementProgressMessage {AchievementId = AchievementId, Progress = Progress}, success, onError);
+					Channel.Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(283, new AchievementsProgressMaxArguments {AchievementId = AchievementId, Progress = Progress}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
-			void success(GetAchievementProgressResult output) {
+			void success(AchievementsProgressMaxResult output) {
 				var converted = Convert(output);
 				if (onSuccess != null) onSuccess(converted);
 			}
@@ -1110,7 +1110,7 @@ namespace PlayerIOClient.Internal
 		/// Reply with the same layout as the other progress replies. A false CompletedNow is left
 		/// out.
 		/// </summary>
-		public class GetAchievementProgressResult : IMessage
+		public class AchievementsProgressMaxResult : IMessage
 		{
 			object cachedSizeId;
 			int cachedSize;
@@ -1205,7 +1205,7 @@ namespace PlayerIOClient.Internal
 		/// Request naming only the achievement. An AchievementId of null produces an empty message
 		/// body.
 		/// </summary>
-		public class ResetAchievementProgressMessage : IMessage
+		public class AchievementsProgressCompleteArguments : IMessage
 		{
 			string achievementId;
 			public string AchievementId

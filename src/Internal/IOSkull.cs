@@ -12,7 +12,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reply to method 286: the achievement and whether this call is the one that completed it.
         /// </summary>
-        public class AchievementCompleteOutputV1 : Message {
+        public class AchievementsProgressCompleteResult : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private Achievement achievement;
@@ -99,16 +99,16 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reusable caller for method 286; a subclass turns the raw reply into T through Convert.
         /// </summary>
-        public abstract class AchievementCompleteRequestV2<T> { public IOSkull Channel;
+        public abstract class AchievementsProgressCompleteCaller<T> { public IOSkull Channel;
     		private bool inUse;
     		private Callback<T> onSuccess;
 			public System.String AchievementId;
-			public abstract T Convert(AchievementCompleteOutputV1 output);
+			public abstract T Convert(AchievementsProgressCompleteResult output);
 			/// <summary>
 			/// Call blocks and returns the converted reply; it does not check or set inUse.
 			/// </summary>
 			public T Call() {
-				return Convert(Channel.Call<AchievementCompleteInputV1, AchievementCompleteOutputV1, PlayerIOError>(286, new AchievementCompleteInputV1 { AchievementId = AchievementId }));
+				return Convert(Channel.Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(286, new AchievementsProgressCompleteArguments { AchievementId = AchievementId }));
 			}
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				// inUse is set and never cleared in this class, so each instance can start at most
@@ -120,13 +120,13 @@ namespace PlayerIOClient.Internal {
     			this.onSuccess = onSuccess;
                 // The input is built from the public fields at call time, so changing
                 // AchievementId afterwards does not affect a request already sent.
-                Channel.Call<AchievementCompleteInputV1, AchievementCompleteOutputV1, PlayerIOError>(286, new AchievementCompleteInputV1 { AchievementId = AchievementId }, new Callback<AchievementCompleteOutputV1>(success), onError);
+                Channel.Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(286, new AchievementsProgressCompleteArguments { AchievementId = AchievementId }, new Callback<AchievementsProgressCompleteResult>(success), onError);
             }
             /// <summary>
             /// Convert runs even when no success callback was given, so its side effects always
             /// happen on success.
             /// </summary>
-            void success(AchievementCompleteOutputV1 output) {
+            void success(AchievementsProgressCompleteResult output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -136,7 +136,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Input for method 301 has no fields; any bytes received are skipped.
 		/// </summary>
-		public class GetDevinfoAchievementsInputV5 : Message {
+		public class PlayerInsightRefreshArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			
@@ -158,11 +158,11 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		
-		public class GetDevinfoAchievementsOutputV5 : Message {
+		public class PlayerInsightRefreshSuccess : Message {
 			private object cachedSizeId;
 			private int cachedSize;
-			private AchievementState state;
-			public AchievementState State {
+			private PlayerInsightState state;
+			public PlayerInsightState State {
 				get {
 					return state;
 				}
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal {
 			  while (reader.ReadHeader(out field, out tag)) switch (field) {
 				  case 1:
 				    if (tag == BufferWireType.LengthDelimited) {
-				      this.State = reader.ReadMessage<AchievementState>(new AchievementState());
+				      this.State = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 				    }
 				    else throw new BufferExceptions.InvalidBufferException(1, "State");
 				    break;
@@ -210,12 +210,12 @@ namespace PlayerIOClient.Internal {
         /// Caller for method 301; it sends an empty input and is single-use for CallAsync like the
         /// other callers.
         /// </summary>
-        public abstract class GetDevinfoAchievementsRequestV5<T> { public IOSkull Channel;
+        public abstract class PlayerInsightRefreshCaller<T> { public IOSkull Channel;
     		private bool inUse;
     		private Callback<T> onSuccess;
-			public abstract T Convert(GetDevinfoAchievementsOutputV5 output);
+			public abstract T Convert(PlayerInsightRefreshSuccess output);
 			public T Call() {
-				return Convert(Channel.Call<GetDevinfoAchievementsInputV5, GetDevinfoAchievementsOutputV5, PlayerIOError>(301, new GetDevinfoAchievementsInputV5()));
+				return Convert(Channel.Call<PlayerInsightRefreshArguments, PlayerInsightRefreshSuccess, PlayerIOError>(301, new PlayerInsightRefreshArguments()));
 			}
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				if (inUse) {
@@ -223,9 +223,9 @@ namespace PlayerIOClient.Internal {
 				}
 				inUse = true;
     			this.onSuccess = onSuccess;
-                Channel.Call<GetDevinfoAchievementsInputV5, GetDevinfoAchievementsOutputV5, PlayerIOError>(301, new GetDevinfoAchievementsInputV5(), new Callback<GetDevinfoAchievementsOutputV5>(success), onError);
+                Channel.Call<PlayerInsightRefreshArguments, PlayerInsightRefreshSuccess, PlayerIOError>(301, new PlayerInsightRefreshArguments(), new Callback<PlayerInsightRefreshSuccess>(success), onError);
             }
-            void success(GetDevinfoAchievementsOutputV5 output) {
+            void success(PlayerInsightRefreshSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -235,7 +235,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Input for method 304: segment names sent as a repeated string field 1, one tag per item.
 		/// </summary>
-		public class GetAchievementStateInput : Message {
+		public class PlayerInsightSetSegmentsArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<string> segments;
@@ -301,11 +301,11 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		
-		public class GetAchievementStateOutput : Message {
+		public class PlayerInsightSetSegmentsSuccess : Message {
 			private object cachedSizeId;
 			private int cachedSize;
-			private AchievementState state;
-			public AchievementState State {
+			private PlayerInsightState state;
+			public PlayerInsightState State {
 				get {
 					return state;
 				}
@@ -327,7 +327,7 @@ namespace PlayerIOClient.Internal {
 			  while (reader.ReadHeader(out field, out tag)) switch (field) {
 				  case 1:
 				    if (tag == BufferWireType.LengthDelimited) {
-				      this.State = reader.ReadMessage<AchievementState>(new AchievementState());
+				      this.State = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 				    }
 				    else throw new BufferExceptions.InvalidBufferException(1, "State");
 				    break;
@@ -353,13 +353,13 @@ namespace PlayerIOClient.Internal {
         /// Caller for method 304; the Segments list is passed by reference into the input, not
         /// copied.
         /// </summary>
-        public abstract class GetAchievementStateRequest<T> { public IOSkull Channel;
+        public abstract class PlayerInsightSetSegmentsCaller<T> { public IOSkull Channel;
     		private bool inUse;
     		private Callback<T> onSuccess;
 			public System.Collections.Generic.List<System.String> Segments;
-			public abstract T Convert(GetAchievementStateOutput output);
+			public abstract T Convert(PlayerInsightSetSegmentsSuccess output);
 			public T Call() {
-				return Convert(Channel.Call<GetAchievementStateInput, GetAchievementStateOutput, PlayerIOError>(304, new GetAchievementStateInput { Segments = Segments }));
+				return Convert(Channel.Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsSuccess, PlayerIOError>(304, new PlayerInsightSetSegmentsArguments { Segments = Segments }));
 			}
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				if (inUse) {
@@ -367,9 +367,9 @@ namespace PlayerIOClient.Internal {
 				}
 				inUse = true;
     			this.onSuccess = onSuccess;
-                Channel.Call<GetAchievementStateInput, GetAchievementStateOutput, PlayerIOError>(304, new GetAchievementStateInput { Segments = Segments }, new Callback<GetAchievementStateOutput>(success), onError);
+                Channel.Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsSuccess, PlayerIOError>(304, new PlayerInsightSetSegmentsArguments { Segments = Segments }, new Callback<PlayerInsightSetSegmentsSuccess>(success), onError);
             }
-            void success(GetAchievementStateOutput output) {
+            void success(PlayerInsightSetSegmentsSuccess output) {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal {
 		/// Input for method 307; either string is left off the wire when null, while an empty
 		/// string is still written.
 		/// </summary>
-		public class AchievementInviteFriendInputV1 : Message {
+		public class PlayerInsightTrackInvitedByArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string invitingUserId;
@@ -454,7 +454,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply to method 307 carries no fields.
 		/// </summary>
-		public class AchievementInviteFriendOutputV1 : Message {
+		public class PlayerInsightTrackInvitedBySuccess : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			
@@ -480,13 +480,13 @@ namespace PlayerIOClient.Internal {
         /// Caller for method 307; success has no payload, so onSuccess takes no argument and the
         /// reply is discarded.
         /// </summary>
-        public class AchievementInviteFriendV1Request { public IOSkull Channel;
+        public class PlayerInsightTrackInvitedByCaller { public IOSkull Channel;
     		private bool inUse;
     		private Callback onSuccess;
 			public System.String InvitingUserId;
 			public System.String InvitationChannel;
 			public void Call() {
-				Channel.Call<AchievementInviteFriendInputV1, AchievementInviteFriendOutputV1, PlayerIOError>(307, new AchievementInviteFriendInputV1 { InvitingUserId = InvitingUserId, InvitationChannel = InvitationChannel });
+				Channel.Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedBySuccess, PlayerIOError>(307, new PlayerInsightTrackInvitedByArguments { InvitingUserId = InvitingUserId, InvitationChannel = InvitationChannel });
 			}
             public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				if (inUse) {
@@ -494,9 +494,9 @@ namespace PlayerIOClient.Internal {
 				}
 				inUse = true;
     			this.onSuccess = onSuccess;
-                Channel.Call<AchievementInviteFriendInputV1, AchievementInviteFriendOutputV1, PlayerIOError>(307, new AchievementInviteFriendInputV1 { InvitingUserId = InvitingUserId, InvitationChannel = InvitationChannel }, new Callback<AchievementInviteFriendOutputV1>(success), onError);
+                Channel.Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedBySuccess, PlayerIOError>(307, new PlayerInsightTrackInvitedByArguments { InvitingUserId = InvitingUserId, InvitationChannel = InvitationChannel }, new Callback<PlayerInsightTrackInvitedBySuccess>(success), onError);
             }
-            void success(AchievementInviteFriendOutputV1 output) {
+            void success(PlayerInsightTrackInvitedBySuccess output) {
                 if (onSuccess != null) onSuccess();
             }
 
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Input for method 311: each non-null Event becomes its own field 1 entry.
 		/// </summary>
-		public class ApplyEventsInputV5 : Message {
+		public class PlayerInsightTrackEventsArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<Event> events;
@@ -643,7 +643,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		
-		public class ApplyEventsOutputV5 : Message {
+		public class PlayerInsightTrackEventsSuccess : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			
@@ -668,12 +668,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Caller for method 311; the Events list is shared with the input object, not copied.
         /// </summary>
-        public class ApplyEventsRequestV5 { public IOSkull Channel;
+        public class PlayerInsightTrackEventsCaller { public IOSkull Channel;
     		private bool inUse;
     		private Callback onSuccess;
 			public System.Collections.Generic.List<Event> Events;
 			public void Call() {
-				Channel.Call<ApplyEventsInputV5, ApplyEventsOutputV5, PlayerIOError>(311, new ApplyEventsInputV5 { Events = Events });
+				Channel.Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsSuccess, PlayerIOError>(311, new PlayerInsightTrackEventsArguments { Events = Events });
 			}
             public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				if (inUse) {
@@ -681,9 +681,9 @@ namespace PlayerIOClient.Internal {
 				}
 				inUse = true;
     			this.onSuccess = onSuccess;
-                Channel.Call<ApplyEventsInputV5, ApplyEventsOutputV5, PlayerIOError>(311, new ApplyEventsInputV5 { Events = Events }, new Callback<ApplyEventsOutputV5>(success), onError);
+                Channel.Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsSuccess, PlayerIOError>(311, new PlayerInsightTrackEventsArguments { Events = Events }, new Callback<PlayerInsightTrackEventsSuccess>(success), onError);
             }
-            void success(ApplyEventsOutputV5 output) {
+            void success(PlayerInsightTrackEventsSuccess output) {
                 if (onSuccess != null) onSuccess();
             }
 
@@ -693,7 +693,7 @@ namespace PlayerIOClient.Internal {
 		/// Input for method 314: currency name and a signed amount, where an amount of 0 is sent as
 		/// no field 2 at all.
 		/// </summary>
-		public class ApplyCurrencyDeltaInputV3 : Message {
+		public class PlayerInsightTrackExternalPaymentArguments : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string currency;
@@ -764,7 +764,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		
-		public class ApplyCurrencyDeltaOutputV3 : Message {
+		public class PlayerInsightTrackExternalPaymentSuccess : Message {
 			private object cachedSizeId;
 			private int cachedSize;
 			
@@ -789,13 +789,13 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Caller for method 314; the Amount default of 0 leaves the amount off the wire.
         /// </summary>
-        public class ApplyCurrencyDeltaRequestV3 { public IOSkull Channel;
+        public class PlayerInsightTrackExternalPaymentCaller { public IOSkull Channel;
     		private bool inUse;
     		private Callback onSuccess;
 			public System.String Currency;
 			public System.Int32 Amount;
 			public void Call() {
-				Channel.Call<ApplyCurrencyDeltaInputV3, ApplyCurrencyDeltaOutputV3, PlayerIOError>(314, new ApplyCurrencyDeltaInputV3 { Currency = Currency, Amount = Amount });
+				Channel.Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentSuccess, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentArguments { Currency = Currency, Amount = Amount });
 			}
             public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				if (inUse) {
@@ -803,9 +803,9 @@ namespace PlayerIOClient.Internal {
 				}
 				inUse = true;
     			this.onSuccess = onSuccess;
-                Channel.Call<ApplyCurrencyDeltaInputV3, ApplyCurrencyDeltaOutputV3, PlayerIOError>(314, new ApplyCurrencyDeltaInputV3 { Currency = Currency, Amount = Amount }, new Callback<ApplyCurrencyDeltaOutputV3>(success), onError);
+                Channel.Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentSuccess, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentArguments { Currency = Currency, Amount = Amount }, new Callback<PlayerInsightTrackExternalPaymentSuccess>(success), onError);
             }
-            void success(ApplyCurrencyDeltaOutputV3 output) {
+            void success(PlayerInsightTrackExternalPaymentSuccess output) {
                 if (onSuccess != null) onSuccess();
             }
 

@@ -415,7 +415,7 @@ namespace PlayerIOClient.Internal
             private int cachedSize;
             private string _ExtendedRoomId;
             private int _OnlineCount;
-            private List<RoomSettings2> _RoomData;
+            private List<KeyValuePair> _RoomData;
             private List<uint> _OnlineUserIds;
             private List<string> _OnlinePlayerTokens;
 
@@ -431,7 +431,7 @@ namespace PlayerIOClient.Internal
                 set { _OnlineCount = value; }
             }
 
-            public List<RoomSettings2> RoomData
+            public List<KeyValuePair> RoomData
             {
                 get { return _RoomData; }
                 set { _RoomData = value; }
@@ -469,7 +469,7 @@ namespace PlayerIOClient.Internal
 
                 if (this.RoomData != null && this.RoomData.Count > 0)
                 {
-                    foreach (RoomSettings2 elem in RoomData)
+                    foreach (KeyValuePair elem in RoomData)
                     {
                         if (elem != null)
                         {
@@ -530,8 +530,8 @@ namespace PlayerIOClient.Internal
                         case 3:
                             if (wireType != FastWireType.LengthDelimited) { throw new FastSerialization.FastDeserializationException(3, "RoomData"); }
                             
-                            if (RoomData == null) { RoomData = new List<RoomSettings2>(); }
-                            RoomData.Add(reader.ReadMessage<RoomSettings2>(new RoomSettings2()));
+                            if (RoomData == null) { RoomData = new List<KeyValuePair>(); }
+                            RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             continue;
 
                         case 4:
@@ -580,7 +580,7 @@ namespace PlayerIOClient.Internal
 
                 if (this.RoomData != null && this.RoomData.Count > 0)
                 {
-                    foreach (RoomSettings2 elem in RoomData)
+                    foreach (KeyValuePair elem in RoomData)
                     {
                         if (elem != null)
                         {

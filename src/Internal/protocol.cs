@@ -4,8 +4,8 @@ using scg = global::System.Collections.Generic;
 namespace PlayerIOClient.Internal {
   public abstract partial class Channel {
     #region Messages
-    public partial class GetHostsForIdInput : IMessage {
-      public GetHostsForIdInput() { }
+    public partial class NotificationsRegisterEndpointsArguments : IMessage {
+      public NotificationsRegisterEndpointsArguments() { }
 
       public void Deserialize(ProtoReader reader){
           int field;
@@ -81,8 +81,8 @@ namespace PlayerIOClient.Internal {
     /// Reply to call 216: a version string and the endpoints it lists, both decoded as they come
     /// off the wire.
     /// </summary>
-    public class GetHostsForIdOutput : IMessage {
-      public GetHostsForIdOutput() { }
+    public class NotificationsRegisterEndpointsSuccess : IMessage {
+      public NotificationsRegisterEndpointsSuccess() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -177,8 +177,8 @@ namespace PlayerIOClient.Internal {
     /// Request body for call 219. It holds only a repeated list of notifications, so a null or
     /// empty list encodes to zero bytes.
     /// </summary>
-    public class SendNotificationsInput : IMessage {
-      public SendNotificationsInput() { }
+    public class NotificationsSendArguments : IMessage {
+      public NotificationsSendArguments() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -360,8 +360,8 @@ namespace PlayerIOClient.Internal {
     /// Reply to call 219 has no fields; it is read only to consume and discard whatever the server
     /// sends.
     /// </summary>
-    public class SendNotificationsOutput : IMessage {
-      public SendNotificationsOutput() { }
+    public class NotificationsSendSuccess : IMessage {
+      public NotificationsSendSuccess() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -396,8 +396,8 @@ namespace PlayerIOClient.Internal {
     /// Request body for call 222: the last version seen, the endpoints to update, and whether they
     /// are enabled.
     /// </summary>
-    public class UpdateEndpointsInput : IMessage {
-      public UpdateEndpointsInput() { }
+    public class NotificationsToggleEndpointsArguments : IMessage {
+      public NotificationsToggleEndpointsArguments() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -591,8 +591,8 @@ namespace PlayerIOClient.Internal {
     /// Reply to call 222, shaped like the other version-and-endpoints replies: version in field 1,
     /// endpoints in field 2.
     /// </summary>
-    public class UpdateEndpointsOutput : IMessage {
-      public UpdateEndpointsOutput() { }
+    public class NotificationsToggleEndpointsSuccess : IMessage {
+      public NotificationsToggleEndpointsSuccess() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -679,8 +679,8 @@ namespace PlayerIOClient.Internal {
     /// Request body for call 225: the last version seen and the endpoints to disconnect, in the
     /// same fields as the update request minus Enabled.
     /// </summary>
-    public class DisconnectEndpointsInput : IMessage {
-      public DisconnectEndpointsInput() { }
+    public class NotificationsDeleteEndpointsArguments : IMessage {
+      public NotificationsDeleteEndpointsArguments() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -766,8 +766,8 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// Reply to call 225, with the same fields and numbering as the other endpoint replies.
     /// </summary>
-    public class DisconnectEndpointsOutput : IMessage {
-      public DisconnectEndpointsOutput() { }
+    public class NotificationsDeleteEndpointsSuccess : IMessage {
+      public NotificationsDeleteEndpointsSuccess() { }
 
       private object cachedSizeId;
       private int cachedSize;
@@ -875,7 +875,7 @@ namespace PlayerIOClient.Internal {
     /// Runs call 216 and turns the reply into T through Convert. One instance serves at most one
     /// async call.
     /// </summary>
-    public abstract class GetHostsForIdCommand<T> {
+    public abstract class NotificationsRegisterEndpointsCaller<T> {
       public Protocol Channel;
       
       private bool inUse;
@@ -887,8 +887,8 @@ namespace PlayerIOClient.Internal {
       public T Call() {
         // The synchronous path does not touch inUse, so it can run any number of times and
         // alongside an async call.
-        return Convert(Channel.Call<Protocol.GetHostsForIdInput, Protocol.GetHostsForIdOutput, PlayerIOError>(216,
-          new Protocol.GetHostsForIdInput() 
+        return Convert(Channel.Call<Protocol.NotificationsRegisterEndpointsArguments, Protocol.NotificationsRegisterEndpointsSuccess, PlayerIOError>(216,
+          new Protocol.NotificationsRegisterEndpointsArguments() 
           {
             LastVersion = LastVersion,
             Endpoints = Endpoints
@@ -903,8 +903,8 @@ namespace PlayerIOClient.Internal {
           // onSuccess is stored before the call is made, so a reply handled at once still finds it
           // set.
           this.onSuccess = onSuccess;
-          Channel.Call<Protocol.GetHostsForIdInput, Protocol.GetHostsForIdOutput, PlayerIOError>(216,
-            new Protocol.GetHostsForIdInput() 
+          Channel.Call<Protocol.NotificationsRegisterEndpointsArguments, Protocol.NotificationsRegisterEndpointsSuccess, PlayerIOError>(216,
+            new Protocol.NotificationsRegisterEndpointsArguments() 
             {
               LastVersion = LastVersion,
               Endpoints = Endpoints
@@ -914,7 +914,7 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private void success(Protocol.GetHostsForIdOutput output) {
+      private void success(Protocol.NotificationsRegisterEndpointsSuccess output) {
         // Convert runs even when no success callback was given, so its side effects still happen.
         T o = Convert(output);
         // A null onSuccess is allowed; the converted result is then dropped.
@@ -922,14 +922,14 @@ namespace PlayerIOClient.Internal {
           onSuccess(o);
       }
 
-      public abstract T Convert(Protocol.GetHostsForIdOutput output);
+      public abstract T Convert(Protocol.NotificationsRegisterEndpointsSuccess output);
     }
 
     /// <summary>
     /// Runs call 219, whose reply carries nothing, so no Convert step exists and success takes no
     /// value.
     /// </summary>
-    public class SendNotificationsCommand {
+    public class NotificationsSendCaller {
       public Protocol Channel;
       
       private bool inUse;
@@ -938,8 +938,8 @@ namespace PlayerIOClient.Internal {
       public scg::List<ConnectionNotification> Notifications;
 
       public void Call() {
-        Channel.Call<Protocol.SendNotificationsInput, Protocol.SendNotificationsOutput, PlayerIOError>(219,
-          new Protocol.SendNotificationsInput() 
+        Channel.Call<Protocol.NotificationsSendArguments, Protocol.NotificationsSendSuccess, PlayerIOError>(219,
+          new Protocol.NotificationsSendArguments() 
           {
             Notifications = Notifications
           });
@@ -952,8 +952,8 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<Protocol.SendNotificationsInput, Protocol.SendNotificationsOutput, PlayerIOError>(219,
-            new Protocol.SendNotificationsInput() 
+          Channel.Call<Protocol.NotificationsSendArguments, Protocol.NotificationsSendSuccess, PlayerIOError>(219,
+            new Protocol.NotificationsSendArguments() 
             {
               Notifications = Notifications
             }, success, onError);
@@ -962,7 +962,7 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private void success(Protocol.SendNotificationsOutput output) {
+      private void success(Protocol.NotificationsSendSuccess output) {
         if (onSuccess != null)
           onSuccess();
       }
@@ -972,7 +972,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// Runs call 222 and converts the reply; the Enabled flag is sent only when true.
     /// </summary>
-    public abstract class UpdateEndpointsCommand<T> {
+    public abstract class NotificationsToggleEndpointsCaller<T> {
       public Protocol Channel;
       
       private bool inUse;
@@ -986,8 +986,8 @@ namespace PlayerIOClient.Internal {
       /// Each call builds a new input, so the message's size cache never outlives one send.
       /// </summary>
       public T Call() {
-        return Convert(Channel.Call<Protocol.UpdateEndpointsInput, Protocol.UpdateEndpointsOutput, PlayerIOError>(222,
-          new Protocol.UpdateEndpointsInput() 
+        return Convert(Channel.Call<Protocol.NotificationsToggleEndpointsArguments, Protocol.NotificationsToggleEndpointsSuccess, PlayerIOError>(222,
+          new Protocol.NotificationsToggleEndpointsArguments() 
           {
             LastVersion = LastVersion,
             Endpoints = Endpoints,
@@ -999,8 +999,8 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<Protocol.UpdateEndpointsInput, Protocol.UpdateEndpointsOutput, PlayerIOError>(222,
-            new Protocol.UpdateEndpointsInput() 
+          Channel.Call<Protocol.NotificationsToggleEndpointsArguments, Protocol.NotificationsToggleEndpointsSuccess, PlayerIOError>(222,
+            new Protocol.NotificationsToggleEndpointsArguments() 
             {
               LastVersion = LastVersion,
               Endpoints = Endpoints,
@@ -1011,20 +1011,20 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private void success(Protocol.UpdateEndpointsOutput output) {
+      private void success(Protocol.NotificationsToggleEndpointsSuccess output) {
         T o = Convert(output);
         if (onSuccess != null)
           onSuccess(o);
       }
 
-      public abstract T Convert(Protocol.UpdateEndpointsOutput output);
+      public abstract T Convert(Protocol.NotificationsToggleEndpointsSuccess output);
     }
 
     /// <summary>
     /// Runs call 225 and converts the reply; like the others, one instance allows a single async
     /// call.
     /// </summary>
-    public abstract class DisconnectEndpointsCommand<T> {
+    public abstract class NotificationsDeleteEndpointsCaller<T> {
       public Protocol Channel;
       
       private bool inUse;
@@ -1038,8 +1038,8 @@ namespace PlayerIOClient.Internal {
       /// not caught here.
       /// </summary>
       public T Call() {
-        return Convert(Channel.Call<Protocol.DisconnectEndpointsInput, Protocol.DisconnectEndpointsOutput, PlayerIOError>(225,
-          new Protocol.DisconnectEndpointsInput() 
+        return Convert(Channel.Call<Protocol.NotificationsDeleteEndpointsArguments, Protocol.NotificationsDeleteEndpointsSuccess, PlayerIOError>(225,
+          new Protocol.NotificationsDeleteEndpointsArguments() 
           {
             LastVersion = LastVersion,
             Endpoints = Endpoints
@@ -1050,8 +1050,8 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<Protocol.DisconnectEndpointsInput, Protocol.DisconnectEndpointsOutput, PlayerIOError>(225,
-            new Protocol.DisconnectEndpointsInput() 
+          Channel.Call<Protocol.NotificationsDeleteEndpointsArguments, Protocol.NotificationsDeleteEndpointsSuccess, PlayerIOError>(225,
+            new Protocol.NotificationsDeleteEndpointsArguments() 
             {
               LastVersion = LastVersion,
               Endpoints = Endpoints
@@ -1061,13 +1061,13 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private void success(Protocol.DisconnectEndpointsOutput output) {
+      private void success(Protocol.NotificationsDeleteEndpointsSuccess output) {
         T o = Convert(output);
         if (onSuccess != null)
           onSuccess(o);
       }
 
-      public abstract T Convert(Protocol.DisconnectEndpointsOutput output);
+      public abstract T Convert(Protocol.NotificationsDeleteEndpointsSuccess output);
     }
     #endregion
 

@@ -37,9 +37,9 @@ namespace Backend {
 				changeProgress(session, args.AchievementId, (current, goal) => args.Progress));
 			On<Channel.IncrementAchievementProgressMessage, Channel.SetAchievementProgressResult>(280, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => current + args.ProgressDelta));
-			On<Channel.GetAchievementProgressMessage, Channel.SetAchievementProgressResult>(283, (session, args) =>
+			On<Channel.AchievementsProgressMaxArguments, Channel.SetAchievementProgressResult>(283, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => Math.Max(current, args.Progress)));
-			On<Channel.ResetAchievementProgressMessage, Channel.SetAchievementProgressResult>(286, (session, args) =>
+			On<Channel.AchievementsProgressCompleteArguments, Channel.SetAchievementProgressResult>(286, (session, args) =>
 				changeProgress(session, args.AchievementId, (current, goal) => goal));
 		}
 

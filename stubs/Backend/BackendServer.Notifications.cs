@@ -33,26 +33,26 @@ namespace Backend {
 				var reply = changeEndpoints(Require(session).UserId, null);
 				return new Channel.NotificationsRefreshSuccess { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<Channel.GetHostsForIdInput, Channel.GetHostsForIdOutput>(216, (session, args) =>
+			On<Channel.NotificationsRegisterEndpointsArguments, Channel.NotificationsRegisterEndpointsSuccess>(216, (session, args) =>
 				changeEndpoints(Require(session).UserId, endpoints => {
 					foreach (var endpoint in args.Endpoints ?? new List<Channel.Reachable>()) endpoints[endpoint.Type + "/" + endpoint.Identifier] = endpoint;
 				}));
-			On<Channel.UpdateEndpointsInput, Channel.UpdateEndpointsOutput>(222, (session, args) => {
+			On<Channel.NotificationsToggleEndpointsArguments, Channel.NotificationsToggleEndpointsSuccess>(222, (session, args) => {
 				var reply = changeEndpoints(Require(session).UserId, endpoints => {
 					foreach (var key in args.Endpoints ?? new List<Channel.EndpointId>()) {
 						Channel.Reachable endpoint;
 						if (endpoints.TryGetValue(key.Type + "/" + key.Identifier, out endpoint)) endpoint.Enabled = args.Enabled;
 					}
 				});
-				return new Channel.UpdateEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
+				return new Channel.NotificationsToggleEndpointsSuccess { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<Channel.DisconnectEndpointsInput, Channel.DisconnectEndpointsOutput>(225, (session, args) => {
+			On<Channel.NotificationsDeleteEndpointsArguments, Channel.NotificationsDeleteEndpointsSuccess>(225, (session, args) => {
 				var reply = changeEndpoints(Require(session).UserId, endpoints => {
 					foreach (var key in args.Endpoints ?? new List<Channel.EndpointId>()) endpoints.Remove(key.Type + "/" + key.Identifier);
 				});
-				return new Channel.DisconnectEndpointsOutput { Version = reply.Version, Endpoints = reply.Endpoints };
+				return new Channel.NotificationsDeleteEndpointsSuccess { Version = reply.Version, Endpoints = reply.Endpoints };
 			});
-			On<Channel.SendNotificationsInput, Channel.SendNotificationsOutput>(219, (session, args) => {
+			On<Channel.NotificationsSendArguments, Channel.NotificationsSendSuccess>(219, (session, args) => {
 				Require(session);
 				lock (this) foreach (var notification in args.Notifications ?? new List<Channel.ConnectionNotification>()) {
 					Dictionary<string, Channel.Reachable> endpoints;
@@ -60,16 +60,16 @@ namespace Backend {
 					foreach (var endpoint in endpoints.Values) if (endpoint.Enabled && endpoint.Type == notification.EndpointType)
 						Deliveries.Add(new Delivery { RecipientUserId = notification.Recipient, EndpointType = endpoint.Type, EndpointIdentifier = endpoint.Identifier, Data = Converter.Convert(notification.Data) });
 				}
-				return new Channel.SendNotificationsOutput();
+				return new Channel.NotificationsSendSuccess();
 			});
 		}
 
 		/// <summary>Applies a change (if any, which gives a new version) to the user's endpoints; answers the version and list.</summary>
-		private Channel.GetHostsForIdOutput changeEndpoints(string userId, System.Action<Dictionary<string, Channel.Reachable>> change) {
+		private Channel.NotificationsRegisterEndpointsSuccess changeEndpoints(string userId, System.Action<Dictionary<string, Channel.Reachable>> change) {
 			lock (this) {
 				if (!Endpoints.ContainsKey(userId)) { Endpoints[userId] = new Dictionary<string, Channel.Reachable>(); endpointVersions[userId] = 1; }
 				if (change != null) { change(Endpoints[userId]); endpointVersions[userId]++; }
-				return new Channel.GetHostsForIdOutput { Version = endpointVersions[userId].ToString(), Endpoints = new List<Channel.Reachable>(Endpoints[userId].Values) };
+				return new Channel.NotificationsRegisterEndpointsSuccess { Version = endpointVersions[userId].ToString(), Endpoints = new List<Channel.Reachable>(Endpoints[userId].Values) };
 			}
 		}
 	}

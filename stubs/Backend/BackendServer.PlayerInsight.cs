@@ -18,24 +18,24 @@ namespace Backend {
 		public readonly Dictionary<string, uint> PartnerTriggers = new Dictionary<string, uint>();
 
 		private void RegisterPlayerInsight() {
-			On<Channel.GetDevinfoAchievementsInputV5, Channel.GetDevinfoAchievementsOutputV5>(301, (session, args) =>
-				new Channel.GetDevinfoAchievementsOutputV5 { State = PlayerInsightState(Require(session)) });
-			On<Channel.GetAchievementStateInput, Channel.GetAchievementStateOutput>(304, (session, args) => {
+			On<Channel.PlayerInsightRefreshArguments, Channel.PlayerInsightRefreshSuccess>(301, (session, args) =>
+				new Channel.PlayerInsightRefreshSuccess { State = PlayerInsightState(Require(session)) });
+			On<Channel.PlayerInsightSetSegmentsArguments, Channel.PlayerInsightSetSegmentsSuccess>(304, (session, args) => {
 				lock (this) SetSegments(Require(session).UserId, args.Segments);
-				return new Channel.GetAchievementStateOutput { State = PlayerInsightState(session) };
+				return new Channel.PlayerInsightSetSegmentsSuccess { State = PlayerInsightState(session) };
 			});
-			On<Channel.AchievementInviteFriendInputV1, Channel.AchievementInviteFriendOutputV1>(307, (session, args) => {
+			On<Channel.PlayerInsightTrackInvitedByArguments, Channel.PlayerInsightTrackInvitedBySuccess>(307, (session, args) => {
 				lock (this) TrackedInvitations.Add(Require(session).UserId + " " + args.InvitingUserId + " " + args.InvitationChannel);
-				return new Channel.AchievementInviteFriendOutputV1();
+				return new Channel.PlayerInsightTrackInvitedBySuccess();
 			});
-			On<Channel.ApplyEventsInputV5, Channel.ApplyEventsOutputV5>(311, (session, args) => {
+			On<Channel.PlayerInsightTrackEventsArguments, Channel.PlayerInsightTrackEventsSuccess>(311, (session, args) => {
 				var userId = Require(session).UserId;
 				lock (this) foreach (var e in args.Events ?? new List<Channel.Event>()) TrackedEvents.Add(userId + " " + e.EventType + " " + e.Value);
-				return new Channel.ApplyEventsOutputV5();
+				return new Channel.PlayerInsightTrackEventsSuccess();
 			});
-			On<Channel.ApplyCurrencyDeltaInputV3, Channel.ApplyCurrencyDeltaOutputV3>(314, (session, args) => {
+			On<Channel.PlayerInsightTrackExternalPaymentArguments, Channel.PlayerInsightTrackExternalPaymentSuccess>(314, (session, args) => {
 				lock (this) TrackedPayments.Add(Require(session).UserId + " " + args.Currency + " " + args.Amount);
-				return new Channel.ApplyCurrencyDeltaOutputV3();
+				return new Channel.PlayerInsightTrackExternalPaymentSuccess();
 			});
 			On<Channel.PartnerPaySetTagArguments, Channel.PartnerPaySetTagSuccess>(203, (session, args) => {
 				lock (this) PartnerTags[Require(session).UserId] = args.PartnerId;
