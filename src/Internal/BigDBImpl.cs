@@ -187,7 +187,7 @@ namespace PlayerIOClient.Internal
 
 		static Callback<DatabaseObject[]> First(Callback<DatabaseObject> callback)
 		{
-			return callback == null ? (Callback<DatabaseObject[]>)null : objects => callback(objects[0]);
+			return callback == null ? null : objects => callback(objects[0]);
 		}
 
 		static Dictionary<string, byte[]> Snapshot(List<Channel.ObjectProperty> properties)

@@ -346,7 +346,7 @@ namespace PlayerIOClient.Internal
             if (propertyBag != null)
             {
               writer.WriteTag(5, WireType.LengthDelimited);
-              writer.WriteMessage((IMessage) propertyBag, sizeCacheId);
+              writer.WriteMessage(propertyBag, sizeCacheId);
             }
           }
         }
@@ -416,7 +416,7 @@ namespace PlayerIOClient.Internal
           foreach (PropertyBag message in this.ExtraData)
           {
             if (message != null)
-              num = num + HelperWriter.GetTagSize(5) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
+              num = num + HelperWriter.GetTagSize(5) + HelperWriter.GetMessageSize(message, sizeCacheId);
           }
         }
         this.cachedSizeId = sizeCacheId;
@@ -563,7 +563,7 @@ namespace PlayerIOClient.Internal
           if (propertyBag != null)
           {
             writer.WriteTag(3, WireType.LengthDelimited);
-            writer.WriteMessage((IMessage) propertyBag, sizeCacheId);
+            writer.WriteMessage(propertyBag, sizeCacheId);
           }
         }
       }
@@ -616,7 +616,7 @@ namespace PlayerIOClient.Internal
           foreach (PropertyBag message in this.RoomData)
           {
             if (message != null)
-              num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
+              num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize(message, sizeCacheId);
           }
         }
         this.cachedSizeId = sizeCacheId;
@@ -732,7 +732,7 @@ namespace PlayerIOClient.Internal
             if (@object != null)
             {
               writer.WriteTag(1, WireType.LengthDelimited);
-              writer.WriteMessage((IMessage) @object, sizeCacheId);
+              writer.WriteMessage(@object, sizeCacheId);
             }
           }
         }
@@ -783,7 +783,7 @@ namespace PlayerIOClient.Internal
           foreach (NewBigDBObject message in this.Objects)
           {
             if (message != null)
-              num = num + HelperWriter.GetTagSize(1) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
+              num = num + HelperWriter.GetTagSize(1) + HelperWriter.GetMessageSize(message, sizeCacheId);
           }
         }
         if (this.LoadExisting)
@@ -862,7 +862,7 @@ namespace PlayerIOClient.Internal
           if (property != null)
           {
             writer.WriteTag(3, WireType.LengthDelimited);
-            writer.WriteMessage((IMessage) property, sizeCacheId);
+            writer.WriteMessage(property, sizeCacheId);
           }
         }
       }
@@ -915,7 +915,7 @@ namespace PlayerIOClient.Internal
           foreach (ObjectProperty message in this.Properties)
           {
             if (message != null)
-              num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize((IMessage) message, sizeCacheId);
+              num = num + HelperWriter.GetTagSize(3) + HelperWriter.GetMessageSize(message, sizeCacheId);
           }
         }
         this.cachedSizeId = sizeCacheId;
@@ -970,7 +970,7 @@ namespace PlayerIOClient.Internal
         if (this.Value == null)
           return;
         writer.WriteTag(2, WireType.LengthDelimited);
-        writer.WriteMessage((IMessage) this.Value, sizeCacheId);
+        writer.WriteMessage(this.Value, sizeCacheId);
       }
 
       public void Deserialize(ByteBufferReader reader)
@@ -1008,7 +1008,7 @@ namespace PlayerIOClient.Internal
         if (this.Name != null)
           num = num + HelperWriter.GetTagSize(1) + HelperWriter.GetStringSize(this.Name);
         if (this.Value != null)
-          num = num + HelperWriter.GetTagSize(2) + HelperWriter.GetMessageSize((IMessage) this.Value, sizeCacheId);
+          num = num + HelperWriter.GetTagSize(2) + HelperWriter.GetMessageSize(this.Value, sizeCacheId);
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = num;
         return num;

@@ -19,9 +19,9 @@ namespace PlayerIOClient.Internal
 			var serializer = IBufferSerializer.CreateInstance(bytes);
 			var cis = new CodedInputStream(serializer);
 			var result = new List<T>();
-			WireFormat WireFormat;
+			WireFormat wireType;
 			int fldNum;
-			while (cis.ReadHeader(out fldNum, out WireFormat))
+			while (cis.ReadHeader(out fldNum, out wireType))
 			{
 				int prevLim = serializer.PushLimit((int) serializer.ReadRawVarint32());
 				T item = new T();
