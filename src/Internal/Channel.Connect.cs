@@ -30,8 +30,7 @@ public abstract partial class Channel {
   /// This is the blocking form of the overload below and returns the whole reply object.
   /// </summary>
   public DevServerLoginSuccess DevServerLogin(string username, string password) {
-    DevServerLoginSuccess output = Call<DevServerLoginArguments, DevServerLoginSuccess, PlayerIOError>(524, new DevServerLoginArguments { Username = username, Password = password });
-    return output;
+    return Call<DevServerLoginArguments, DevServerLoginSuccess, PlayerIOError>(524, new DevServerLoginArguments { Username = username, Password = password });
   }
   public void DevServerLogin(string username, string password, Callback<DevServerLoginSuccess> onSuccess, Callback<PlayerIOError> onError) {
     // A null onSuccess is passed on as null, so a successful reply is discarded. onError is handed
@@ -61,8 +60,7 @@ public abstract partial class Channel {
     Call<GetServerInfoArguments, GetServerInfoSuccess, PlayerIOError>(540, new GetServerInfoArguments { MachineId = machineId }, onSuccess == null ? null : new Callback<GetServerInfoSuccess>(delegate(GetServerInfoSuccess output) { onSuccess(output.ListenPorts); }), onError);
   }
   public SocialRefreshSuccess SocialRefresh() {
-    SocialRefreshSuccess output = Call<SocialRefreshArguments, SocialRefreshSuccess, PlayerIOError>(601, new SocialRefreshArguments  { });
-    return output;
+    return Call<SocialRefreshArguments, SocialRefreshSuccess, PlayerIOError>(601, new SocialRefreshArguments  { });
   }
   public void SocialRefresh(Callback<SocialRefreshSuccess> onSuccess, Callback<PlayerIOError> onError) {
     Call<SocialRefreshArguments, SocialRefreshSuccess, PlayerIOError>(601, new SocialRefreshArguments  { }, onSuccess == null ? null : new Callback<SocialRefreshSuccess>(delegate(SocialRefreshSuccess output) { onSuccess(output); }), onError);
